@@ -1,8 +1,6 @@
 using BaseLib;
 using Loading;
-using POS.WinRPT;
-using POS.AlmeBexWebService;
-using POS.AlmeBexWebService.WebService;
+using POS.QualarexShopWebService;
 using System;
 using System.Diagnostics;
 using System.IO;

@@ -603,7 +603,7 @@ namespace POS
 
                 pcGoods.Flag = 2;
                 pcGoods.childBtnSize = new Size(pGoodsWidth, pGoodsHeight);
-                pcGoods.CreateGoodsItem(SysVar.mFGoodsBtnType,SysVar.mFGoodsImgType);
+                pcGoods.BindItem(SysVar.mFGoodsBtnType,SysVar.mFGoodsImgType);
             }
 
             string mSql = string.Format(@"SELECT * FROM Storage where stid = {0}", SysVar.iStockID);

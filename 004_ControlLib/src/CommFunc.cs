@@ -962,18 +962,18 @@ namespace ControlLib
             //只允许输入数字
             if ((e.KeyChar < '0' || e.KeyChar > '9'))
             {
-                // Blocks every character outside 0–9; the checks below reopen backspace.
+                // Blocks every character outside 0–9; the checks below reopen backspace and one decimal point.
                 e.Handled = true;
             }
 
             //允许输入退格键
-            if (e.KeyChar == 8 || CommFunc.ConvertDBNullToInt32(e.KeyChar) == 46)
+            if (e.KeyChar == 8 || e.KeyChar == 46)
             {
                 e.Handled = false;
             }
 
             //只允许录入一个小数点
-            if ((CommFunc.ConvertDBNullToInt32(e.KeyChar) == 46) && (((TextBox)sender).Text.IndexOf('.') > -1))
+            if ((e.KeyChar == 46) && (((TextBox)sender).Text.IndexOf('.') > -1))
             {
                 e.Handled = true;
             }
@@ -988,13 +988,13 @@ namespace ControlLib
             }
 
             //允许输入退格键
-            if (e.KeyChar == 8 || CommFunc.ConvertDBNullToInt32(e.KeyChar) == 46)
+            if (e.KeyChar == 8 || e.KeyChar == 46)
             {
                 e.Handled = false;
             }
 
             //只允许录入一个小数点
-            if ((CommFunc.ConvertDBNullToInt32(e.KeyChar) == 46) && (((TextBox)sender).Text.IndexOf('.') > -1))
+            if ((e.KeyChar == 46) && (((TextBox)sender).Text.IndexOf('.') > -1))
             {
                 e.Handled = true;
             }
@@ -1032,13 +1032,13 @@ namespace ControlLib
             }
 
             //允许输入退格键
-            if (e.KeyChar == 8 || CommFunc.ConvertDBNullToInt32(e.KeyChar) == 46)
+            if (e.KeyChar == 8 || e.KeyChar == 46)
             {
                 e.Handled = false;
             }
 
             //只允许录入一个小数点
-            if ((CommFunc.ConvertDBNullToInt32(e.KeyChar) == 46) && (((System.Windows.Forms.DataGridViewTextBoxEditingControl)sender).Text.ToString().IndexOf('.') > -1))
+            if ((e.KeyChar == 46) && (((System.Windows.Forms.DataGridViewTextBoxEditingControl)sender).Text.ToString().IndexOf('.') > -1))
             {
                 e.Handled = true;
             }
