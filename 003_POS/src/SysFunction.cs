@@ -458,7 +458,7 @@ namespace POS
             }
             return sw;
         }
-        public int SetOtherID(frmMainWin frmMain)
+        public int SetOtherID(Form frmMain)
         {
             int iKeyID = 0;
             frmOther frmc = new frmOther();
@@ -840,7 +840,7 @@ namespace POS
 
 
         //写日志
-        public static int WriteWxPayLog(string FSendStr, int iDataType, int hKInterID, bool bResult)
+        public static int WriteWxPayLog(string FSendStr, int iDataType, int hKInterID = 0, bool bResult = false)
         {
             if (FSendStr == null) FSendStr = "";
             string sql = "";

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Data;
-using CALVADOR.POS.Loading;
 using System.Windows.Forms;
 using System.Data.SQLite;
 

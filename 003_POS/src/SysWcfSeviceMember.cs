@@ -91,7 +91,7 @@ namespace POS
         }
 
         public static DataTable SetMemberRecharge(POS.Models.MemberRechargeModel mMbrModel,
-            ref string serverThreadID,string FBillNo)
+            ref string serverThreadID,string FBillNo = "")
         {
             // Pool type 1 sends everything except data type 6 to the local SQLite queue instead of
             // the service, so serverThreadID is filled by that path and the sWSStatus check is

@@ -11,16 +11,6 @@ using System.Web.Services;
 using System.Data.SQLite;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
-using BaseFlexCell;
-using grdes;
-using Normevik.ProcessingCenter;
-using Normevik.ProcessingCenter.BLL;
-using KingLib.App;
-using Normevik.PublicTools.MSClient;
-using Normevik.PublicTools.Dal;
-using Normevik.PublicTools.ModelClient;
-using Normevik.PublicTools.Runtime;
-using CyteRo;
 
 namespace POS
 {

@@ -69,6 +69,7 @@ namespace POS
         public frmGoodsLabelPrint()
         {
             InitializeComponent();
+            Report.FetchRecord += new _IGridppReportEvents_FetchRecordEventHandler(ReportFetchRecord);
         }
 
         /// <summary>
@@ -324,6 +325,49 @@ namespace POS
                 Report.DetailGrid.Recordset.Post();
             }
 
+        }
+
+        /// <summary>
+        /// 打印
+        /// </summary>
+        private void button5_Click(object sender, EventArgs e)
+        {
+            DGV1.EndEdit();
+            binDetail.EndEdit();
+            // One label record per printed copy (FQtys) of every listed goods, in the field names
+            // ReportFetchRecord reads. The expiry date counts the shelf-life days from today.
+            dt_report = new DataTable();
+            foreach (string sName in new string[] { "prtm", "vipdj", "FPrice", "prmc", "ggxh", "UnitName", "prcd", "FNumber", "FSaveDate", "SaveCyc", "FAmount", "FProCode", "FPurPrice" })
+            {
+                dt_report.Columns.Add(sName, typeof(object));
+            }
+            foreach (DataRow dr in modelDt.Rows)
+            {
+                int iQty = (int)CommFunc.ConvertDBNullToDecimal(dr["FQtys"]);
+                for (int i = 0; i < iQty; i++)
+                {
+                    dt_report.Rows.Add(dr["prtm"], dr["vipdj"], dr["lsj"], dr["mFName"], dr["mFModel"], dr["mFUnitName"], dr["prcd"], dr["FNumber"],
+                        DateTime.Today.AddDays(CommFunc.ConvertDBNullToInt32(dr["SaveCyc"])), dr["SaveCyc"], dr["FRmoPrice"], dr["FProCode"], dr["jhj"]);
+                }
+            }
+            if (dt_report.Rows.Count == 0)
+            {
+                MessageBox.Show("没有要打印的商品！");
+                return;
+            }
+
+            // The same layout choice as the print setup.
+            string sGrffile = Application.StartupPath + @"\Report\GoodsLable.grf";
+            if (rdb_Lable1.Checked)
+                sGrffile = Application.StartupPath + @"\Report\GoodsCodeBarAdj.grf";
+            if (rdb_Codebar.Checked)
+                sGrffile = Application.StartupPath + @"\Report\GoodsCodeBar.grf";
+            if (!Report.LoadFromFile(sGrffile))
+            {
+                MessageBox.Show("找不到打印模板：" + sGrffile);
+                return;
+            }
+            Report.Print(false);
         }
 
         private void button6_Click(object sender, EventArgs e)

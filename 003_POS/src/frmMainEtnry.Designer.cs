@@ -31,8 +31,8 @@ namespace POS
         {
             components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmMainEtnry));
-            pnl_img = new POS.NewPanel(components);
-            pnl_cmd = new POS.NewPanel(components);
+            pnl_img = new ControlLib.NewPanel(components);
+            pnl_cmd = new ControlLib.NewPanel(components);
             ucBtnExt1 = new UCBtnExt();
             pic_ShopLogo = new System.Windows.Forms.PictureBox();
             ucBtn_GotoMember = new UCBtnExt();

@@ -16,7 +16,7 @@ using LitJson;
 
 namespace POS
 {
-    public partial class frmMainWin : BaseForm
+    public partial class frmMainWin : BaseLib.BaseForm
     {
         private void A_GetStatus()
         {
@@ -130,7 +130,7 @@ namespace POS
             }
         }
 
-        public bool A_GetRsPos(string key, bool IsSetCheck,bool warning, decimal dDiscount)
+        public bool A_GetRsPos(string key, bool IsSetCheck = true, bool warning = true, decimal dDiscount = 0)
         {
             try
             {

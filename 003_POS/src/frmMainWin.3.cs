@@ -5,8 +5,6 @@ using System.IO.Ports;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
-using AForge;
-using AForge.Video;
 using AForge.Video.DirectShow;
 using ControlLib;
 using BaseLib;
@@ -14,8 +12,6 @@ using TPaySDK;
 using System.Net.Sockets;
 using System.Management;
 
-using WXPAY;
-using POS.SqliteHelper;
 
 using MTScale;
 using POS.Common;
@@ -35,11 +31,6 @@ namespace POS
         public bool bSendAiFlag = false;//是否发送AI数据
 
         public string sMobilePayCode = "";
-
-        public GoodsScaleModel googsScale = new GoodsScaleModel();//第三方电子秤
-
-
-        private frmGoodsAIList mFrmGoodsAIList = new frmGoodsAIList();
         #endregion
 
         #region 生鲜扫描商品

@@ -7,23 +7,16 @@ using Newtonsoft.Json;
 using POS.Data;
 using System.Timers;
 using System.Speech.Synthesis;
-using Model.VelleraVideo;
-using Model.Account;
-using FrmSetup;
-using FrmSetup.RetailMall;
 using System.Security.Cryptography;
-using TaldeTro.Utility;
-using TaldeTro.WebAPI;
 using ControlLib;
 using System.Data.SQLite;
-using POS.VelleRaLogin;
 
 namespace POS
 {
 	/// <summary>
 	/// POS收银系统
 	/// </summary>
-	public partial class frmMainWin : BaseForm
+	public partial class frmMainWin : BaseLib.BaseForm
 	{
         #region 写表身初始加载数据、商品检索
         //重写Data的AddData_RowNew方法

@@ -2,14 +2,11 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Web;
-using WXPAY;
 using KSSecurity;
 using BaseLib;
 using Loading;
 using System.Speech.Synthesis;
 using System.Management;
-using DownLoadFile;
-using Word = DownLoadFile;
 using MTScale;
 using LitJson;
 using Newtonsoft.Json;
@@ -19,7 +16,7 @@ using RestSharp;
 
 namespace POS
 {
-    public partial class frmMainWin : BaseForm
+    public partial class frmMainWin : BaseLib.BaseForm
     {
         /// <summary>
         /// 查找会员数据

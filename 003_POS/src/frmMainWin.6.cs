@@ -10,17 +10,17 @@ using System.IO.Compression;
 using System.Security.Cryptography;
 using System.Linq.Expressions;
 using System.Data;
+using System.ComponentModel;
 using System.Diagnostics;
 using Microsoft.CSharp;
 using System.Management;
 using System.Net.NetworkInformation;
 using Newtonsoft.Json.Linq;
-using Weighting;
 using POS.CardInteface;
 
 namespace POS
 {
-    public partial class frmMainWin : BaseForm
+    public partial class frmMainWin : BaseLib.BaseForm
     {
         #region 按小票退货
         private void A_SetDataReback()

@@ -3,11 +3,8 @@ using System.Data;
 using System.Drawing;
 using System.Speech;
 using System.Windows.Forms;
-using ZhuoSoft.MT.Scale;
 using BaseLib;
 using ControlLib;
-using KsFramework.Security;
-using KsFramework.Utility;
 using System.Web.Services.Protocols;
 using System.Threading;
 using System.IO.Ports;
@@ -15,45 +12,19 @@ using POS.Data;
 using System.Net.NetworkInformation;
 using System.Management;
 using Newtonsoft.Json;
-using POS.WebServer;
-using POS.UpDown;
 using System.Security.Cryptography;
-using POS.KPrinter;
-using WXPAY;
-using WXPAY.Model;
 using Newtonsoft.Json.Linq;
-using POS.TPaySDK;
 using POS.Properties;
-using MisaVel;
-using POS.PosWinCore;
 using TAKUWireless;
-using POS.CardReader.Tangke;
-using POS.CardReader.njzy;
-using POS.CardReader;
-using HaiXinSDK.Bll;
-using POS.AGRICheck;
-using POS.CardReader.Newland;
-using POS.UserControls;
-using POS.Aligenie;
-using POS.Aligenie.Ext;
-using POS.Comm;
-using POS.dao;
-using POS.model;
-using POS.bll;
-using POS.Printer;
 
 namespace POS
 {
     /// <summary>
     /// 主界面
     /// </summary>
-    public partial class frmMainWin : BaseForm
+    public partial class frmMainWin : BaseLib.BaseForm
     {
         private TAKUWireless.taskbarNotifier taskbarNotifier2;
-
-        public delegate void SetWeighQty(decimal weigh);
-
-        public delegate void SetWeighQtyAI(decimal weigh);
 
         #region 会员操作
         /// <summary>
@@ -348,7 +319,7 @@ namespace POS
                 case 115://f4
                     if (!A_GetRsPos("mPr_Largess", true))
                         return;
-                    A_SetEditRow(5);
+                    A_SetEditRow(5, 0);
                     break;
                 case 116: //f5
                     A_GetGoods("");

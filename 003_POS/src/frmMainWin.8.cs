@@ -3,21 +3,14 @@ namespace POS
     using AForge.Video.DirectShow;
     using BaseLib;
     using ControlLib;
-    using KSDownLoadFile;
     using KSSecurity;
     using LitJson;
     using Microsoft.Win32;
     using Microsoft.Win32.SafeHandles;
     using Newtonsoft.Json;
     using NPOI.HSSF.UserModel;
-    using PluSoft;
-    using POS.BLL;
     using POS.Models;
-    using POS.Pay;
-    using ReportManagementPrs;
     using RestSharp;
-    using Sample_GetChargeSlip;
-    using Sample_GetChargeSlipEx;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
@@ -39,13 +32,9 @@ namespace POS
     using System.Web;
     using System.Web.Services.Protocols;
     using System.Windows.Forms;
-    using WXPAY;
-    using ZAuthorize;
-    using ZControls;
 
-    public partial class frmMainWin : BaseForm
+    public partial class frmMainWin : BaseLib.BaseForm
     {
-        private taskbarNotifier taskbarNotifier2;
         public Button btn_Discount;
         private Button btn_CencelBill1;
         private Button btn_DelRow1;
@@ -220,12 +209,14 @@ namespace POS
         private frmMainWin.SetMemberCustDisp onSetMemberCustDisp;
         private frmMainWin.SetWeighQty onSetWeighQty;
         private frmMainWin.SetWeighQtyAI onSetWeighQtyAI;
+        // The short names the code raises the three events by: hs the member info for the
+        // customer display, hu the weight for the row being edited, hv the weight for AI.
+        private SetMemberCustDisp hs { get { return this.onSetMemberCustDisp; } }
+        private SetWeighQty hu { get { return this.onSetWeighQty; } set { this.onSetWeighQty = value; } }
+        private SetWeighQtyAI hv { get { return this.onSetWeighQtyAI; } }
         private IContainer components = null;
-        public bool bSendAiFlag = false;
         private Boolean iCustDispFlag = false; //客显
-        public long iPosMemberID = 0;
         private int iScaleType = 0;
-        public string sMobilePayCode = "";
         public int sPortQtyTime = 0;
         public string sNumberAI = "";
         private DateTime dLastTime = DateTime.Now;
@@ -506,7 +497,7 @@ namespace POS
                                     if (this.onSetWeighQty != null)
                                     {
                                         string strContext = this.lblScaleQty.Text;
-                                        this.onSetWeighQty(strContext);
+                                        this.onSetWeighQty(CommFunc.ConvertDBNullToDecimal(strContext));
                                     }
                                 }
                                 catch (Exception ex)
@@ -535,7 +526,7 @@ namespace POS
                                             if (this.onSetWeighQty != null)
                                             {
                                                 string strContext = this.lblScaleQty.Text;
-                                                this.onSetWeighQty(strContext);
+                                                this.onSetWeighQty(CommFunc.ConvertDBNullToDecimal(strContext));
                                             }
                                         }
                                     }
@@ -608,7 +599,7 @@ namespace POS
                                 {
                                     string strContext = this.lblScaleQty.Text;
                                     //触发重量审计事件        
-                                    this.onSetWeighQty(strContext);
+                                    this.onSetWeighQty(CommFunc.ConvertDBNullToDecimal(strContext));
                                 }
                             }
                             catch (Exception ex)
@@ -945,6 +936,17 @@ namespace POS
             {
                 MessageBox.Show(e.Message, "错误013");
             }
+        }
+
+        /// <summary>
+        /// Lists the new mall orders (KInterID, FBillNo) in grid_MallBill and shows the panel
+        /// in front of the sale.
+        /// </summary>
+        private void A_GetMallBill(DataTable dt)
+        {
+            this.binMallBillList.DataSource = dt;
+            this.pnl_MallBill.Visible = true;
+            this.pnl_MallBill.BringToFront();
         }
 
         public event SetMemberCustDisp setMemberCustDisp

@@ -2,13 +2,13 @@ using BaseLib;
 
 namespace POS
 {
-    partial class frmMainWin : BaseForm
+    partial class frmMainWin : BaseLib.BaseForm
     {
         /// <summary>
         /// 设计器必需的方法－不要修改
         /// 使用代码编辑器修改此方法的内容。
         /// </summary>
-        private void InitializeComponentXP()
+        private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle5 = new System.Windows.Forms.DataGridViewCellStyle();
@@ -116,7 +116,7 @@ namespace POS
             this.binMaster = new System.Windows.Forms.BindingSource(this.components);
             this.binRsPos = new System.Windows.Forms.BindingSource(this.components);
             this.pnlData = new ControlLib.NewPanel(this.components);
-            this.pnlData_Grid = new BaseLib.NewPanel(this.components);
+            this.pnlData_Grid = new ControlLib.NewPanel(this.components);
             this.gridPos = new System.Windows.Forms.DataGridView();
             this.mEntryNO = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.mFNumber = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -138,7 +138,7 @@ namespace POS
             this.lvw_Help = new System.Windows.Forms.ListView();
             this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
-            this.pnlGoods_Btn = new BaseLib.NewPanel(this.components);
+            this.pnlGoods_Btn = new ControlLib.NewPanel(this.components);
             this.btn_TimeSet = new ControlLib.KsButton();
             this.btn_Memu1 = new System.Windows.Forms.Button();
             this.kbt_Others = new ControlLib.KsButton();
@@ -216,7 +216,7 @@ namespace POS
             this.btn_GetGoods = new System.Windows.Forms.Button();
             this.txtSendKey = new ControlLib.WaterTextBox();
             this.lbTip = new System.Windows.Forms.Label();
-            this.pnlHead = new BaseLib.NewPanel(this.components);
+            this.pnlHead = new ControlLib.NewPanel(this.components);
             this.pic_WSStatus = new System.Windows.Forms.PictureBox();
             this.btn_Memu = new System.Windows.Forms.Button();
             this.pnl_toolbar = new ControlLib.NewPanel(this.components);
@@ -239,6 +239,28 @@ namespace POS
             this.lbl_ShopName = new System.Windows.Forms.Label();
             this.lbl_Casher = new System.Windows.Forms.Label();
             this.pnl_advert = new ControlLib.NewPanel(this.components);
+            this.btnSetHand = new ControlLib.KsButton();
+            this.btn_exit = new ControlLib.KsButton();
+            this.btnSalePromList = new ControlLib.KsButton();
+            this.btnPosBill = new ControlLib.KsButton();
+            this.btnOpenPort = new System.Windows.Forms.Button();
+            this.lblScaleQty1 = new System.Windows.Forms.Label();
+            this.btnOpenAI = new System.Windows.Forms.Button();
+            this.btn_Zeroing = new System.Windows.Forms.Button();
+            this.button3 = new System.Windows.Forms.Button();
+            this.button4 = new System.Windows.Forms.Button();
+            this.btn_GoodsOne = new ControlLib.KsButton();
+            this.btnPrintLable = new System.Windows.Forms.Button();
+            this.btnAddMember = new System.Windows.Forms.Button();
+            this.btnGetGoodsInfo = new System.Windows.Forms.Button();
+            this.btnGetForFace = new System.Windows.Forms.Button();
+            this.pnl_MallBill = new ControlLib.NewPanel(this.components);
+            this.grid_MallBill = new System.Windows.Forms.DataGridView();
+            this.dataGridViewTextBoxColumn1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.FBillNO = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.binMallBillList = new System.Windows.Forms.BindingSource(this.components);
+            this.chb_UnTip = new System.Windows.Forms.CheckBox();
+            this.btn_hidemallbill = new System.Windows.Forms.Button();
             this.tsm_ContactUs = new System.Windows.Forms.ToolStripMenuItem();
             this.cmsMenu.SuspendLayout();
             this.met_Menu.SuspendLayout();
@@ -267,6 +289,9 @@ namespace POS
             this.pnl_toolbar.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pic_TopLine)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pcb_Logo)).BeginInit();
+            this.pnl_MallBill.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.grid_MallBill)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.binMallBillList)).BeginInit();
             this.SuspendLayout();
             // 
             // tmrStatus
@@ -724,6 +749,8 @@ namespace POS
             this.pnlGoods_Btn.Controls.Add(this.btn_TimeSet);
             this.pnlGoods_Btn.Controls.Add(this.btn_Memu1);
             this.pnlGoods_Btn.Controls.Add(this.kbt_Others);
+            this.pnlGoods_Btn.Controls.Add(this.btnSetHand);
+            this.pnlGoods_Btn.Controls.Add(this.btn_exit);
             this.pnlGoods_Btn.Dock = System.Windows.Forms.DockStyle.Top;
             this.pnlGoods_Btn.Location = new System.Drawing.Point(0, 0);
             this.pnlGoods_Btn.Name = "pnlGoods_Btn";
@@ -887,6 +914,8 @@ namespace POS
             this.pnlData_Footer.Controls.Add(this.btn_NewBill);
             this.pnlData_Footer.Controls.Add(this.txtGetQty);
             this.pnlData_Footer.Controls.Add(this.txtTotalAmt);
+            this.pnlData_Footer.Controls.Add(this.button3);
+            this.pnlData_Footer.Controls.Add(this.button4);
             this.pnlData_Footer.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.pnlData_Footer.Location = new System.Drawing.Point(0, 309);
             this.pnlData_Footer.Name = "pnlData_Footer";
@@ -1019,6 +1048,8 @@ namespace POS
             // pnlData_FooterQty2
             // 
             this.pnlData_FooterQty2.BackColor = System.Drawing.Color.Transparent;
+            this.pnlData_FooterQty2.Controls.Add(this.btnOpenAI);
+            this.pnlData_FooterQty2.Controls.Add(this.btn_Zeroing);
             this.pnlData_FooterQty2.Controls.Add(this.btnClearingZero);
             this.pnlData_FooterQty2.Controls.Add(this.button2);
             this.pnlData_FooterQty2.Controls.Add(this.btn_SendQty);
@@ -1102,7 +1133,9 @@ namespace POS
             // pnlData_FooterQty1
             // 
             this.pnlData_FooterQty1.BackColor = System.Drawing.Color.Transparent;
+            this.pnlData_FooterQty1.Controls.Add(this.btnOpenPort);
             this.pnlData_FooterQty1.Controls.Add(this.label1);
+            this.pnlData_FooterQty1.Controls.Add(this.lblScaleQty1);
             this.pnlData_FooterQty1.Dock = System.Windows.Forms.DockStyle.Left;
             this.pnlData_FooterQty1.Location = new System.Drawing.Point(0, 0);
             this.pnlData_FooterQty1.Name = "pnlData_FooterQty1";
@@ -1212,6 +1245,8 @@ namespace POS
             this.pnlData_FooterBtn.Controls.Add(this.btn_CencelBill1);
             this.pnlData_FooterBtn.Controls.Add(this.btn_DelRow1);
             this.pnlData_FooterBtn.Controls.Add(this.btn_RowEdit1);
+            this.pnlData_FooterBtn.Controls.Add(this.btnSalePromList);
+            this.pnlData_FooterBtn.Controls.Add(this.btnPosBill);
             this.pnlData_FooterBtn.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.pnlData_FooterBtn.Location = new System.Drawing.Point(0, 408);
             this.pnlData_FooterBtn.Name = "pnlData_FooterBtn";
@@ -1306,6 +1341,8 @@ namespace POS
             this.pnlGoods.Controls.Add(this.btnGoodsNext);
             this.pnlGoods.Controls.Add(this.pcGoods);
             this.pnlGoods.Controls.Add(this.btnGoodsPre);
+            this.pnlGoods.Controls.Add(this.btn_GoodsOne);
+            this.pnlGoods.Controls.Add(this.btnPrintLable);
             this.pnlGoods.Dock = System.Windows.Forms.DockStyle.Right;
             this.pnlGoods.Location = new System.Drawing.Point(503, 90);
             this.pnlGoods.Name = "pnlGoods";
@@ -1483,6 +1520,8 @@ namespace POS
             this.pnlCommand.Controls.Add(this.pnl_Member);
             this.pnlCommand.Controls.Add(this.panel1);
             this.pnlCommand.Controls.Add(this.lbTip);
+            this.pnlCommand.Controls.Add(this.btnAddMember);
+            this.pnlCommand.Controls.Add(this.btnGetGoodsInfo);
             this.pnlCommand.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.pnlCommand.Location = new System.Drawing.Point(0, 550);
             this.pnlCommand.Name = "pnlCommand";
@@ -1594,6 +1633,7 @@ namespace POS
             this.pnl_Member.BackColor = System.Drawing.Color.White;
             this.pnl_Member.BackgroundImage = global::POS.Properties.Resources.Member_bg;
             this.pnl_Member.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.pnl_Member.Controls.Add(this.btnGetForFace);
             this.pnl_Member.Controls.Add(this.lbl_MmbPhone);
             this.pnl_Member.Controls.Add(this.lbl_MmbQty);
             this.pnl_Member.Controls.Add(this.btn_SetDepositTime);
@@ -2288,6 +2328,359 @@ namespace POS
             this.tsm_ContactUs.Text = "联系客服";
             this.tsm_ContactUs.Click += new System.EventHandler(this.tsm_ContactUs_Click);
             // 
+            // btnSetHand
+            // 
+            this.btnSetHand.BackgroundImage = global::POS.Properties.Resources.btn_cmd_blue;
+            this.btnSetHand.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.btnSetHand.bDefaultPic = true;
+            this.btnSetHand.ButtonText = "挂单";
+            this.btnSetHand.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnSetHand.Font = new System.Drawing.Font("宋体", 10.5F, System.Drawing.FontStyle.Bold);
+            this.btnSetHand.ForeColor = System.Drawing.Color.White;
+            this.btnSetHand.Location = new System.Drawing.Point(317, 0);
+            this.btnSetHand.Margin = new System.Windows.Forms.Padding(1);
+            this.btnSetHand.Name = "btnSetHand";
+            this.btnSetHand.Size = new System.Drawing.Size(92, 57);
+            this.btnSetHand.TabIndex = 38;
+            this.btnSetHand.Tag = "1";
+            this.btnSetHand.Click += new System.EventHandler(this.btnSetHand_Click);
+            // 
+            // btn_exit
+            // 
+            this.btn_exit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btn_exit.BackgroundImage = global::POS.Properties.Resources.btn_cmd_red;
+            this.btn_exit.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.btn_exit.bDefaultPic = true;
+            this.btn_exit.ButtonText = "退出 Esc";
+            this.btn_exit.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btn_exit.Font = new System.Drawing.Font("宋体", 10.5F, System.Drawing.FontStyle.Bold);
+            this.btn_exit.ForeColor = System.Drawing.Color.White;
+            this.btn_exit.Location = new System.Drawing.Point(411, 0);
+            this.btn_exit.Margin = new System.Windows.Forms.Padding(1);
+            this.btn_exit.Name = "btn_exit";
+            this.btn_exit.Size = new System.Drawing.Size(90, 57);
+            this.btn_exit.TabIndex = 39;
+            this.btn_exit.Click += new System.EventHandler(this.btnExit_Click);
+            // 
+            // btnSalePromList
+            // 
+            this.btnSalePromList.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.btnSalePromList.BackgroundImage = global::POS.Properties.Resources.btn_002;
+            this.btnSalePromList.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.btnSalePromList.bDefaultPic = true;
+            this.btnSalePromList.ButtonText = "促销活动";
+            this.btnSalePromList.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnSalePromList.Font = new System.Drawing.Font("宋体", 10F, System.Drawing.FontStyle.Bold);
+            this.btnSalePromList.ForeColor = System.Drawing.Color.White;
+            this.btnSalePromList.Location = new System.Drawing.Point(321, 3);
+            this.btnSalePromList.Margin = new System.Windows.Forms.Padding(0);
+            this.btnSalePromList.Name = "btnSalePromList";
+            this.btnSalePromList.Size = new System.Drawing.Size(88, 46);
+            this.btnSalePromList.TabIndex = 39;
+            this.btnSalePromList.Tag = "0";
+            this.btnSalePromList.Click += new System.EventHandler(this.btn_GetSaleProm_Click);
+            // 
+            // btnPosBill
+            // 
+            this.btnPosBill.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.btnPosBill.BackgroundImage = global::POS.Properties.Resources.btn_002;
+            this.btnPosBill.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.btnPosBill.bDefaultPic = true;
+            this.btnPosBill.ButtonText = "销售单据";
+            this.btnPosBill.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnPosBill.Font = new System.Drawing.Font("宋体", 10F, System.Drawing.FontStyle.Bold);
+            this.btnPosBill.ForeColor = System.Drawing.Color.White;
+            this.btnPosBill.Location = new System.Drawing.Point(411, 3);
+            this.btnPosBill.Margin = new System.Windows.Forms.Padding(0);
+            this.btnPosBill.Name = "btnPosBill";
+            this.btnPosBill.Size = new System.Drawing.Size(88, 46);
+            this.btnPosBill.TabIndex = 40;
+            this.btnPosBill.Click += new System.EventHandler(this.btn_PosBill_Click);
+            // 
+            // btnOpenPort
+            // 
+            this.btnOpenPort.BackgroundImage = global::POS.Properties.Resources.btn_002;
+            this.btnOpenPort.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.btnOpenPort.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnOpenPort.FlatAppearance.BorderSize = 0;
+            this.btnOpenPort.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnOpenPort.Font = new System.Drawing.Font("微软雅黑", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnOpenPort.ForeColor = System.Drawing.Color.White;
+            this.btnOpenPort.Location = new System.Drawing.Point(0, 4);
+            this.btnOpenPort.Margin = new System.Windows.Forms.Padding(0);
+            this.btnOpenPort.Name = "btnOpenPort";
+            this.btnOpenPort.Size = new System.Drawing.Size(84, 50);
+            this.btnOpenPort.TabIndex = 21;
+            this.btnOpenPort.Text = "打开串口";
+            this.btnOpenPort.UseVisualStyleBackColor = false;
+            this.btnOpenPort.Visible = false;
+            this.btnOpenPort.Click += new System.EventHandler(this.btnOpenPort_Click);
+            // 
+            // lblScaleQty1
+            // 
+            this.lblScaleQty1.BackColor = System.Drawing.Color.Transparent;
+            this.lblScaleQty1.ForeColor = System.Drawing.Color.Blue;
+            this.lblScaleQty1.Location = new System.Drawing.Point(2, 44);
+            this.lblScaleQty1.Name = "lblScaleQty1";
+            this.lblScaleQty1.Size = new System.Drawing.Size(82, 14);
+            this.lblScaleQty1.TabIndex = 22;
+            // 
+            // btnOpenAI
+            // 
+            this.btnOpenAI.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.btnOpenAI.BackgroundImage = global::POS.Properties.Resources.btn_002;
+            this.btnOpenAI.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.btnOpenAI.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnOpenAI.FlatAppearance.BorderSize = 0;
+            this.btnOpenAI.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnOpenAI.Font = new System.Drawing.Font("微软雅黑", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnOpenAI.ForeColor = System.Drawing.Color.White;
+            this.btnOpenAI.Location = new System.Drawing.Point(451, 4);
+            this.btnOpenAI.Margin = new System.Windows.Forms.Padding(0);
+            this.btnOpenAI.Name = "btnOpenAI";
+            this.btnOpenAI.Size = new System.Drawing.Size(83, 50);
+            this.btnOpenAI.TabIndex = 32;
+            this.btnOpenAI.Text = "启动AI";
+            this.btnOpenAI.UseVisualStyleBackColor = false;
+            this.btnOpenAI.Visible = false;
+            this.btnOpenAI.Click += new System.EventHandler(this.btnOpenAI_Click);
+            // 
+            // btn_Zeroing
+            // 
+            this.btn_Zeroing.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.btn_Zeroing.BackgroundImage = global::POS.Properties.Resources.btn_002;
+            this.btn_Zeroing.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.btn_Zeroing.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btn_Zeroing.FlatAppearance.BorderSize = 0;
+            this.btn_Zeroing.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btn_Zeroing.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btn_Zeroing.ForeColor = System.Drawing.Color.White;
+            this.btn_Zeroing.Location = new System.Drawing.Point(451, 4);
+            this.btn_Zeroing.Margin = new System.Windows.Forms.Padding(0);
+            this.btn_Zeroing.Name = "btn_Zeroing";
+            this.btn_Zeroing.Size = new System.Drawing.Size(83, 50);
+            this.btn_Zeroing.TabIndex = 31;
+            this.btn_Zeroing.Text = "AI识别";
+            this.btn_Zeroing.UseVisualStyleBackColor = false;
+            this.btn_Zeroing.Click += new System.EventHandler(this.btn_Zeroing_Click);
+            // 
+            // button3
+            // 
+            this.button3.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.button3.BackgroundImage = global::POS.Properties.Resources.btn_002;
+            this.button3.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.button3.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.button3.FlatAppearance.BorderSize = 0;
+            this.button3.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.button3.Font = new System.Drawing.Font("微软雅黑", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.button3.ForeColor = System.Drawing.Color.White;
+            this.button3.Location = new System.Drawing.Point(330, 60);
+            this.button3.Margin = new System.Windows.Forms.Padding(0);
+            this.button3.Name = "button3";
+            this.button3.Size = new System.Drawing.Size(80, 36);
+            this.button3.TabIndex = 18;
+            this.button3.Text = "钱箱(F8)";
+            this.button3.UseVisualStyleBackColor = false;
+            this.button3.Click += new System.EventHandler(this.button3_Click);
+            // 
+            // button4
+            // 
+            this.button4.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.button4.BackgroundImage = global::POS.Properties.Resources.btn_002;
+            this.button4.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.button4.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.button4.FlatAppearance.BorderSize = 0;
+            this.button4.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.button4.Font = new System.Drawing.Font("微软雅黑", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.button4.ForeColor = System.Drawing.Color.White;
+            this.button4.Location = new System.Drawing.Point(412, 60);
+            this.button4.Margin = new System.Windows.Forms.Padding(0);
+            this.button4.Name = "button4";
+            this.button4.Size = new System.Drawing.Size(88, 36);
+            this.button4.TabIndex = 19;
+            this.button4.Text = "标签打印";
+            this.button4.UseVisualStyleBackColor = false;
+            this.button4.Click += new System.EventHandler(this.button4_Click);
+            // 
+            // btn_GoodsOne
+            // 
+            this.btn_GoodsOne.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.btn_GoodsOne.BackgroundImage = global::POS.Properties.Resources.btn_002;
+            this.btn_GoodsOne.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.btn_GoodsOne.bDefaultPic = true;
+            this.btn_GoodsOne.ButtonText = "无码商品";
+            this.btn_GoodsOne.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btn_GoodsOne.Font = new System.Drawing.Font("宋体", 10.5F, System.Drawing.FontStyle.Bold);
+            this.btn_GoodsOne.ForeColor = System.Drawing.Color.White;
+            this.btn_GoodsOne.Location = new System.Drawing.Point(285, 413);
+            this.btn_GoodsOne.Margin = new System.Windows.Forms.Padding(1);
+            this.btn_GoodsOne.Name = "btn_GoodsOne";
+            this.btn_GoodsOne.Size = new System.Drawing.Size(95, 45);
+            this.btn_GoodsOne.TabIndex = 23;
+            this.btn_GoodsOne.Click += new System.EventHandler(this.btn_GoodsOne_Click);
+            // 
+            // btnPrintLable
+            // 
+            this.btnPrintLable.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.btnPrintLable.BackgroundImage = global::POS.Properties.Resources.btn_002;
+            this.btnPrintLable.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.btnPrintLable.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnPrintLable.FlatAppearance.BorderSize = 0;
+            this.btnPrintLable.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnPrintLable.Font = new System.Drawing.Font("宋体", 10.5F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnPrintLable.ForeColor = System.Drawing.Color.White;
+            this.btnPrintLable.Location = new System.Drawing.Point(381, 413);
+            this.btnPrintLable.Margin = new System.Windows.Forms.Padding(1);
+            this.btnPrintLable.Name = "btnPrintLable";
+            this.btnPrintLable.Size = new System.Drawing.Size(94, 45);
+            this.btnPrintLable.TabIndex = 24;
+            this.btnPrintLable.Text = "打印标签";
+            this.btnPrintLable.UseVisualStyleBackColor = false;
+            this.btnPrintLable.Visible = false;
+            this.btnPrintLable.Click += new System.EventHandler(this.btnPrintLable_Click);
+            // 
+            // btnAddMember
+            // 
+            this.btnAddMember.BackgroundImage = global::POS.Properties.Resources.btn_002;
+            this.btnAddMember.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.btnAddMember.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnAddMember.FlatAppearance.BorderSize = 0;
+            this.btnAddMember.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnAddMember.Font = new System.Drawing.Font("微软雅黑", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnAddMember.ForeColor = System.Drawing.Color.White;
+            this.btnAddMember.Location = new System.Drawing.Point(1022, 5);
+            this.btnAddMember.Margin = new System.Windows.Forms.Padding(0);
+            this.btnAddMember.Name = "btnAddMember";
+            this.btnAddMember.Size = new System.Drawing.Size(78, 42);
+            this.btnAddMember.TabIndex = 35;
+            this.btnAddMember.Text = "新增会员";
+            this.btnAddMember.UseVisualStyleBackColor = false;
+            this.btnAddMember.Visible = false;
+            this.btnAddMember.Click += new System.EventHandler(this.btn_NewMember_Click);
+            // 
+            // btnGetGoodsInfo
+            // 
+            this.btnGetGoodsInfo.BackgroundImage = global::POS.Properties.Resources.btn_002;
+            this.btnGetGoodsInfo.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.btnGetGoodsInfo.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnGetGoodsInfo.FlatAppearance.BorderSize = 0;
+            this.btnGetGoodsInfo.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnGetGoodsInfo.Font = new System.Drawing.Font("微软雅黑", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnGetGoodsInfo.ForeColor = System.Drawing.Color.White;
+            this.btnGetGoodsInfo.Location = new System.Drawing.Point(1022, 49);
+            this.btnGetGoodsInfo.Margin = new System.Windows.Forms.Padding(0);
+            this.btnGetGoodsInfo.Name = "btnGetGoodsInfo";
+            this.btnGetGoodsInfo.Size = new System.Drawing.Size(78, 42);
+            this.btnGetGoodsInfo.TabIndex = 36;
+            this.btnGetGoodsInfo.Text = "商品查询";
+            this.btnGetGoodsInfo.UseVisualStyleBackColor = false;
+            this.btnGetGoodsInfo.Visible = false;
+            this.btnGetGoodsInfo.Click += new System.EventHandler(this.btn_GetGoodsInfo_Click);
+            // 
+            // btnGetForFace
+            // 
+            this.btnGetForFace.BackgroundImage = global::POS.Properties.Resources.btn_002;
+            this.btnGetForFace.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.btnGetForFace.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnGetForFace.FlatAppearance.BorderSize = 0;
+            this.btnGetForFace.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnGetForFace.Font = new System.Drawing.Font("微软雅黑", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnGetForFace.ForeColor = System.Drawing.Color.White;
+            this.btnGetForFace.Location = new System.Drawing.Point(334, 4);
+            this.btnGetForFace.Margin = new System.Windows.Forms.Padding(0);
+            this.btnGetForFace.Name = "btnGetForFace";
+            this.btnGetForFace.Size = new System.Drawing.Size(72, 31);
+            this.btnGetForFace.TabIndex = 27;
+            this.btnGetForFace.Text = "刷脸";
+            this.btnGetForFace.UseVisualStyleBackColor = false;
+            this.btnGetForFace.Visible = false;
+            this.btnGetForFace.Click += new System.EventHandler(this.btnGetForFace_Click);
+            // 
+            // pnl_MallBill
+            // 
+            this.pnl_MallBill.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.pnl_MallBill.BackColor = System.Drawing.Color.White;
+            this.pnl_MallBill.Controls.Add(this.grid_MallBill);
+            this.pnl_MallBill.Controls.Add(this.chb_UnTip);
+            this.pnl_MallBill.Controls.Add(this.btn_hidemallbill);
+            this.pnl_MallBill.Location = new System.Drawing.Point(703, 326);
+            this.pnl_MallBill.Name = "pnl_MallBill";
+            this.pnl_MallBill.Size = new System.Drawing.Size(400, 220);
+            this.pnl_MallBill.TabIndex = 17;
+            this.pnl_MallBill.Text = "NewPanel";
+            this.pnl_MallBill.Visible = false;
+            // 
+            // grid_MallBill
+            // 
+            this.grid_MallBill.AllowUserToAddRows = false;
+            this.grid_MallBill.AllowUserToDeleteRows = false;
+            this.grid_MallBill.AllowUserToResizeRows = false;
+            this.grid_MallBill.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.grid_MallBill.AutoGenerateColumns = false;
+            this.grid_MallBill.BackgroundColor = System.Drawing.Color.White;
+            this.grid_MallBill.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.dataGridViewTextBoxColumn1,
+            this.FBillNO});
+            this.grid_MallBill.DataSource = this.binMallBillList;
+            this.grid_MallBill.Location = new System.Drawing.Point(0, 34);
+            this.grid_MallBill.MultiSelect = false;
+            this.grid_MallBill.Name = "grid_MallBill";
+            this.grid_MallBill.ReadOnly = true;
+            this.grid_MallBill.RowHeadersVisible = false;
+            this.grid_MallBill.RowTemplate.Height = 30;
+            this.grid_MallBill.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.grid_MallBill.Size = new System.Drawing.Size(400, 186);
+            this.grid_MallBill.TabIndex = 2;
+            this.grid_MallBill.DoubleClick += new System.EventHandler(this.grid_MallBill_DoubleClick);
+            // 
+            // dataGridViewTextBoxColumn1
+            // 
+            this.dataGridViewTextBoxColumn1.DataPropertyName = "KInterID";
+            this.dataGridViewTextBoxColumn1.HeaderText = "KInterID";
+            this.dataGridViewTextBoxColumn1.Name = "dataGridViewTextBoxColumn1";
+            this.dataGridViewTextBoxColumn1.ReadOnly = true;
+            this.dataGridViewTextBoxColumn1.Visible = false;
+            // 
+            // FBillNO
+            // 
+            this.FBillNO.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.FBillNO.DataPropertyName = "FBillNo";
+            this.FBillNO.HeaderText = "新订单号(双击查看)";
+            this.FBillNO.Name = "FBillNO";
+            this.FBillNO.ReadOnly = true;
+            // 
+            // chb_UnTip
+            // 
+            this.chb_UnTip.AutoSize = true;
+            this.chb_UnTip.Font = new System.Drawing.Font("宋体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.chb_UnTip.Location = new System.Drawing.Point(8, 8);
+            this.chb_UnTip.Name = "chb_UnTip";
+            this.chb_UnTip.Size = new System.Drawing.Size(124, 18);
+            this.chb_UnTip.TabIndex = 0;
+            this.chb_UnTip.Text = "不再提示新订单";
+            this.chb_UnTip.UseVisualStyleBackColor = true;
+            this.chb_UnTip.Click += new System.EventHandler(this.chb_UnTip_Click);
+            // 
+            // btn_hidemallbill
+            // 
+            this.btn_hidemallbill.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btn_hidemallbill.BackgroundImage = global::POS.Properties.Resources.btn_002;
+            this.btn_hidemallbill.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.btn_hidemallbill.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btn_hidemallbill.FlatAppearance.BorderSize = 0;
+            this.btn_hidemallbill.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btn_hidemallbill.ForeColor = System.Drawing.Color.White;
+            this.btn_hidemallbill.Location = new System.Drawing.Point(322, 3);
+            this.btn_hidemallbill.Margin = new System.Windows.Forms.Padding(0);
+            this.btn_hidemallbill.Name = "btn_hidemallbill";
+            this.btn_hidemallbill.Size = new System.Drawing.Size(75, 28);
+            this.btn_hidemallbill.TabIndex = 1;
+            this.btn_hidemallbill.Text = "关闭";
+            this.btn_hidemallbill.UseVisualStyleBackColor = false;
+            this.btn_hidemallbill.Click += new System.EventHandler(this.btn_hidemallbill_Click);
+            // 
             // frmMainWin
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
@@ -2295,6 +2688,7 @@ namespace POS
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(250)))), ((int)(((byte)(230)))));
             this.ClientSize = new System.Drawing.Size(1103, 646);
             this.ControlBox = false;
+            this.Controls.Add(this.pnl_MallBill);
             this.Controls.Add(this.pnlData);
             this.Controls.Add(this.pnlGoods);
             this.Controls.Add(this.pnlCommand);
@@ -2351,6 +2745,10 @@ namespace POS
             this.pnl_toolbar.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pic_TopLine)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pcb_Logo)).EndInit();
+            this.pnl_MallBill.ResumeLayout(false);
+            this.pnl_MallBill.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.grid_MallBill)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.binMallBillList)).EndInit();
             this.ResumeLayout(false);
 
         }

@@ -3,7 +3,7 @@ using System;
 using System.Windows.Forms;
 namespace POS
 {
-    public partial class frmMainWin : BaseForm
+    public partial class frmMainWin : BaseLib.BaseForm
     {
         /// <summary>
         /// Stays 0 until the first 0x90F0 message arrives, and is 0x90F0 from then on.

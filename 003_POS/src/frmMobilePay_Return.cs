@@ -17,7 +17,7 @@ namespace POS
     /// This dialog refunds one sale's mobile payment through the configured provider, chosen by
     /// SysVar.mbPay_type. It then writes a negated return sale locally and prints it.
     /// </summary>
-    public class frmMobilePay_Return : BaseForm
+    public class frmMobilePay_Return : BaseLib.BaseForm
     {
         private KsKeyBoard ksKeyBoard1;
         public TextBox txtSendKey;

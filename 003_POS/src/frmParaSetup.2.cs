@@ -2,16 +2,12 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using BaseForm;
-using PubInfo;
-using LocalData;
 using System.IO;
 using System.Xml;
 using System.Drawing.Printing;
-using FastReport;
 using System.Management;
 using System.Data.SQLite;
 using System.Web.Services.Protocols;
-using POS.UI;
 
 namespace POS
 {

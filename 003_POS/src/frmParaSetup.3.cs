@@ -5,7 +5,6 @@ using System.Resources;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
-using POS.EComService;
 
 
 namespace POS

@@ -6,8 +6,48 @@ using System.Data;
 
 namespace POS
 {
-    public partial class frmParaSetup : POS.BaseForm.BaseForm
+    public partial class frmParaSetup : BaseForm.BaseForm
     {
+        // The report object the template buttons load a .grf into and hand to DesignForm.
+        protected grproLib.GridppReport Report = new grproLib.GridppReport();
+        // Set once the form is shown; until then loading the saved settings fires the change
+        // handlers, which must not overwrite what was loaded.
+        private bool IsLoadFinish = false;
+
+        private void frmParaSetup_Load(object sender, EventArgs e)
+        {
+            // The printer lists are filled first, so the stored printer names can be selected.
+            A_GetPrinter();
+            A_GetParaMain();
+            A_GetParaPos();
+            A_GetParaSys();
+            A_SetDataGrid();
+            cbo_camera.Text = SysVar.faceCamera;
+        }
+
+        /// <summary>
+        /// Names the receipt template after the paper spec and the template chosen: for example
+        /// PrinData_58.grf for the default template on 58mm paper, PrinData_80_1.grf for
+        /// template 1 on 80mm. While the saved settings load, the stored name is kept.
+        /// </summary>
+        private void getBillFileName()
+        {
+            if (!IsLoadFinish) return;
+            string sSpec = cboPaperSpec.SelectedIndex == 1 ? "80" : "58";
+            string sTmpl = cbo_mFBillTemplateID.SelectedIndex > 0 ? "_" + cbo_mFBillTemplateID.SelectedIndex.ToString() : "";
+            txtmFBillFileName.Text = "PrinData_" + sSpec + sTmpl + ".grf";
+        }
+
+        /// <summary>
+        /// Puts the WeChat pay merchant settings of the form into the running session.
+        /// </summary>
+        private void A_SetWeiXinPara()
+        {
+            SysVar.mbPay_storeid = txtMCHID.Text;
+            SysVar.mbPay_appid = txtAPPID.Text;
+            SysVar.mbPay_appkey = txtKEY.Text;
+        }
+
         //前台参数
         private void A_GetParaPos()
         {

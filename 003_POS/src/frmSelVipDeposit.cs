@@ -636,7 +636,7 @@ namespace POS
                     }
                     else if (SysVar.POSTypeID == 2)
                     {
-                        frmSetAllInPay oFrm = new frmSetAllInPay(this.txtSendKey.Text);
+                        frmSetAllInPay oFrm = new frmSetAllInPay(dAmount.ToString());
                         oFrm.Owner = this.Owner as frmMainWin;
                         if (oFrm.ShowDialog() != DialogResult.OK)
                         {
@@ -1043,7 +1043,7 @@ namespace POS
        
         #region "充值类型"
 
-        public void A_SetDataType(int iType,bool isShowGetTime)
+        public void A_SetDataType(int iType,bool isShowGetTime = true)
         {
             // Points mode hides every money control. The key handler also blocks the money
             // shortcuts while this mode is active.

@@ -2,17 +2,12 @@ using System;
 
 using System.Data;
 using System.Windows.Forms;
-using POS.Helper;
-using POS.BLL;
-using POS.BLL.TableRelatedManager;
-using POS.Model;
 using Loading;
 using ControlLib;
 using KSSecurity;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using POS.CardInteface;
-using ZCloudClient;
 
 namespace POS
 {

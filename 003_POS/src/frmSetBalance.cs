@@ -3,8 +3,6 @@ using System.Collections;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
-using SDXDHelper;
-using CommDB;
 using System.IO;
 using System.Data.SQLite;
 using System.Data.Common;
@@ -16,8 +14,6 @@ using NPOI.HSSF.Util;
 using POS.Data;
 using System.Speech;
 using System.Speech.Synthesis;
-using POS.WxPay;
-using POS.ZFBPay;
 using POS.MobilePay;
 using KSSecurity;
 using Loading;
@@ -27,7 +23,7 @@ using ControlLib;
 
 namespace POS
 {
-    public partial class frmSetBalance : BaseForm
+    public partial class frmSetBalance : BaseLib.BaseForm
     {
         private TextBox txtSendKey;
         private Label lblAmount;

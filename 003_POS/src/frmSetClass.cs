@@ -8,7 +8,6 @@ using System.Net.Sockets;
 using System.Collections.Generic;
 using System.Data.SQLite;  //引入SQLite命名空间
 using KSSecurity;
-using ZYInterface;
 using Loading;
 
 namespace POS
@@ -21,6 +20,7 @@ namespace POS
         public frmSetClass()
         {
             InitializeComponent();
+            Report.FetchRecord += new grproLib._IGridppReportEvents_FetchRecordEventHandler(ReportFetchRecord);
         }
 
         private DataTable dtList = null;
@@ -785,6 +785,35 @@ namespace POS
         private void btnCancel_Click(object sender, EventArgs e)
         {
             this.DialogResult = DialogResult.Cancel;
+        }
+
+        /// <summary>
+        /// 打印交班单
+        /// </summary>
+        private void btnPrint_Click(object sender, EventArgs e)
+        {
+            // As for receipts (SysPrint.setPrinDataPos): a port printer gets the summary lines of
+            // the list, a system printer the ClassData template of the paper width.
+            if (dtList == null) return;
+            DataTable dt = DataHelperLocal.GetDataTable("select PrinterSpec,FPrinterPortID,Printer_COM from Parameter");
+            if (dt == null || dt.Rows.Count == 0) return;
+            DataRow dr = dt.Rows[0];
+            if (CommFunc.ConvertDBNullToInt32(dr["PrinterSpec"]) == 1)
+            {
+                SysPrint sysPrint = new SysPrint();
+                sysPrint.SetPrinClass(dtList, CommFunc.ConvertDBNullToInt32(dr["FPrinterPortID"]), dr["Printer_COM"].ToString());
+                return;
+            }
+            // Paper spec 1 uses the 80 template; every other spec uses the 58 template.
+            string grfFileName = Application.StartupPath + "\\Report\\ClassData_58.grf";
+            if (SysVar.iPrinPaperSpec == 1)
+                grfFileName = Application.StartupPath + "\\Report\\ClassData_80.grf";
+            if (!Report.LoadFromFile(grfFileName))
+            {
+                MessageBox.Show("找不到打印模板：" + grfFileName);
+                return;
+            }
+            Report.Print(false);
         }
         #region 小票预览前事件
         private void Report_ExportBegin(grproLib.IGRExportOption obj)

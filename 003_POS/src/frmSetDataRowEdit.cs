@@ -6,7 +6,6 @@ using System.Web.Services;
 using System.Security.Cryptography;
 using System.Management;
 using System.Security.Cryptography.X509Certificates;
-using AForge.Video;
 using AForge.Video.DirectShow;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

@@ -10,7 +10,7 @@ using ControlLib;
 
 namespace POS
 {
-    public partial class frmStockTotalTime : BaseForm
+    public partial class frmStockTotalTime : BaseLib.BaseForm
     {
         private Thread Run;
         private Thread Wait;

@@ -2,18 +2,15 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using BaseForm;
-using GComponent;
 using System.Data;
 using System.Drawing;
 using System.Data.SqlClient;
 using System.Data.SQLite;
 using System.Drawing.Printing;
 using Newtonsoft.Json;
-using DownLoadFile;
 using ControlLib;
 using System.Data.SqlTypes;
 using AForge.Video.DirectShow;
-using AForge.Video;
 using Model;
 
 namespace POS
@@ -34,6 +31,8 @@ namespace POS
             // Only the designer columns are shown, each bound by its DataPropertyName. Extra
             // columns returned by the procedure stay hidden.
             gridPos.AutoGenerateColumns = false;
+            Report_Out.FetchRecord += new grproLib._IGridppReportEvents_FetchRecordEventHandler(ReportFetchRecord_Out);
+            Report_In.FetchRecord += new grproLib._IGridppReportEvents_FetchRecordEventHandler(ReportFetchRecord_In);
         }
         protected override void FormShowed(object sender, EventArgs e)
         {
@@ -550,6 +549,47 @@ namespace POS
         {
             nudFAmount.Select(0, nudFAmount.Value.ToString().Length);
         }
+        /// <summary>
+        /// 打印领取凭证
+        /// </summary>
+        private void btnPrin_Click(object sender, EventArgs e)
+        {
+            if (dt_out == null || dt_out.Rows.Count == 0)
+            {
+                MessageBox.Show("没有领取记录，无法打印！");
+                return;
+            }
+            PrintReport(Report_Out, "SundriesOut.grf");
+        }
+
+        /// <summary>
+        /// 打印存入凭证
+        /// </summary>
+        private void btn_Print_Click(object sender, EventArgs e)
+        {
+            if (dt_in == null || dt_in.Rows.Count == 0)
+            {
+                MessageBox.Show("没有存入记录，无法打印！");
+                return;
+            }
+            PrintReport(Report_In, "SundriesIn.grf");
+        }
+
+        /// <summary>
+        /// Prints a slip with its template under Report. The report's FetchRecord handler
+        /// (ReportFetchRecord_Out or _In) supplies the records.
+        /// </summary>
+        private void PrintReport(grproLib.GridppReport report, string sFileName)
+        {
+            string grfFileName = Application.StartupPath + "\\Report\\" + sFileName;
+            if (!report.LoadFromFile(grfFileName))
+            {
+                MessageBox.Show("找不到打印模板：" + grfFileName);
+                return;
+            }
+            report.Print(false);
+        }
+
         /// <summary>
         /// 凭证操作
         /// </summary>

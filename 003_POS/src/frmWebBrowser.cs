@@ -89,6 +89,14 @@ namespace POS
         {
         }
 
+        /// <summary>
+        /// Shows the address of the page in the title strip.
+        /// </summary>
+        private void SetWebBrowserUrl(string sUrl)
+        {
+            this.Title = sUrl;
+        }
+
         private void OpenWeb(string appName, string param)
         {
            

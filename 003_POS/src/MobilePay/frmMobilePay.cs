@@ -50,7 +50,7 @@ namespace POS.MobilePay
         /// the gateway chosen by SysVar.mbPay_type. Types 1–3 share one gateway client, and so do
         /// 6–7.
         /// </summary>
-        public frmMobilePay(string Desc, string dRealAmt, string sBillNo, int iPayType, DataTable dtSlaver)
+        public frmMobilePay(string Desc, string dRealAmt, string sBillNo, int iPayType, DataTable dtSlaver = null)
         {
             InitializeComponent();
             sPosBillNo = sBillNo;
@@ -446,14 +446,14 @@ namespace POS.MobilePay
                     switch (SysVar.mbPay_type)
                     {
                         case 2:
-                            SysVar.pay.PayCreate(param, out psresult);
+                            SysVar.pay.PayCreate(param, ref psresult);
                             break;
                         case 4:
-                            SysVar.pay2.PayCreate(param, out psresult);
+                            SysVar.pay2.PayCreate(param, ref psresult);
                             break;
                         case 6:
                         case 7:
-                             SysVar.pay_web.PayCreate(param, out psresult);
+                             SysVar.pay_web.PayCreate(param, ref psresult);
                             break;
                     }
 
@@ -555,8 +555,8 @@ namespace POS.MobilePay
                 param.payerAccount = param20.authCode = txtPayCode.Text.Trim();
                 try
                 {
-                    if (SysVar.mbPay_type == 5) success = SysVar.XPay.PayCreate(param, out psresult);
-                    else if (SysVar.mbPay_type == 10) success = SysVar.XPay20.PayCreate(param20, out psresult);
+                    if (SysVar.mbPay_type == 5) success = SysVar.XPay.PayCreate(param, ref psresult);
+                    else if (SysVar.mbPay_type == 10) success = SysVar.XPay20.PayCreate(param20, ref psresult);
                 }
                 catch (Exception ex)
                 {
@@ -650,7 +650,7 @@ namespace POS.MobilePay
                 param.notify_url = SysVar.caibao_NofityUrl;
                 try
                 {
-                    success = SysVar.caibo_webpay.PayCreate(param, out psresult);
+                    success = SysVar.caibo_webpay.PayCreate(param, ref psresult);
                     // WAIT_PAY means the customer has not confirmed yet. The code queries once by
                     // app order number, then by CaiBo order number (the voucher), and takes the
                     // result from whichever succeeds.
@@ -782,7 +782,7 @@ namespace POS.MobilePay
                 param.GoodInfo = "1";
                 try
                 {
-                    success = SysVar.MPay.PayCreate(param, out psresult);
+                    success = SysVar.MPay.PayCreate(param, ref psresult);
                 }
                 catch (Exception ex)
                 {
@@ -861,7 +861,7 @@ namespace POS.MobilePay
                 try
                 {
                     success = sxfpay.SetPay(txtBillCode.Text, txtPayCode.Text, CommFunc.ConvertDBNullToDecimal(lblRealAmt.Text),
-                        out msgCode, out MobilePayCode, out TransactionID);
+                        ref msgCode, ref MobilePayCode, ref TransactionID);
                 }
                 catch (Exception ex)
                 {
@@ -985,7 +985,7 @@ namespace POS.MobilePay
                         isSendPay = true;
                         SxfPay sxfpay = new SxfPay();
                         success = sxfpay.SetPay(txtBillCode.Text, txtPayCode.Text, CommFunc.ConvertDBNullToDecimal(lblRealAmt.Text),
-                            out msgCode, out MobilePayCode, out TransactionID);
+                            ref msgCode, ref MobilePayCode, ref TransactionID);
                     }
                     catch (Exception ex)
                     {
@@ -1071,7 +1071,7 @@ namespace POS.MobilePay
                 param.payerAccount = txtPayCode.Text.Trim();
                 try
                 {
-                    success = SysVar.FPay.OrderPay(param, out psresult);
+                    success = SysVar.FPay.OrderPay(param, ref psresult);
                 }
                 catch (Exception ex)
                 {
@@ -1328,7 +1328,7 @@ namespace POS.MobilePay
                 try
                 {
                     // The order number from this dialog is passed as the query key.
-                    SysVar.pay.QueryAgin(sWosaiCode, out psresult);
+                    SysVar.pay.QueryAgin(sWosaiCode, ref psresult);
                 }
                 catch
                 {
@@ -1464,7 +1464,7 @@ namespace POS.MobilePay
                 param.payerAccount = txtPayCode.Text.Trim();
                 try
                 {
-                    success = SysVar.MPay.PayCreate(param, out psresult);
+                    success = SysVar.MPay.PayCreate(param, ref psresult);
                 }
                 catch (Exception ex)
                 {
@@ -1519,7 +1519,7 @@ namespace POS.MobilePay
             string x = "";
             string y = "";
             SxfPay sxfpay = new SxfPay();
-            success = sxfpay.tradeQuery(sBillCode, out x, out TransactionID, out y);
+            success = sxfpay.tradeQuery(sBillCode, ref x, ref TransactionID, ref y);
             if (success)
             {
                 if (this.IsHandleCreated) this.Invoke(new Action(() => {
@@ -1592,7 +1592,7 @@ namespace POS.MobilePay
                 try
                 {
                     SxfPay sxfpay = new SxfPay();
-                    success = sxfpay.tradeQuery(sBillCode, out x, out TransactionID, out y);
+                    success = sxfpay.tradeQuery(sBillCode, ref x, ref TransactionID, ref y);
                 }
                 catch (Exception ex)
                 {
@@ -1711,8 +1711,8 @@ namespace POS.MobilePay
                 TPaySDK.Result qrResult = null;
                 try
                 {
-                    if (SysVar.mbPay_type == 5) SysVar.XPay.QueryCreate(txtBillCode.Text.Trim(), out qrResult);
-                    else if (SysVar.mbPay_type == 10) SysVar.XPay20.QueryCreate(txtBillCode.Text.Trim(), out qrResult);
+                    if (SysVar.mbPay_type == 5) SysVar.XPay.QueryCreate(txtBillCode.Text.Trim(), ref qrResult);
+                    else if (SysVar.mbPay_type == 10) SysVar.XPay20.QueryCreate(txtBillCode.Text.Trim(), ref qrResult);
                 }
                 catch
                 {
@@ -1829,8 +1829,8 @@ namespace POS.MobilePay
                 TPaySDK.Result qrResult = null;
                 try
                 {
-                    if (SysVar.mbPay_type == 5) SysVar.XPay.QueryCreate(txtBillCode.Text.Trim(), out qrResult);
-                    else if (SysVar.mbPay_type == 10) SysVar.XPay20.QueryCreate(txtBillCode.Text.Trim(), out qrResult);
+                    if (SysVar.mbPay_type == 5) SysVar.XPay.QueryCreate(txtBillCode.Text.Trim(), ref qrResult);
+                    else if (SysVar.mbPay_type == 10) SysVar.XPay20.QueryCreate(txtBillCode.Text.Trim(), ref qrResult);
                 }
                 catch
                 {

@@ -17,6 +17,11 @@ namespace POS.Models
         public decimal FCurrentQty { get; set; }
 
         /// <summary>
+        /// Weight read from the scale this time, in grams.
+        /// </summary>
+        public int ThisQty { get; set; }
+
+        /// <summary>
         /// 商品重量 初始 化方法
         /// </summary>
         /// <param name="_FAllWeighQty">称重总量</param>

@@ -44,7 +44,7 @@ namespace POS.frmWin
             this.订单状态 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.btnRecharge = new System.Windows.Forms.DataGridViewButtonColumn();
             this.btnRefund = new System.Windows.Forms.DataGridViewButtonColumn();
-            this.pnl_From = new POS.NewPanel(this.components);
+            this.pnl_From = new ControlLib.NewPanel(this.components);
             this.btn_SetClear = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.dgv_OrderList)).BeginInit();
             this.pnl_From.SuspendLayout();

@@ -1,0 +1,220 @@
+namespace POS
+{
+    partial class frmAutoCoupon
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows 窗体设计器生成的代码
+
+        /// <summary>
+        /// 设计器支持所需的方法 - 不要
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.Windows.Forms.DataGridViewCellStyle gridListHeaderStyle = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle gridListCellStyle = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle FAmountStyle = new System.Windows.Forms.DataGridViewCellStyle();
+            this.gridList = new System.Windows.Forms.DataGridView();
+            this.colSel = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            this.FNumber = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.FAmount = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.label1 = new System.Windows.Forms.Label();
+            this.txtBillAmount = new System.Windows.Forms.TextBox();
+            this.label2 = new System.Windows.Forms.Label();
+            this.txtSelAmount = new System.Windows.Forms.TextBox();
+            this.btnOK = new System.Windows.Forms.Button();
+            this.btnCancel = new System.Windows.Forms.Button();
+            this.binList = new System.Windows.Forms.BindingSource(this.components);
+            ((System.ComponentModel.ISupportInitialize)(this.gridList)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.binList)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // gridList
+            // 
+            this.gridList.AllowUserToAddRows = false;
+            this.gridList.AllowUserToDeleteRows = false;
+            this.gridList.AllowUserToResizeRows = false;
+            this.gridList.AutoGenerateColumns = false;
+            this.gridList.BackgroundColor = System.Drawing.Color.FromArgb(((int)(((byte)(243)))), ((int)(((byte)(251)))), ((int)(((byte)(227)))));
+            this.gridList.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.None;
+            gridListHeaderStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            gridListHeaderStyle.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(201)))), ((int)(((byte)(240)))), ((int)(((byte)(175)))));
+            gridListHeaderStyle.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            gridListHeaderStyle.ForeColor = System.Drawing.SystemColors.WindowText;
+            gridListHeaderStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            gridListHeaderStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            gridListHeaderStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.gridList.ColumnHeadersDefaultCellStyle = gridListHeaderStyle;
+            this.gridList.ColumnHeadersHeight = 30;
+            this.gridList.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.colSel,
+            this.FNumber,
+            this.FAmount});
+            gridListCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            gridListCellStyle.BackColor = System.Drawing.SystemColors.Window;
+            gridListCellStyle.Font = new System.Drawing.Font("宋体", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            gridListCellStyle.ForeColor = System.Drawing.Color.Black;
+            gridListCellStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            gridListCellStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            gridListCellStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+            this.gridList.DefaultCellStyle = gridListCellStyle;
+            this.gridList.DataSource = this.binList;
+            this.gridList.Location = new System.Drawing.Point(12, 50);
+            this.gridList.MultiSelect = false;
+            this.gridList.Name = "gridList";
+            this.gridList.ReadOnly = true;
+            this.gridList.RowHeadersVisible = false;
+            this.gridList.RowTemplate.Height = 23;
+            this.gridList.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.gridList.Size = new System.Drawing.Size(396, 230);
+            this.gridList.TabIndex = 0;
+            this.gridList.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridList_CellContentClick);
+            this.gridList.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gridList_KeyDown);
+            // 
+            // colSel
+            // 
+            this.colSel.HeaderText = "使用";
+            this.colSel.Name = "colSel";
+            this.colSel.ReadOnly = true;
+            this.colSel.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.colSel.Width = 50;
+            // 
+            // FNumber
+            // 
+            this.FNumber.DataPropertyName = "FNumber";
+            this.FNumber.HeaderText = "券号";
+            this.FNumber.Name = "FNumber";
+            this.FNumber.ReadOnly = true;
+            this.FNumber.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.FNumber.Width = 220;
+            // 
+            // FAmount
+            // 
+            this.FAmount.DataPropertyName = "FAmount";
+            FAmountStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            FAmountStyle.Format = "#0.00";
+            this.FAmount.DefaultCellStyle = FAmountStyle;
+            this.FAmount.HeaderText = "券金额";
+            this.FAmount.Name = "FAmount";
+            this.FAmount.ReadOnly = true;
+            this.FAmount.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.FAmount.Width = 100;
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label1.Location = new System.Drawing.Point(20, 296);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(88, 16);
+            this.label1.TabIndex = 3;
+            this.label1.Text = "单据金额:";
+            // 
+            // txtBillAmount
+            // 
+            this.txtBillAmount.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.txtBillAmount.Location = new System.Drawing.Point(110, 291);
+            this.txtBillAmount.Name = "txtBillAmount";
+            this.txtBillAmount.ReadOnly = true;
+            this.txtBillAmount.Size = new System.Drawing.Size(100, 26);
+            this.txtBillAmount.TabIndex = 4;
+            this.txtBillAmount.TabStop = false;
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label2.Location = new System.Drawing.Point(220, 296);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(88, 16);
+            this.label2.TabIndex = 5;
+            this.label2.Text = "已选金额:";
+            // 
+            // txtSelAmount
+            // 
+            this.txtSelAmount.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.txtSelAmount.Location = new System.Drawing.Point(308, 291);
+            this.txtSelAmount.Name = "txtSelAmount";
+            this.txtSelAmount.ReadOnly = true;
+            this.txtSelAmount.Size = new System.Drawing.Size(100, 26);
+            this.txtSelAmount.TabIndex = 6;
+            this.txtSelAmount.TabStop = false;
+            // 
+            // btnOK
+            // 
+            this.btnOK.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnOK.Location = new System.Drawing.Point(182, 330);
+            this.btnOK.Name = "btnOK";
+            this.btnOK.Size = new System.Drawing.Size(110, 40);
+            this.btnOK.TabIndex = 1;
+            this.btnOK.Text = "确定(Enter)";
+            this.btnOK.UseVisualStyleBackColor = true;
+            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
+            // 
+            // btnCancel
+            // 
+            this.btnCancel.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnCancel.Location = new System.Drawing.Point(298, 330);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new System.Drawing.Size(110, 40);
+            this.btnCancel.TabIndex = 2;
+            this.btnCancel.Text = "不使用(Esc)";
+            this.btnCancel.UseVisualStyleBackColor = true;
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
+            // 
+            // frmAutoCoupon
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.FromArgb(240, 250, 230);
+            this.ClientSize = new System.Drawing.Size(420, 384);
+            this.Controls.Add(this.btnCancel);
+            this.Controls.Add(this.btnOK);
+            this.Controls.Add(this.txtSelAmount);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.txtBillAmount);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.gridList);
+            this.KeyPreview = true;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "frmAutoCoupon";
+            this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Title = "可用购物券";
+            this.TitleColor = System.Drawing.Color.White;
+            this.TitleFont = new System.Drawing.Font("宋体", 12.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmAutoCoupon_KeyDown);
+            ((System.ComponentModel.ISupportInitialize)(this.gridList)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.binList)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.DataGridView gridList;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn colSel;
+        private System.Windows.Forms.DataGridViewTextBoxColumn FNumber;
+        private System.Windows.Forms.DataGridViewTextBoxColumn FAmount;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.TextBox txtBillAmount;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.TextBox txtSelAmount;
+        private System.Windows.Forms.Button btnOK;
+        private System.Windows.Forms.Button btnCancel;
+        private System.Windows.Forms.BindingSource binList;
+    }
+}
