@@ -121,7 +121,7 @@ namespace POS
                 lines.Add("卡值余额：" + CommFunc.ConvertDBNullToDecimal(dr["mSpareJe"]).ToString("#0.00"));
                 lines.Add("剩余次数：" + CommFunc.ConvertDBNullToDecimal(dr["FQty"]).ToString("#0"));
                 lines.Add("收 银 员：" + CommFunc.ConvertDBNullToString(dr["hamc"]));
-                lines.Add("充值时间：" + CommFunc.ConvertDBNullToString(dr["mDate"]));
+                lines.Add("充值时间：" + CommFunc.ConvertDBNullToDateTime(dr["mDate"]).ToString("yyyy-MM-dd HH:mm:ss"));
                 lines.Add("******************************");
                 PrintTextLines(lines);
                 return;
@@ -170,7 +170,7 @@ namespace POS
                 lines.Add("剩余次数：" + CommFunc.ConvertDBNullToDecimal(dr["mTotalAmount"]).ToString("#0.##"));
                 lines.Add("剩余积分：" + CommFunc.ConvertDBNullToDecimal(dr["mSpareFs"]).ToString("#0.00"));
                 lines.Add("操 作 员：" + CommFunc.ConvertDBNullToString(dr["hamc"]));
-                lines.Add("消费时间：" + CommFunc.ConvertDBNullToString(dr["mDate"]));
+                lines.Add("消费时间：" + CommFunc.ConvertDBNullToDateTime(dr["mDate"]).ToString("yyyy-MM-dd HH:mm:ss"));
                 lines.Add("******************************");
                 PrintTextLines(lines);
                 return;

@@ -624,6 +624,7 @@ namespace POS
             // 
             // label1
             // 
+            this.label1.AutoSize = true;
             this.label1.Location = new System.Drawing.Point(15, 17);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(111, 12);
@@ -649,6 +650,7 @@ namespace POS
             // 
             // label2
             // 
+            this.label2.AutoSize = true;
             this.label2.Location = new System.Drawing.Point(15, 47);
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(111, 12);
@@ -664,6 +666,7 @@ namespace POS
             // 
             // label3
             // 
+            this.label3.AutoSize = true;
             this.label3.Location = new System.Drawing.Point(15, 77);
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(111, 12);
@@ -684,6 +687,7 @@ namespace POS
             // 
             // label4
             // 
+            this.label4.AutoSize = true;
             this.label4.Location = new System.Drawing.Point(15, 107);
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(111, 12);
@@ -705,6 +709,7 @@ namespace POS
             // 
             // label5
             // 
+            this.label5.AutoSize = true;
             this.label5.Location = new System.Drawing.Point(15, 137);
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(111, 12);
@@ -724,6 +729,7 @@ namespace POS
             // 
             // label6
             // 
+            this.label6.AutoSize = true;
             this.label6.Location = new System.Drawing.Point(15, 167);
             this.label6.Name = "label6";
             this.label6.Size = new System.Drawing.Size(111, 12);
@@ -743,6 +749,7 @@ namespace POS
             // 
             // label7
             // 
+            this.label7.AutoSize = true;
             this.label7.Location = new System.Drawing.Point(15, 197);
             this.label7.Name = "label7";
             this.label7.Size = new System.Drawing.Size(111, 12);
@@ -767,6 +774,7 @@ namespace POS
             // 
             // label8
             // 
+            this.label8.AutoSize = true;
             this.label8.Location = new System.Drawing.Point(15, 227);
             this.label8.Name = "label8";
             this.label8.Size = new System.Drawing.Size(111, 12);
@@ -790,6 +798,7 @@ namespace POS
             // 
             // label9
             // 
+            this.label9.AutoSize = true;
             this.label9.Location = new System.Drawing.Point(15, 257);
             this.label9.Name = "label9";
             this.label9.Size = new System.Drawing.Size(111, 12);
@@ -810,6 +819,7 @@ namespace POS
             // 
             // label10
             // 
+            this.label10.AutoSize = true;
             this.label10.Location = new System.Drawing.Point(15, 287);
             this.label10.Name = "label10";
             this.label10.Size = new System.Drawing.Size(111, 12);
@@ -830,6 +840,7 @@ namespace POS
             // 
             // label11
             // 
+            this.label11.AutoSize = true;
             this.label11.Location = new System.Drawing.Point(15, 317);
             this.label11.Name = "label11";
             this.label11.Size = new System.Drawing.Size(111, 12);
@@ -849,6 +860,7 @@ namespace POS
             // 
             // label12
             // 
+            this.label12.AutoSize = true;
             this.label12.Location = new System.Drawing.Point(15, 347);
             this.label12.Name = "label12";
             this.label12.Size = new System.Drawing.Size(111, 12);
@@ -868,6 +880,7 @@ namespace POS
             // 
             // label13
             // 
+            this.label13.AutoSize = true;
             this.label13.Location = new System.Drawing.Point(15, 377);
             this.label13.Name = "label13";
             this.label13.Size = new System.Drawing.Size(111, 12);
@@ -888,6 +901,7 @@ namespace POS
             // 
             // label14
             // 
+            this.label14.AutoSize = true;
             this.label14.Location = new System.Drawing.Point(15, 407);
             this.label14.Name = "label14";
             this.label14.Size = new System.Drawing.Size(111, 12);
@@ -907,6 +921,7 @@ namespace POS
             // 
             // label15
             // 
+            this.label15.AutoSize = true;
             this.label15.Location = new System.Drawing.Point(15, 437);
             this.label15.Name = "label15";
             this.label15.Size = new System.Drawing.Size(111, 12);
@@ -927,6 +942,7 @@ namespace POS
             // 
             // label16
             // 
+            this.label16.AutoSize = true;
             this.label16.Location = new System.Drawing.Point(400, 17);
             this.label16.Name = "label16";
             this.label16.Size = new System.Drawing.Size(111, 12);
@@ -946,6 +962,7 @@ namespace POS
             // 
             // label17
             // 
+            this.label17.AutoSize = true;
             this.label17.Location = new System.Drawing.Point(400, 47);
             this.label17.Name = "label17";
             this.label17.Size = new System.Drawing.Size(111, 12);
@@ -966,6 +983,7 @@ namespace POS
             // 
             // label18
             // 
+            this.label18.AutoSize = true;
             this.label18.Location = new System.Drawing.Point(400, 77);
             this.label18.Name = "label18";
             this.label18.Size = new System.Drawing.Size(111, 12);
@@ -985,6 +1003,7 @@ namespace POS
             // 
             // label19
             // 
+            this.label19.AutoSize = true;
             this.label19.Location = new System.Drawing.Point(400, 107);
             this.label19.Name = "label19";
             this.label19.Size = new System.Drawing.Size(111, 12);
@@ -1005,6 +1024,7 @@ namespace POS
             // 
             // label20
             // 
+            this.label20.AutoSize = true;
             this.label20.Location = new System.Drawing.Point(400, 137);
             this.label20.Name = "label20";
             this.label20.Size = new System.Drawing.Size(111, 12);
@@ -1024,6 +1044,7 @@ namespace POS
             // 
             // label21
             // 
+            this.label21.AutoSize = true;
             this.label21.Location = new System.Drawing.Point(400, 167);
             this.label21.Name = "label21";
             this.label21.Size = new System.Drawing.Size(111, 12);
@@ -1045,6 +1066,7 @@ namespace POS
             // 
             // label22
             // 
+            this.label22.AutoSize = true;
             this.label22.Location = new System.Drawing.Point(400, 197);
             this.label22.Name = "label22";
             this.label22.Size = new System.Drawing.Size(111, 12);
@@ -1060,6 +1082,7 @@ namespace POS
             // 
             // label23
             // 
+            this.label23.AutoSize = true;
             this.label23.Location = new System.Drawing.Point(400, 227);
             this.label23.Name = "label23";
             this.label23.Size = new System.Drawing.Size(111, 12);
@@ -1080,6 +1103,7 @@ namespace POS
             // 
             // label24
             // 
+            this.label24.AutoSize = true;
             this.label24.Location = new System.Drawing.Point(400, 257);
             this.label24.Name = "label24";
             this.label24.Size = new System.Drawing.Size(111, 12);
@@ -1099,6 +1123,7 @@ namespace POS
             // 
             // label25
             // 
+            this.label25.AutoSize = true;
             this.label25.Location = new System.Drawing.Point(400, 287);
             this.label25.Name = "label25";
             this.label25.Size = new System.Drawing.Size(111, 12);
@@ -1118,6 +1143,7 @@ namespace POS
             // 
             // label26
             // 
+            this.label26.AutoSize = true;
             this.label26.Location = new System.Drawing.Point(400, 317);
             this.label26.Name = "label26";
             this.label26.Size = new System.Drawing.Size(111, 12);
@@ -1179,6 +1205,7 @@ namespace POS
             // 
             // label27
             // 
+            this.label27.AutoSize = true;
             this.label27.Location = new System.Drawing.Point(15, 17);
             this.label27.Name = "label27";
             this.label27.Size = new System.Drawing.Size(111, 12);
@@ -1200,6 +1227,7 @@ namespace POS
             // 
             // label28
             // 
+            this.label28.AutoSize = true;
             this.label28.Location = new System.Drawing.Point(15, 47);
             this.label28.Name = "label28";
             this.label28.Size = new System.Drawing.Size(111, 12);
@@ -1220,6 +1248,7 @@ namespace POS
             // 
             // label29
             // 
+            this.label29.AutoSize = true;
             this.label29.Location = new System.Drawing.Point(15, 77);
             this.label29.Name = "label29";
             this.label29.Size = new System.Drawing.Size(111, 12);
@@ -1240,6 +1269,7 @@ namespace POS
             // 
             // label30
             // 
+            this.label30.AutoSize = true;
             this.label30.Location = new System.Drawing.Point(15, 107);
             this.label30.Name = "label30";
             this.label30.Size = new System.Drawing.Size(111, 12);
@@ -1259,6 +1289,7 @@ namespace POS
             // 
             // label31
             // 
+            this.label31.AutoSize = true;
             this.label31.Location = new System.Drawing.Point(15, 137);
             this.label31.Name = "label31";
             this.label31.Size = new System.Drawing.Size(111, 12);
@@ -1279,6 +1310,7 @@ namespace POS
             // 
             // label32
             // 
+            this.label32.AutoSize = true;
             this.label32.Location = new System.Drawing.Point(15, 167);
             this.label32.Name = "label32";
             this.label32.Size = new System.Drawing.Size(111, 12);
@@ -1298,6 +1330,7 @@ namespace POS
             // 
             // label33
             // 
+            this.label33.AutoSize = true;
             this.label33.Location = new System.Drawing.Point(15, 197);
             this.label33.Name = "label33";
             this.label33.Size = new System.Drawing.Size(111, 12);
@@ -1344,6 +1377,7 @@ namespace POS
             // 
             // label34
             // 
+            this.label34.AutoSize = true;
             this.label34.Location = new System.Drawing.Point(400, 17);
             this.label34.Name = "label34";
             this.label34.Size = new System.Drawing.Size(111, 12);
@@ -1364,6 +1398,7 @@ namespace POS
             // 
             // label35
             // 
+            this.label35.AutoSize = true;
             this.label35.Location = new System.Drawing.Point(400, 47);
             this.label35.Name = "label35";
             this.label35.Size = new System.Drawing.Size(111, 12);
@@ -1393,6 +1428,7 @@ namespace POS
             // 
             // label36
             // 
+            this.label36.AutoSize = true;
             this.label36.Location = new System.Drawing.Point(400, 77);
             this.label36.Name = "label36";
             this.label36.Size = new System.Drawing.Size(111, 12);
@@ -1412,6 +1448,7 @@ namespace POS
             // 
             // label37
             // 
+            this.label37.AutoSize = true;
             this.label37.Location = new System.Drawing.Point(400, 107);
             this.label37.Name = "label37";
             this.label37.Size = new System.Drawing.Size(111, 12);
@@ -1436,6 +1473,7 @@ namespace POS
             // 
             // label38
             // 
+            this.label38.AutoSize = true;
             this.label38.Location = new System.Drawing.Point(400, 167);
             this.label38.Name = "label38";
             this.label38.Size = new System.Drawing.Size(111, 12);
@@ -1497,6 +1535,7 @@ namespace POS
             // 
             // label39
             // 
+            this.label39.AutoSize = true;
             this.label39.Location = new System.Drawing.Point(15, 17);
             this.label39.Name = "label39";
             this.label39.Size = new System.Drawing.Size(111, 12);
@@ -1518,6 +1557,7 @@ namespace POS
             // 
             // label40
             // 
+            this.label40.AutoSize = true;
             this.label40.Location = new System.Drawing.Point(15, 47);
             this.label40.Name = "label40";
             this.label40.Size = new System.Drawing.Size(111, 12);
@@ -1538,6 +1578,7 @@ namespace POS
             // 
             // label41
             // 
+            this.label41.AutoSize = true;
             this.label41.Location = new System.Drawing.Point(15, 77);
             this.label41.Name = "label41";
             this.label41.Size = new System.Drawing.Size(111, 12);
@@ -1557,6 +1598,7 @@ namespace POS
             // 
             // label42
             // 
+            this.label42.AutoSize = true;
             this.label42.Location = new System.Drawing.Point(15, 107);
             this.label42.Name = "label42";
             this.label42.Size = new System.Drawing.Size(111, 12);
@@ -1628,6 +1670,7 @@ namespace POS
             // 
             // label43
             // 
+            this.label43.AutoSize = true;
             this.label43.Location = new System.Drawing.Point(10, 25);
             this.label43.Name = "label43";
             this.label43.Size = new System.Drawing.Size(96, 12);
@@ -1648,6 +1691,7 @@ namespace POS
             // 
             // label44
             // 
+            this.label44.AutoSize = true;
             this.label44.Location = new System.Drawing.Point(10, 54);
             this.label44.Name = "label44";
             this.label44.Size = new System.Drawing.Size(96, 12);
@@ -1669,6 +1713,7 @@ namespace POS
             // 
             // label45
             // 
+            this.label45.AutoSize = true;
             this.label45.Location = new System.Drawing.Point(10, 83);
             this.label45.Name = "label45";
             this.label45.Size = new System.Drawing.Size(96, 12);
@@ -1694,6 +1739,7 @@ namespace POS
             // 
             // label46
             // 
+            this.label46.AutoSize = true;
             this.label46.Location = new System.Drawing.Point(10, 141);
             this.label46.Name = "label46";
             this.label46.Size = new System.Drawing.Size(96, 12);
@@ -1709,6 +1755,7 @@ namespace POS
             // 
             // label47
             // 
+            this.label47.AutoSize = true;
             this.label47.Location = new System.Drawing.Point(10, 170);
             this.label47.Name = "label47";
             this.label47.Size = new System.Drawing.Size(96, 12);
@@ -1755,6 +1802,7 @@ namespace POS
             // 
             // label48
             // 
+            this.label48.AutoSize = true;
             this.label48.Location = new System.Drawing.Point(10, 25);
             this.label48.Name = "label48";
             this.label48.Size = new System.Drawing.Size(96, 12);
@@ -1782,6 +1830,7 @@ namespace POS
             // 
             // label49
             // 
+            this.label49.AutoSize = true;
             this.label49.Location = new System.Drawing.Point(10, 54);
             this.label49.Name = "label49";
             this.label49.Size = new System.Drawing.Size(96, 12);
@@ -1797,6 +1846,7 @@ namespace POS
             // 
             // label50
             // 
+            this.label50.AutoSize = true;
             this.label50.Location = new System.Drawing.Point(10, 83);
             this.label50.Name = "label50";
             this.label50.Size = new System.Drawing.Size(96, 12);
@@ -1812,6 +1862,7 @@ namespace POS
             // 
             // label51
             // 
+            this.label51.AutoSize = true;
             this.label51.Location = new System.Drawing.Point(10, 112);
             this.label51.Name = "label51";
             this.label51.Size = new System.Drawing.Size(96, 12);
@@ -1827,6 +1878,7 @@ namespace POS
             // 
             // label52
             // 
+            this.label52.AutoSize = true;
             this.label52.Location = new System.Drawing.Point(10, 141);
             this.label52.Name = "label52";
             this.label52.Size = new System.Drawing.Size(96, 12);
@@ -1842,6 +1894,7 @@ namespace POS
             // 
             // label53
             // 
+            this.label53.AutoSize = true;
             this.label53.Location = new System.Drawing.Point(10, 170);
             this.label53.Name = "label53";
             this.label53.Size = new System.Drawing.Size(96, 12);
@@ -1857,6 +1910,7 @@ namespace POS
             // 
             // label54
             // 
+            this.label54.AutoSize = true;
             this.label54.Location = new System.Drawing.Point(10, 199);
             this.label54.Name = "label54";
             this.label54.Size = new System.Drawing.Size(96, 12);
@@ -1872,6 +1926,7 @@ namespace POS
             // 
             // label55
             // 
+            this.label55.AutoSize = true;
             this.label55.Location = new System.Drawing.Point(10, 228);
             this.label55.Name = "label55";
             this.label55.Size = new System.Drawing.Size(96, 12);
@@ -1892,6 +1947,7 @@ namespace POS
             // 
             // label56
             // 
+            this.label56.AutoSize = true;
             this.label56.Location = new System.Drawing.Point(10, 257);
             this.label56.Name = "label56";
             this.label56.Size = new System.Drawing.Size(96, 12);
@@ -1912,6 +1968,7 @@ namespace POS
             // 
             // label57
             // 
+            this.label57.AutoSize = true;
             this.label57.Location = new System.Drawing.Point(10, 286);
             this.label57.Name = "label57";
             this.label57.Size = new System.Drawing.Size(96, 12);
@@ -1932,6 +1989,7 @@ namespace POS
             // 
             // label58
             // 
+            this.label58.AutoSize = true;
             this.label58.Location = new System.Drawing.Point(10, 315);
             this.label58.Name = "label58";
             this.label58.Size = new System.Drawing.Size(96, 12);
@@ -1982,6 +2040,7 @@ namespace POS
             // 
             // label59
             // 
+            this.label59.AutoSize = true;
             this.label59.Location = new System.Drawing.Point(15, 17);
             this.label59.Name = "label59";
             this.label59.Size = new System.Drawing.Size(111, 12);
@@ -2002,6 +2061,7 @@ namespace POS
             // 
             // label60
             // 
+            this.label60.AutoSize = true;
             this.label60.Location = new System.Drawing.Point(15, 47);
             this.label60.Name = "label60";
             this.label60.Size = new System.Drawing.Size(111, 12);
@@ -2027,6 +2087,7 @@ namespace POS
             // 
             // label61
             // 
+            this.label61.AutoSize = true;
             this.label61.Location = new System.Drawing.Point(15, 77);
             this.label61.Name = "label61";
             this.label61.Size = new System.Drawing.Size(111, 12);
@@ -2051,6 +2112,7 @@ namespace POS
             // 
             // label62
             // 
+            this.label62.AutoSize = true;
             this.label62.Location = new System.Drawing.Point(15, 107);
             this.label62.Name = "label62";
             this.label62.Size = new System.Drawing.Size(111, 12);
@@ -2070,6 +2132,7 @@ namespace POS
             // 
             // label63
             // 
+            this.label63.AutoSize = true;
             this.label63.Location = new System.Drawing.Point(15, 137);
             this.label63.Name = "label63";
             this.label63.Size = new System.Drawing.Size(111, 12);
@@ -2089,6 +2152,7 @@ namespace POS
             // 
             // label64
             // 
+            this.label64.AutoSize = true;
             this.label64.Location = new System.Drawing.Point(15, 167);
             this.label64.Name = "label64";
             this.label64.Size = new System.Drawing.Size(111, 12);
@@ -2108,6 +2172,7 @@ namespace POS
             // 
             // label65
             // 
+            this.label65.AutoSize = true;
             this.label65.Location = new System.Drawing.Point(15, 197);
             this.label65.Name = "label65";
             this.label65.Size = new System.Drawing.Size(111, 12);
@@ -2127,6 +2192,7 @@ namespace POS
             // 
             // label66
             // 
+            this.label66.AutoSize = true;
             this.label66.Location = new System.Drawing.Point(15, 227);
             this.label66.Name = "label66";
             this.label66.Size = new System.Drawing.Size(111, 12);
@@ -2147,6 +2213,7 @@ namespace POS
             // 
             // label67
             // 
+            this.label67.AutoSize = true;
             this.label67.Location = new System.Drawing.Point(400, 17);
             this.label67.Name = "label67";
             this.label67.Size = new System.Drawing.Size(111, 12);
@@ -2176,6 +2243,7 @@ namespace POS
             // 
             // label68
             // 
+            this.label68.AutoSize = true;
             this.label68.Location = new System.Drawing.Point(400, 47);
             this.label68.Name = "label68";
             this.label68.Size = new System.Drawing.Size(111, 12);
@@ -2191,6 +2259,7 @@ namespace POS
             // 
             // label69
             // 
+            this.label69.AutoSize = true;
             this.label69.Location = new System.Drawing.Point(400, 77);
             this.label69.Name = "label69";
             this.label69.Size = new System.Drawing.Size(111, 12);
@@ -2220,6 +2289,7 @@ namespace POS
             // 
             // label73
             // 
+            this.label73.AutoSize = true;
             this.label73.Location = new System.Drawing.Point(400, 137);
             this.label73.Name = "label73";
             this.label73.Size = new System.Drawing.Size(111, 12);
@@ -2240,6 +2310,7 @@ namespace POS
             // 
             // label75
             // 
+            this.label75.AutoSize = true;
             this.label75.Location = new System.Drawing.Point(400, 167);
             this.label75.Name = "label75";
             this.label75.Size = new System.Drawing.Size(111, 12);
@@ -2259,6 +2330,7 @@ namespace POS
             // 
             // label76
             // 
+            this.label76.AutoSize = true;
             this.label76.Location = new System.Drawing.Point(400, 197);
             this.label76.Name = "label76";
             this.label76.Size = new System.Drawing.Size(111, 12);
@@ -2288,6 +2360,7 @@ namespace POS
             // 
             // label77
             // 
+            this.label77.AutoSize = true;
             this.label77.Location = new System.Drawing.Point(15, 17);
             this.label77.Name = "label77";
             this.label77.Size = new System.Drawing.Size(111, 12);
@@ -2309,6 +2382,7 @@ namespace POS
             // 
             // label78
             // 
+            this.label78.AutoSize = true;
             this.label78.Location = new System.Drawing.Point(15, 47);
             this.label78.Name = "label78";
             this.label78.Size = new System.Drawing.Size(111, 12);
@@ -2335,6 +2409,7 @@ namespace POS
             // 
             // label79
             // 
+            this.label79.AutoSize = true;
             this.label79.Location = new System.Drawing.Point(15, 77);
             this.label79.Name = "label79";
             this.label79.Size = new System.Drawing.Size(111, 12);
@@ -2359,6 +2434,7 @@ namespace POS
             // 
             // label80
             // 
+            this.label80.AutoSize = true;
             this.label80.Location = new System.Drawing.Point(15, 107);
             this.label80.Name = "label80";
             this.label80.Size = new System.Drawing.Size(111, 12);
@@ -2378,6 +2454,7 @@ namespace POS
             // 
             // label81
             // 
+            this.label81.AutoSize = true;
             this.label81.Location = new System.Drawing.Point(15, 137);
             this.label81.Name = "label81";
             this.label81.Size = new System.Drawing.Size(111, 12);
@@ -2423,6 +2500,7 @@ namespace POS
             // 
             // label82
             // 
+            this.label82.AutoSize = true;
             this.label82.Location = new System.Drawing.Point(400, 107);
             this.label82.Name = "label82";
             this.label82.Size = new System.Drawing.Size(111, 12);
@@ -2448,6 +2526,7 @@ namespace POS
             // 
             // label83
             // 
+            this.label83.AutoSize = true;
             this.label83.Location = new System.Drawing.Point(400, 137);
             this.label83.Name = "label83";
             this.label83.Size = new System.Drawing.Size(111, 12);
@@ -2473,6 +2552,7 @@ namespace POS
             // 
             // label84
             // 
+            this.label84.AutoSize = true;
             this.label84.Location = new System.Drawing.Point(400, 167);
             this.label84.Name = "label84";
             this.label84.Size = new System.Drawing.Size(111, 12);
@@ -2493,6 +2573,7 @@ namespace POS
             // 
             // label85
             // 
+            this.label85.AutoSize = true;
             this.label85.Location = new System.Drawing.Point(400, 197);
             this.label85.Name = "label85";
             this.label85.Size = new System.Drawing.Size(111, 12);
@@ -2513,6 +2594,7 @@ namespace POS
             // 
             // label86
             // 
+            this.label86.AutoSize = true;
             this.label86.Location = new System.Drawing.Point(15, 17);
             this.label86.Name = "label86";
             this.label86.Size = new System.Drawing.Size(111, 12);
@@ -2535,6 +2617,7 @@ namespace POS
             // 
             // label87
             // 
+            this.label87.AutoSize = true;
             this.label87.Location = new System.Drawing.Point(15, 47);
             this.label87.Name = "label87";
             this.label87.Size = new System.Drawing.Size(111, 12);
@@ -2566,6 +2649,7 @@ namespace POS
             // 
             // label88
             // 
+            this.label88.AutoSize = true;
             this.label88.Location = new System.Drawing.Point(15, 77);
             this.label88.Name = "label88";
             this.label88.Size = new System.Drawing.Size(111, 12);
@@ -2587,6 +2671,7 @@ namespace POS
             // 
             // label89
             // 
+            this.label89.AutoSize = true;
             this.label89.Location = new System.Drawing.Point(15, 107);
             this.label89.Name = "label89";
             this.label89.Size = new System.Drawing.Size(111, 12);
@@ -2607,6 +2692,7 @@ namespace POS
             // 
             // label90
             // 
+            this.label90.AutoSize = true;
             this.label90.Location = new System.Drawing.Point(15, 137);
             this.label90.Name = "label90";
             this.label90.Size = new System.Drawing.Size(111, 12);
@@ -2626,6 +2712,7 @@ namespace POS
             // 
             // label91
             // 
+            this.label91.AutoSize = true;
             this.label91.Location = new System.Drawing.Point(400, 17);
             this.label91.Name = "label91";
             this.label91.Size = new System.Drawing.Size(111, 12);
@@ -2646,6 +2733,7 @@ namespace POS
             // 
             // label92
             // 
+            this.label92.AutoSize = true;
             this.label92.Location = new System.Drawing.Point(400, 47);
             this.label92.Name = "label92";
             this.label92.Size = new System.Drawing.Size(111, 12);
@@ -2661,6 +2749,7 @@ namespace POS
             // 
             // label93
             // 
+            this.label93.AutoSize = true;
             this.label93.Location = new System.Drawing.Point(400, 77);
             this.label93.Name = "label93";
             this.label93.Size = new System.Drawing.Size(111, 12);
@@ -2687,6 +2776,7 @@ namespace POS
             // 
             // label94
             // 
+            this.label94.AutoSize = true;
             this.label94.Location = new System.Drawing.Point(400, 107);
             this.label94.Name = "label94";
             this.label94.Size = new System.Drawing.Size(111, 12);
@@ -2707,6 +2797,7 @@ namespace POS
             // 
             // label95
             // 
+            this.label95.AutoSize = true;
             this.label95.Location = new System.Drawing.Point(400, 137);
             this.label95.Name = "label95";
             this.label95.Size = new System.Drawing.Size(111, 12);
@@ -2727,6 +2818,7 @@ namespace POS
             // 
             // label96
             // 
+            this.label96.AutoSize = true;
             this.label96.Location = new System.Drawing.Point(10, 25);
             this.label96.Name = "label96";
             this.label96.Size = new System.Drawing.Size(81, 12);
@@ -2743,6 +2835,7 @@ namespace POS
             // 
             // label97
             // 
+            this.label97.AutoSize = true;
             this.label97.Location = new System.Drawing.Point(10, 54);
             this.label97.Name = "label97";
             this.label97.Size = new System.Drawing.Size(81, 12);
@@ -2758,6 +2851,7 @@ namespace POS
             // 
             // label98
             // 
+            this.label98.AutoSize = true;
             this.label98.Location = new System.Drawing.Point(10, 83);
             this.label98.Name = "label98";
             this.label98.Size = new System.Drawing.Size(81, 12);
@@ -2773,6 +2867,7 @@ namespace POS
             // 
             // label99
             // 
+            this.label99.AutoSize = true;
             this.label99.Location = new System.Drawing.Point(10, 112);
             this.label99.Name = "label99";
             this.label99.Size = new System.Drawing.Size(81, 12);
@@ -2788,6 +2883,7 @@ namespace POS
             // 
             // label100
             // 
+            this.label100.AutoSize = true;
             this.label100.Location = new System.Drawing.Point(10, 141);
             this.label100.Name = "label100";
             this.label100.Size = new System.Drawing.Size(81, 12);
@@ -2822,6 +2918,7 @@ namespace POS
             // 
             // label101
             // 
+            this.label101.AutoSize = true;
             this.label101.Location = new System.Drawing.Point(10, 25);
             this.label101.Name = "label101";
             this.label101.Size = new System.Drawing.Size(81, 12);
@@ -2837,6 +2934,7 @@ namespace POS
             // 
             // label102
             // 
+            this.label102.AutoSize = true;
             this.label102.Location = new System.Drawing.Point(10, 54);
             this.label102.Name = "label102";
             this.label102.Size = new System.Drawing.Size(81, 12);
@@ -2852,6 +2950,7 @@ namespace POS
             // 
             // label71
             // 
+            this.label71.AutoSize = true;
             this.label71.Location = new System.Drawing.Point(10, 83);
             this.label71.Name = "label71";
             this.label71.Size = new System.Drawing.Size(81, 12);
@@ -2893,6 +2992,7 @@ namespace POS
             // 
             // label70
             // 
+            this.label70.AutoSize = true;
             this.label70.Location = new System.Drawing.Point(10, 25);
             this.label70.Name = "label70";
             this.label70.Size = new System.Drawing.Size(81, 12);
@@ -2908,6 +3008,7 @@ namespace POS
             // 
             // label72
             // 
+            this.label72.AutoSize = true;
             this.label72.Location = new System.Drawing.Point(10, 54);
             this.label72.Name = "label72";
             this.label72.Size = new System.Drawing.Size(81, 12);
@@ -2923,6 +3024,7 @@ namespace POS
             // 
             // label74
             // 
+            this.label74.AutoSize = true;
             this.label74.Location = new System.Drawing.Point(10, 83);
             this.label74.Name = "label74";
             this.label74.Size = new System.Drawing.Size(81, 12);
@@ -2938,6 +3040,7 @@ namespace POS
             // 
             // label118
             // 
+            this.label118.AutoSize = true;
             this.label118.Location = new System.Drawing.Point(10, 112);
             this.label118.Name = "label118";
             this.label118.Size = new System.Drawing.Size(81, 12);
@@ -2970,6 +3073,7 @@ namespace POS
             // 
             // label103
             // 
+            this.label103.AutoSize = true;
             this.label103.Location = new System.Drawing.Point(15, 17);
             this.label103.Name = "label103";
             this.label103.Size = new System.Drawing.Size(111, 12);
@@ -3000,6 +3104,7 @@ namespace POS
             // 
             // label104
             // 
+            this.label104.AutoSize = true;
             this.label104.Location = new System.Drawing.Point(15, 47);
             this.label104.Name = "label104";
             this.label104.Size = new System.Drawing.Size(111, 12);
@@ -3019,6 +3124,7 @@ namespace POS
             // 
             // label105
             // 
+            this.label105.AutoSize = true;
             this.label105.Location = new System.Drawing.Point(15, 77);
             this.label105.Name = "label105";
             this.label105.Size = new System.Drawing.Size(111, 12);
@@ -3034,6 +3140,7 @@ namespace POS
             // 
             // label106
             // 
+            this.label106.AutoSize = true;
             this.label106.Location = new System.Drawing.Point(400, 17);
             this.label106.Name = "label106";
             this.label106.Size = new System.Drawing.Size(111, 12);
@@ -3094,6 +3201,7 @@ namespace POS
             // 
             // label107
             // 
+            this.label107.AutoSize = true;
             this.label107.Location = new System.Drawing.Point(15, 17);
             this.label107.Name = "label107";
             this.label107.Size = new System.Drawing.Size(111, 12);
@@ -3109,6 +3217,7 @@ namespace POS
             // 
             // label108
             // 
+            this.label108.AutoSize = true;
             this.label108.Location = new System.Drawing.Point(15, 47);
             this.label108.Name = "label108";
             this.label108.Size = new System.Drawing.Size(111, 12);
@@ -3124,6 +3233,7 @@ namespace POS
             // 
             // label109
             // 
+            this.label109.AutoSize = true;
             this.label109.Location = new System.Drawing.Point(15, 77);
             this.label109.Name = "label109";
             this.label109.Size = new System.Drawing.Size(111, 12);
@@ -3139,6 +3249,7 @@ namespace POS
             // 
             // label110
             // 
+            this.label110.AutoSize = true;
             this.label110.Location = new System.Drawing.Point(15, 107);
             this.label110.Name = "label110";
             this.label110.Size = new System.Drawing.Size(111, 12);

@@ -11,8 +11,8 @@ namespace POS
     /// </summary>
     public partial class frmSelEmployee : BaseForm.BaseForm
     {
-        public long FItemID = 0;
-        public string FName = "";
+        public long FItemID { get; private set; }
+        public string FName { get; private set; } = "";
 
         public frmSelEmployee()
         {
