@@ -1,0 +1,40 @@
+using System;
+using System.Data.SQLite;
+using System.IO;
+using POS;
+using Xunit;
+
+namespace Tests.Pos
+{
+    /// <summary>
+    /// A fresh copy of the shipped local database (003_POS/data/VelleRa.sql) in a temp file, with
+    /// the POS pointed at it and at a temp Set.Ini. The cashier 1001 has the password 123456.
+    /// </summary>
+    public static class TestDb
+    {
+        public static string Create()
+        {
+            string sDir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(sDir, "003_POS", "data", "VelleRa.sql")))
+                sDir = Path.GetDirectoryName(sDir);
+            string sScript = File.ReadAllText(Path.Combine(sDir, "003_POS", "data", "VelleRa.sql"))
+                .Replace("@CASHIER_PASSWORD@", KSSecurity.Security.Encrypt("123456"));
+            string sFile = Path.Combine(Path.GetTempPath(), "pos-test-" + Guid.NewGuid().ToString("N") + ".db");
+            SysVar.sLocalCon = "Data Source=" + sFile + ";Version=3;UseUTF16Encoding=True;";
+            using (SQLiteConnection con = new SQLiteConnection(SysVar.sLocalCon))
+            {
+                con.Open();
+                using (SQLiteCommand cmd = new SQLiteCommand(sScript, con))
+                    cmd.ExecuteNonQuery();
+            }
+            API.sIniFile = Path.ChangeExtension(sFile, ".ini");
+            return sFile;
+        }
+    }
+
+    /// <summary>The POS keeps its state in statics, so its tests run one at a time.</summary>
+    [CollectionDefinition("POS", DisableParallelization = true)]
+    public class PosCollection
+    {
+    }
+}
