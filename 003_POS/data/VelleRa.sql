@@ -11,8 +11,8 @@
 -- 1001 with all rights, a salesperson, the payment types, the download marks, the id and bill
 -- number counters, three goods with their class and brand, and the service addresses (all at
 -- http://127.0.0.1:8765/, where the head office stand-in listens).
--- The cashier password is the literal @CASHIER_PASSWORD@: replace it with
--- KSSecurity.Security.Encrypt("123456") (the login compares handlers.password with that value).
+-- The cashier's password is 123456, stored as KSSecurity.Security.Encrypt("123456"): the login
+-- compares handlers.password with that value.
 
 -- ====================================================================================================
 -- Schema
@@ -817,7 +817,7 @@ VALUES (1, '001', '演示门店', 100, '', 0, '');
 
 -- The cashier; the login finds it by hazdm or uses_name.
 INSERT INTO [handlers] ([haID], [uses_name], [hazdm], [hamc], [password], [FCorpID])
-VALUES (1, '1001', '1001', '李明', '@CASHIER_PASSWORD@', 100);
+VALUES (1, '1001', '1001', '李明', 'D7C4FDA8E8131F32', 100);
 
 -- Every right of the cashier; mMaxPr_Agio 0 lets any discount through.
 INSERT INTO [ha_RestrictPos] ([MPos_haID], [FItemID],

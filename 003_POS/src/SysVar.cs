@@ -108,6 +108,28 @@ namespace POS
         public static DownLoadManager dlf = new DownLoadManager();
         #endregion
 
+        #region data console (NorlaDor)
+        /// <summary>
+        /// Periods of the console's timer jobs in seconds (t_SystemPara keeps minutes); 0 runs the
+        /// job only from the menu or a request of the till.
+        /// </summary>
+        public static int FDownBaseTime = 0;
+        public static int FUpPosDataTime = 0;
+        public static int FUpDepositTime = 0;
+        public static int FDownFileTime = 0;
+        /// <summary>Seconds between the console's checks that the till still runs.</summary>
+        public static int FCheckVelleRa = 10;
+        /// <summary>Stamp of the job periods last taken from the head office.</summary>
+        public static long FPosVerUpgrade = 0;
+        /// <summary>Set while the job runs, so that it is not started twice.</summary>
+        public static bool SynDataFlag = false;
+        public static bool FUpPosData = false;
+        public static bool UpLoadDepositeFlag = false;
+        public static bool DownFileFlag = false;
+        /// <summary>Folder of the goods pictures, under the program folder.</summary>
+        public static string GoodsImgPath = "GoodsImg";
+        #endregion
+
         #region sale parameters
         /// <summary>
         /// Promotion switches: [promotion kind, range kind, buyer] = 1 when active; buyer 0 is

@@ -6,7 +6,7 @@ namespace ControlLib
 {
     /// <summary>
     /// An on-screen keypad. Each key types into InputControl, or into the form's focused text box
-    /// when InputControl is null. "←" deletes the last character, "C" clears and "确定" calls the
+    /// when InputControl is null. "←" deletes the last character, "清空" clears and "确定" calls the
     /// form's DoOK.
     /// </summary>
     public class KsKeyBoard : UserControl
@@ -19,7 +19,7 @@ namespace ControlLib
             set { _inputControl = value; }
         }
 
-        public KsKeyBoard() : this(new string[] { "7 8 9 ←", "4 5 6 C", "1 2 3 确定", "0 . 00" })
+        public KsKeyBoard() : this(new string[] { "7 8 9 ←", "4 5 6 清空", "1 2 3 确定", "0 . 00" })
         {
         }
 
@@ -89,7 +89,7 @@ namespace ControlLib
                     box.SelectionStart = iPos - 1;
                 }
             }
-            else if (sKey == "C")
+            else if (sKey == "清空")
             {
                 box.Text = "";
             }
@@ -108,7 +108,7 @@ namespace ControlLib
     {
         public KsKeyBoardEx() : base(new string[] {
             "1 2 3 4 5 6 7 8 9 0 ←",
-            "Q W E R T Y U I O P C",
+            "Q W E R T Y U I O P 清空",
             "A S D F G H J K L . 确定",
             "Z X C V B N M @ _ - 空格" })
         {
@@ -121,7 +121,7 @@ namespace ControlLib
     /// </summary>
     public class KsKeyBoardXP : KsKeyBoard
     {
-        public KsKeyBoardXP() : base(new string[] { "1 2 3 ←", "4 5 6 C", "7 8 9 .", "0 00 确定" })
+        public KsKeyBoardXP() : base(new string[] { "1 2 3 ←", "4 5 6 清空", "7 8 9 .", "0 00 确定" })
         {
         }
     }

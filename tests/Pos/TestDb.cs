@@ -17,8 +17,7 @@ namespace Tests.Pos
             string sDir = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(sDir, "003_POS", "data", "VelleRa.sql")))
                 sDir = Path.GetDirectoryName(sDir);
-            string sScript = File.ReadAllText(Path.Combine(sDir, "003_POS", "data", "VelleRa.sql"))
-                .Replace("@CASHIER_PASSWORD@", KSSecurity.Security.Encrypt("123456"));
+            string sScript = File.ReadAllText(Path.Combine(sDir, "003_POS", "data", "VelleRa.sql"));
             string sFile = Path.Combine(Path.GetTempPath(), "pos-test-" + Guid.NewGuid().ToString("N") + ".db");
             SysVar.sLocalCon = "Data Source=" + sFile + ";Version=3;UseUTF16Encoding=True;";
             using (SQLiteConnection con = new SQLiteConnection(SysVar.sLocalCon))
