@@ -4,10 +4,8 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Data.SQLite;
 using NorlaDor.QualarexWebService;
-using UnZipClassHelper;
 using System.IO;
 using MTScale;
-using ManageKey;
 
 namespace NorlaDor
 {
@@ -506,7 +504,7 @@ namespace NorlaDor
                 }
 
                 POSWebServiceEx PosWebService = new POSWebServiceEx();
-                PosWebService.Url = SysVar.QualarexWebServiceUrl;
+                PosWebService.Url = SysVar.webServiceUrl;
                 byte[] buf = PosWebService.GetPosBaseInfoEx_Batch20(UnZipClass.ConvertDataSetToZipBuffer(ds), SysVar.sSystemSign);
 
                 DataSet ds1 = UnZipClass.ConvertZipBufferToDataSet(buf);
@@ -897,7 +895,7 @@ namespace NorlaDor
                 DataTable dt1 = ds.Tables[1];
                 if (blnFlag == true & dt1.Rows.Count > 0)
                 {
-                    SysDataService.SetDataExchange(dt1, null, hDataType);
+                    SysDataService.SetDataExchange(dt1, DataHelperLocal.GetDataTable("Select 0 as FLastID"), hDataType);
                 }
             }
             catch (Exception ex)
@@ -955,7 +953,7 @@ namespace NorlaDor
                 DataTable dt1 = ds.Tables[1];
                 if (blnFlag == true & dt1.Rows.Count > 0)
                 {
-                    SysDataService.SetDataExchange(dt1, null, hDataType);
+                    SysDataService.SetDataExchange(dt1, DataHelperLocal.GetDataTable("Select 0 as FLastID"), hDataType);
                 }
             }
             catch (Exception ex)
@@ -3211,7 +3209,7 @@ namespace NorlaDor
                     return 0;
 
                 POSWebServiceEx PosWebService = new POSWebServiceEx();
-                PosWebService.Url = SysVar.QualarexWebServiceUrl;
+                PosWebService.Url = SysVar.webServiceUrl;
                 int FHeaQInterID = PosWebService.SetPOSBillData(UnZipClass.ConvertDataSetToZipBuffer(ds), SysVar.sSystemSign);
                 return FHeaQInterID;
             }
@@ -3241,7 +3239,7 @@ namespace NorlaDor
                     return true;
 
                 POSWebServiceEx PosWebService = new POSWebServiceEx();
-                PosWebService.Url = SysVar.QualarexWebServiceUrl;
+                PosWebService.Url = SysVar.webServiceUrl;
                 byte[] buf = PosWebService.SetPOSClassOffWord(UnZipClass.ConvertDataSetToZipBuffer(ds), SysVar.sSystemSign);
                 DataSet ds1 = UnZipClass.ConvertZipBufferToDataSet(buf); //得到解密后的数据集
                 DataTable dt = ds1.Tables[0];
@@ -3357,7 +3355,7 @@ namespace NorlaDor
                 {
                     if (CommonFun.ConvertToInt(dr["FStatus"]) == 91)
                     {
-                        Member.Refund(sOrderID, false);
+                        POS.Data.Member.PosRechargeRefund(sOrderID, false);
                         return 99;
                     }
                     return 0;
@@ -3396,7 +3394,7 @@ namespace NorlaDor
             if (ds.Tables[0].Rows.Count == 0)
                 return true;
             NorlaDor.QualarexWebService.POSWebServiceEx PosWebService = new NorlaDor.QualarexWebService.POSWebServiceEx();
-            PosWebService.Url = SysVar.MemberServiceUrl;
+            PosWebService.Url = SysVar.FMemberUrl;
             byte[] buf = PosWebService.GetTimeDetail(UnZipClass.ConvertDataSetToZipBuffer(ds), SysVar.sSystemSign);
             DataSet ds1 = UnZipClass.ConvertZipBufferToDataSet(buf); //得到解密后的数据集
             if (ds1 == null)
@@ -3501,7 +3499,7 @@ namespace NorlaDor
 
 
                 NorlaDor.QualarexWebService.POSWebServiceEx PosWebService = new NorlaDor.QualarexWebService.POSWebServiceEx();
-                PosWebService.Url = SysVar.MemberServiceUrl;
+                PosWebService.Url = SysVar.FMemberUrl;
                 int results = PosWebService.SetBatchDepositeOrder(UnZipClass.ConvertDataSetToZipBuffer(ds), SysVar.sSystemSign);
                 if (results == 1)
                     return true;
@@ -3536,7 +3534,7 @@ namespace NorlaDor
                     return true;
 
                 NorlaDor.QualarexWebService.POSWebServiceEx PosWebService = new NorlaDor.QualarexWebService.POSWebServiceEx();
-                PosWebService.Url = SysVar.MemberServiceUrl;
+                PosWebService.Url = SysVar.FMemberUrl;
                 byte[] buf = PosWebService.GetDepositeOff(UnZipClass.ConvertDataSetToZipBuffer(ds), SysVar.sSystemSign);
                 DataSet ds1 = UnZipClass.ConvertZipBufferToDataSet(buf); //得到解密后的数据集
                 if (ds1 == null)

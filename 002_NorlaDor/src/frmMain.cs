@@ -72,8 +72,6 @@ namespace NorlaDor
         {
             InitializeComponent();
 
-            this.KeyDown += frmMain_KeyDown;
-
             MsgFilter msgFilter = new MsgFilter();
             msgFilter.ShowFormHandle += ShowFormHandle;
             Application.AddMessageFilter(msgFilter);
@@ -136,7 +134,7 @@ namespace NorlaDor
 
             //检查POS程序是否启动
 
-            if (iTime % SysVar.FCheckVelleRa == 0)
+            if (SysVar.FCheckVelleRa > 0 && iTime % SysVar.FCheckVelleRa == 0)
             {
                 if (System.Diagnostics.Process.GetProcessesByName("VelleRa").Length == 0)
                 {
@@ -151,7 +149,7 @@ namespace NorlaDor
             }
 
             //POS基础数据下载
-            if (iTime % SysVar.FDownBaseTime == 0)
+            if (SysVar.FDownBaseTime > 0 && iTime % SysVar.FDownBaseTime == 0)
             {
                 if (!SysVar.SynDataFlag)
                 {
@@ -168,7 +166,7 @@ namespace NorlaDor
             }
 
             //POS零售流水上传
-            if (iTime % SysVar.FUpPosDataTime == 0)
+            if (SysVar.FUpPosDataTime > 0 && iTime % SysVar.FUpPosDataTime == 0)
             {
                 if (!SysVar.FUpPosData)
                 {
@@ -182,7 +180,7 @@ namespace NorlaDor
             }
 
             //会员充值流水上传
-            if (iTime % SysVar.FUpDepositTime == 0)
+            if (SysVar.FUpDepositTime > 0 && iTime % SysVar.FUpDepositTime == 0)
             {
                 if (!SysVar.UpLoadDepositeFlag)
                 {
@@ -196,7 +194,7 @@ namespace NorlaDor
             }
 
             //下载文件
-            if (iTime >= SysVar.FDownFileTime)
+            if (SysVar.FDownFileTime > 0 && iTime >= SysVar.FDownFileTime)
             {
                 DataExc_SetLog(DateTime.Now.ToString() + "  下载文件, iTime:" + iTime + "秒\r\n");
 
@@ -318,7 +316,7 @@ namespace NorlaDor
 
                 // Names are stamped to the second, so two dumps in the same second append to one
                 // file.
-                string sFileName = sPath + "\\" + DateTime.Now.ToString("yyyyMMdd_hhmmss") + ".txt";
+                string sFileName = sPath + "\\" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".txt";
 
                 using (StreamWriter writer = File.AppendText(sFileName))
                 {
@@ -345,7 +343,7 @@ namespace NorlaDor
                                WriteTxtLog(richTextBox1.Text);
                                richTextBox1.Text = "";
                            }
-                           richTextBox1.Text += DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss") + "/" + title + ": " + msg + "\r\n";
+                           richTextBox1.Text += DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "/" + title + ": " + msg + "\r\n";
                        }
                  ));
         }
@@ -463,7 +461,7 @@ namespace NorlaDor
         //删除30天前的日志文件
         private void DeleteLogFileSet()
         {
-            // Log names are yyyyMMdd_hhmmss. Replacing '_' with '0' turns each into a 15-digit
+            // Log names are yyyyMMdd_HHmmss. Replacing '_' with '0' turns each into a 15-digit
             // number, and a file at or below the cutoff built the same way 30 days back is
             // deleted. If the Log folder is missing, GetFiles throws and nothing is removed.
             try
@@ -471,7 +469,7 @@ namespace NorlaDor
                 string sPath = Directory.GetCurrentDirectory() + "\\Log";
                 string[] sFile = Directory.GetFiles(sPath, "*.txt");
                 string fileDate = "";
-                fileDate = DateTime.Now.AddDays(-30).ToString("yyyyMMdd_hhmmss"); //只留30天内的文件
+                fileDate = DateTime.Now.AddDays(-30).ToString("yyyyMMdd_HHmmss"); //只留30天内的文件
                 string fileName = "";
                 foreach (string filename in sFile)
                 {
@@ -612,8 +610,8 @@ namespace NorlaDor
 
         private void tsm_hosturl_Click(object sender, EventArgs e)
         {
-            addMsg("主服务器地址", SysVar.QualarexWebServiceUrl);
-            addMsg("会员服务器地址", SysVar.MemberServiceUrl);
+            addMsg("主服务器地址", SysVar.webServiceUrl);
+            addMsg("会员服务器地址", SysVar.FMemberUrl);
 
             string sql = "Select * from t_SystemUrl where FDataType = 7";
             DataTable dt = DataHelperLocal.GetDataTable(sql);

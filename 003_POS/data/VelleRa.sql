@@ -114,7 +114,7 @@ CREATE TABLE IF NOT EXISTS [Parameter] (
     [mFCstShow_Width] INTEGER,
     [mFCstShow_Show] INTEGER,
     [mFGetRightType] INTEGER,
-    [FCorpID] BIGINT,
+    [FCorpID] BIGINT PRIMARY KEY,
     [DefaultStBm] BIGINT,
     [mFPosTermID] INTEGER,
     [mFPosNumber] VARCHAR(100),

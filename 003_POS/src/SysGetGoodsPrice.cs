@@ -825,7 +825,7 @@ namespace POS
                                 hDeductAmount = hDeductAmount * hCols;
                             }
                             //更新反馈金额比例
-                            decimal hValue1 = (hAmount - CommFunc.ConvertDBNullToDecimal(dt.Rows[0]["FValue"])) / hAmount;
+                            decimal hValue1 = (hHasMoney - hDeductAmount) / hHasMoney;
                             // Only lines not yet claimed are updated and then flagged 1, so the
                             // item pass below skips goods already covered by a brand rule.
                             sql = "Update pr_PosTemp Set FRealAmount = FActualAmount*{0},FRealPrice = FActualAmount*{0}/FQty,FSendFlag = 1 Where FBrandID = {1} and FSendFlag = 0";
@@ -858,7 +858,7 @@ namespace POS
                                 hDeductAmount = hDeductAmount * hCols;
                             }
                             //更新反馈金额比例
-                            decimal hValue1 = (hHasMoney -  CommFunc.ConvertDBNullToDecimal(dt.Rows[0]["FValue"])) / hHasMoney;
+                            decimal hValue1 = (hHasMoney - hDeductAmount) / hHasMoney;
                             sql = "Update pr_PosTemp Set FRealAmount = FActualAmount*{0},FRealPrice = FActualAmount*{0}/FQty,FSendFlag = 1 Where FGoodsID = {1} and FSendFlag = 0";
                             sql = string.Format(sql, hValue1, hGoodID);
                             DataHelperLocal.ExecuteSQL(sql);

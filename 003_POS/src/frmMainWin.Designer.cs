@@ -405,7 +405,6 @@ namespace POS
             // 
             // binDetail
             // 
-            this.binDetail.ListChanged += new System.ComponentModel.ListChangedEventHandler(this.binDetail_ListChanged);
             // 
             // pnlData
             // 
@@ -2712,6 +2711,7 @@ namespace POS
             this.cmsMenu.ResumeLayout(false);
             this.met_Menu.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.binDetail)).EndInit();
+            this.binDetail.ListChanged += new System.ComponentModel.ListChangedEventHandler(this.binDetail_ListChanged);
             ((System.ComponentModel.ISupportInitialize)(this.binMaster)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.binRsPos)).EndInit();
             this.pnlData.ResumeLayout(false);

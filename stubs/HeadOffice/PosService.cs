@@ -13,7 +13,6 @@ namespace HeadOffice
     public class PosService
     {
         static readonly Random Rnd = new Random();
-        const int PageSize = 500;
 
         /// <summary>Sales uploaded but not yet reckoned into the stock, of a stock and a goods item (SQL expressions).</summary>
         static string Pending(string sStock, string sGoods)
@@ -61,6 +60,7 @@ namespace HeadOffice
                 FEndDate, FQty, FPrice, FModifyTime FROM t_MemberTimeTotal WHERE FCorpID = @p0 AND FModifyTime > @p1" } },
             { 27, new[] { "0", "FItemID", "SELECT * FROM t_MemberTimeGoods WHERE FCorpID = @p0 AND FModifyTime > @p1" } },
             { 28, new[] { "0", "FItemID", "SELECT * FROM t_SystemPara WHERE FCorpID = @p0 AND FModifyTime > @p1" } },
+            { 29, new[] { "0", "FItemID", "SELECT FItemID, FQty, FAmount, FModifyTime FROM t_Member WHERE FCorpID = @p0 AND FModifyTime > @p1" } },
         };
 
         /// <summary>
@@ -100,11 +100,27 @@ namespace HeadOffice
         /// <summary>Every download type (first pages), one row of watermarks per type in the request.</summary>
         public byte[] GetPosBaseInfoEx_Batch20(byte[] zip, string sSystemSign)
         {
-            DataRowCollection rows = Rows(zip);
-            if (rows.Count == 0) return Out();
+            return Out(Batch(Rows(zip), BatchTypes));
+        }
+
+        /// <summary>NorlaDor (local member pool): the timed-card stock (26) and the member balances (29) since their watermarks.</summary>
+        public byte[] GetPosBaseInfoEx_MemberAmt(byte[] zip, string sSystemSign)
+        {
+            return Out(Batch(Rows(zip), new[] { 26, 29 }));
+        }
+
+        /// <summary>NorlaDor: the merchant's service end date {FEndTime}.</summary>
+        public byte[] GetEndTime(byte[] zip, string sSystemSign)
+        {
+            return Out(Store.Query("SELECT strftime('%Y-%m-%d', FEndTime) AS FEndTime FROM t_Corpration WHERE FItemID = @p0", Corp(Row(zip))));
+        }
+
+        static DataTable[] Batch(DataRowCollection rows, int[] types)
+        {
+            if (rows.Count == 0) return new DataTable[0];
             long lCorp = Corp(rows[0]), lStock = L(rows[0], "FStockID");
             List<DataTable> tables = new List<DataTable>();
-            foreach (int iType in BatchTypes)
+            foreach (int iType in types)
             {
                 long lLastID = 0, lLastTime = 0;
                 foreach (DataRow dr in rows)
@@ -115,7 +131,7 @@ namespace HeadOffice
                     }
                 tables.AddRange(BaseInfo(iType, lCorp, lStock, lLastID, lLastTime, 0));
             }
-            return Out(tables.ToArray());
+            return tables.ToArray();
         }
 
         static DataTable[] BaseInfo(int iType, long lCorp, long lStock, long lLastID, long lLastTime, int iPage)
@@ -145,7 +161,7 @@ namespace HeadOffice
             string[] def;
             if (!Types.TryGetValue(iType, out def)) return new[] { new DataTable(), One("FLastTime", lLastTime, "FLastID", lLastID, "FPageCount", 0L) };
             int iPageSize = int.Parse(def[0]);
-            DataTable all = Store.Query(def[2] + " ORDER BY " + def[1], lCorp, lLastTime, lLastID, lStock);
+            DataTable all = Store.Query("SELECT * FROM (" + def[2] + ") ORDER BY " + def[1], lCorp, lLastTime, lLastID, lStock);
             DataTable page = all;
             long lPages = 1;
             if (iPageSize > 0)

@@ -124,16 +124,17 @@ namespace HeadOffice
             }
         }
 
-        /// <summary>The call's child elements by parameter name: byte[] from base64, text as is.</summary>
+        /// <summary>The call's child elements by parameter name (else by position): byte[] from base64, text as is.</summary>
         static object[] Arguments(MethodInfo m, XmlElement call)
         {
             ParameterInfo[] ps = m.GetParameters();
             object[] values = new object[ps.Length];
+            List<XmlElement> args = new List<XmlElement>();
+            foreach (XmlNode n in call.ChildNodes)
+                if (n is XmlElement) args.Add((XmlElement)n);
             for (int i = 0; i < ps.Length; i++)
             {
-                XmlElement e = null;
-                foreach (XmlNode n in call.ChildNodes)
-                    if (n is XmlElement && n.LocalName == ps[i].Name) { e = (XmlElement)n; break; }
+                XmlElement e = args.Find(a => a.LocalName == ps[i].Name) ?? (i < args.Count ? args[i] : null);
                 if (e == null || e.GetAttribute("nil", "http://www.w3.org/2001/XMLSchema-instance") == "true") continue;
                 values[i] = ps[i].ParameterType == typeof(byte[]) ? Convert.FromBase64String(e.InnerText.Trim()) : (object)e.InnerText;
             }
@@ -158,7 +159,7 @@ namespace HeadOffice
         static void Fault(HttpListenerContext ctx, string sCode, string sText)
         {
             Reply(ctx, 500, "text/xml; charset=utf-8", Envelope("<soap:Fault><faultcode>" + sCode + "</faultcode><faultstring>"
-                + SecurityElement.Escape(sText) + "</faultstring></soap:Fault>"));
+                + SecurityElement.Escape(sText) + "</faultstring><detail /></soap:Fault>"));
         }
 
         static void Reply(HttpListenerContext ctx, int iStatus, string sType, string sText)

@@ -5,12 +5,10 @@ using System.Security;
 namespace grproLib;
 
 /// <summary>
-/// Embedded interop type: the runtime matches it to the COM type by this GUID, so the GUID must not
-/// change.
+/// The runtime matches it to the COM type by this GUID, so the GUID must not change.
 /// </summary>
 [ComImport]
 [Guid("93CD76F7-5439-437F-8FA5-A650F2CA773C")]
-[TypeIdentifier]
 public interface IGRRecordset : IGRObject
 {
 	[DispId(30)]

@@ -6,7 +6,6 @@ namespace grproLib;
 
 [ComImport]
 [Guid("B4AF4881-7230-4AE0-8D3A-02F96F339454")]
-[TypeIdentifier]
 public interface IGRStaticBox : IGRTextBox, IGRControl, IGRObject
 {
 	/// <summary>

@@ -6,7 +6,6 @@ namespace grproLib;
 
 [ComImport]
 [Guid("CDAA7F5B-E100-49B7-93F2-6B66FC93BE55")]
-[TypeIdentifier]
 public interface IGRSubReport : IGRControl, IGRObject
 {
 	/// <summary>

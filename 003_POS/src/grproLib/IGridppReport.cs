@@ -6,7 +6,6 @@ namespace grproLib;
 
 [ComImport]
 [Guid("4FA44042-1421-46DE-9ACA-A44753FF06C6")]
-[TypeIdentifier]
 public interface IGridppReport : IGRObject
 {
 	int Language
