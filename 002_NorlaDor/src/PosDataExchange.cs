@@ -3345,7 +3345,7 @@ namespace NorlaDor
             {
                 string strSQL = string.Format("SELECT FBillOrderID,FStatus,FCurrentStateID FROM t_MemberDepositOrder Where FBillOrderID = {0}", sOrderID);
                 DataTable dt = SysWcfService.GetPosDataTableBySql(strSQL);
-                if (dt == null)return 98 ;
+                if (dt == null || dt.Rows.Count == 0)return 98 ;
                 
                 DataRow dr = dt.Rows[0];
                 if (CommonFun.ConvertToInt(dr["FStatus"]) == 99 || CommonFun.ConvertToInt(dr["FStatus"]) == 99)

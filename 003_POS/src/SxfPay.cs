@@ -168,12 +168,12 @@ namespace POS
             Hashtable ht = new Hashtable();
 
             ht = GetQueryParam(ordNo);
-            string sendMsg = getPayMessage(ht);
             string res = null;
-            string sbg = "查询报文：" + sendMsg;
-            int n = SysFunction.WriteWxPayLog(sbg, 0,0,false);
             try
             {                
+                string sendMsg = getPayMessage(ht);
+                string sbg = "查询报文：" + sendMsg;
+                int n = SysFunction.WriteWxPayLog(sbg, 0,0,false);
                 while (true)
                 {        
                     if (!SysVar.isQueryPay)

@@ -556,7 +556,7 @@ namespace POS
                     || (pNorlaDor != null && !pNorlaDor.HasExited);
                 if (!bRunning)
                 {
-                    string sFile = Application.StartupPath + "\\NorlaDor.exe";
+                    string sFile = Path.Combine(Application.StartupPath, "NorlaDor.exe");
                     if (!bStart || !File.Exists(sFile)) return false;
                     ProcessStartInfo psi = new ProcessStartInfo(sFile);
                     psi.WorkingDirectory = Application.StartupPath;

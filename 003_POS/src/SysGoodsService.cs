@@ -147,8 +147,8 @@ namespace POS
                 // The pfj1 to pfj4, vipdj1 to vipdj4 and maxjhj columns are always written as 0.
                 // mPrA_ID is also bound to 0. Replacing a row therefore clears any local values in
                 // them.
-                string sSQL = @"Insert Or Replace into ProductK(FItemID, Przdm, ItemBZ, FNumber, prtm, prpym, prmc, ggxh, UnitName, UnitXS, jhj, lsj, pfj, pfj1, pfj2, pfj3, pfj4, grading, prcd, vipdj, vipdj1, vipdj2, vipdj3, vipdj4, maxjhj, prlbID, Fcompagesflag, integral, isuse, Update_time, minpfj, Int_other2, mPrB_ID,FPriceMode, SaveCyc, mPrA_ID,FTopClassID,FCorpID,FProImage,FSourceCorpID) values(@FItemID, @Przdm, @ItemBZ, @FNumber, @prtm, @prpym, @prmc, @ggxh, @FUnitName, @UnitXS, @jhj,
-                            @lsj, @pfj, 0, 0, 0, 0, @grading, @prcd, @vipdj, 0, 0, 0, 0, 0, @prlbID, @Fcompagesflag, @integral, @isuse, @Update_time, @minpfj, @Int_other2, @mPrB_ID,@FPriceMode, @FLife, @mPrA_ID,@FTopClassID,@FCorpID,@FGoodImg,@FSourceCorpID)";
+                string sSQL = @"Insert Or Replace into ProductK(FItemID, Przdm, ItemBZ, FNumber, prtm, prpym, prmc, ggxh, UnitName, UnitXS, jhj, lsj, pfj, pfj1, pfj2, pfj3, pfj4, grading, prcd, vipdj, vipdj1, vipdj2, vipdj3, vipdj4, maxjhj, prlbID, Fcompagesflag, integral, isuse, Update_time, minpfj, Int_other2, mPrB_ID,FPriceMode, SaveCyc, mPrA_ID,FTopClassID,FCorpID,FProImage,FSourceCorpID,FModifyTime) values(@FItemID, @Przdm, @ItemBZ, @FNumber, @prtm, @prpym, @prmc, @ggxh, @FUnitName, @UnitXS, @jhj,
+                            @lsj, @pfj, 0, 0, 0, 0, @grading, @prcd, @vipdj, 0, 0, 0, 0, 0, @prlbID, @Fcompagesflag, @integral, @isuse, @Update_time, @minpfj, @Int_other2, @mPrB_ID,@FPriceMode, @FLife, @mPrA_ID,@FTopClassID,@FCorpID,@FGoodImg,@FSourceCorpID,@FModifyTime)";
 
                 int iRow = 0;
                 bool bFinished = true;
@@ -195,6 +195,8 @@ namespace POS
                     cmd.Parameters.Add("@FCorpID", DbType.Int64).Value = SysVar.iCorpID;
                     cmd.Parameters.Add("@Int_other2", DbType.Int32).Value = CommFunc.ConvertDBNullToInt32(dr["FPointType"]);
                     cmd.Parameters.Add("@FLife", DbType.Int32).Value = CommFunc.ConvertDBNullToInt32(dr["FLife"]);
+                    // Goods changed after a scale's FLastTime are sent to it again (NorlaDor).
+                    cmd.Parameters.Add("@FModifyTime", DbType.Int64).Value = CommFunc.ConvertToBigInt(dr["FModifyTime"]);
                     cmd.CommandTimeout = 0;
 
                     iRow = cmd.ExecuteNonQuery();

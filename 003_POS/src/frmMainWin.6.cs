@@ -425,9 +425,15 @@ namespace POS
         }
         #endregion
 
+        // .NET's BindingSource drops the ListChanged events raised while one is handled (A_CalTotal
+        // renumbers the lines); Mono's does not, so the guard keeps A_CalTotal from recursing.
+        private bool bListChanging = false;
         private void binDetail_ListChanged(object sender, ListChangedEventArgs e)
         {
-            A_CalTotal();
+            if (bListChanging) return;
+            bListChanging = true;
+            try { A_CalTotal(); }
+            finally { bListChanging = false; }
         }
 
         private void txtSendKey_Leave(object sender, EventArgs e)

@@ -197,7 +197,7 @@ namespace POS
         //富贝
         private void A_StartCash_Fubai(int iPayType)
         {
-            if (SysVar.XPay == null)
+            if (SysVar.FPay == null)
             {
                 try
                 {
@@ -212,7 +212,7 @@ namespace POS
         //新绿豆2.0
         private void StartCash_XJL20()
         {
-            if (SysVar.XPay == null)
+            if (SysVar.XPay20 == null)
             {
                 try
                 {

@@ -171,6 +171,9 @@ namespace POS
                 }
 
                 binDetail.DataSource = dtGoods;
+                // Mono's grid maps its columns to the data only when its own DataSource is set.
+                gridList.DataSource = null;
+                gridList.DataSource = binDetail;
                 gridList.Focus();
             }
             catch (Exception ex)

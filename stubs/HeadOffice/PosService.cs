@@ -1,7 +1,9 @@
-// Head-office stand-in: Interfaces/POSWebServiceEx.asmx, the head office's POS service. Sign-in,
-// the base-data downloads by type and watermark, the uploads of shifts, bills, goods, prices,
-// settings, stock counts, coupons and report templates, stock and anniversary-gift queries, the
-// remote SQL and the SMS code. Every public method is a SOAP method of the service.
+// Head-office stand-in: Interfaces/POSWebServiceEx.asmx, the head office's POS service. Sign-in and
+// passwords, the merchant's registration, the base-data downloads by type and watermark, the
+// uploads of shifts, bills, goods, prices, settings, stock counts, stock received, requisitions,
+// coupons and report templates, stock, list, coupon, mall-order and anniversary-gift queries,
+// coupons given for a sale, the remote SQL, the SMS code, the member registration code and the
+// mobile-payment result (always unpaid). Every public method is a SOAP method of the service.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -88,6 +90,30 @@ namespace HeadOffice
             Store.Exec("UPDATE t_User SET FLoginTime = datetime('now','localtime'), FLoginIP = @p1 WHERE FItemID = @p0",
                 L(dt.Rows[0], "FItemID"), S(r, "FIPAddress"));
             return Out(dt);
+        }
+
+        /// <summary>
+        /// The merchant's registration, FEndTime its service end, for a user of it (no row for a
+        /// user of another merchant).
+        /// </summary>
+        public byte[] GetCorpInfo(byte[] zip, string sSystemSign)
+        {
+            DataRow r = Row(zip);
+            Program.Log("registration of corp " + L(r, "FCorpID") + " asked by user " + L(r, "FUserID") + " machine " + S(r, "FSysCode"));
+            return Out(Store.Query(@"SELECT c.FItemID AS FCorpID, c.FNumber, c.FName, strftime('%Y-%m-%d', c.FEndTime) AS FEndTime, c.FHostNumber
+                FROM t_Corpration c WHERE c.FItemID = @p0
+                AND EXISTS (SELECT 1 FROM t_User u WHERE u.FItemID = @p1 AND u.FCorpID = c.FItemID AND u.FDeleted > 0)", L(r, "FCorpID"), L(r, "FUserID")));
+        }
+
+        /// <summary>
+        /// The member registration code of the caller's shop FStockID (a picture as base64, or its
+        /// address), which the till keeps for its receipts; "" when the shop has none.
+        /// </summary>
+        public string GetMemberRGCode(byte[] zip, string sSystemSign)
+        {
+            DataRow r = Row(zip);
+            return Convert.ToString(Store.Scalar("SELECT FMemberRGCode FROM t_Stock WHERE FItemID = @p0 AND FCorpID = @p1",
+                L(r, "FStockID"), CorpOf(S(r, "FSystemAppID"))));
         }
 
         /// <summary>One download type, one page: [data, {FLastTime, FLastID, FPageCount}].</summary>
@@ -181,6 +207,12 @@ namespace HeadOffice
             return l;
         }
 
+        /// <summary>A mall order of the caller's corp by its bill number (the order's header).</summary>
+        public byte[] GetMallOrder(string orderNo, string sSystemAppID)
+        {
+            return Out(Store.Query("SELECT * FROM y_Mall_Master WHERE FCorpID = @p0 AND FBillNo = @p1", CorpOf(sSystemAppID), orderNo ?? ""));
+        }
+
         public byte[] GetPosDataList(byte[] zip, string sSystemSign)
         {
             return Out(VipService.DataList(zip));
@@ -227,6 +259,26 @@ namespace HeadOffice
                     FCode, FClassName, FClassNumber, COUNT(*) OVER () AS FRowCount FROM res ORDER BY FNumber LIMIT @p6 OFFSET @p7",
                 Corp(r), L(r, "FStockID"), L(r, "FClassID"), L(r, "FBrandID"), S(r, "FNumber"), L(r, "FDatatype"), lSize, lSize * Math.Max(0, L(r, "FPageIndex")));
             return Out(dt);
+        }
+
+        /// <summary>
+        /// A page (FPageSize, FPageIndex) of a head office list FTbName (a store table of the
+        /// caller's corp with FItemID, FNumber and FName; FClassID filters when the table has
+        /// one), those whose number or name holds FNumber, with their count FRowCount in every row.
+        /// </summary>
+        public byte[] GetPosItemList(byte[] zip, string sSystemSign)
+        {
+            DataRow r = Row(zip);
+            string sTable = S(r, "FTbName");
+            List<string> cols = Store.Columns(sTable);
+            if (!cols.Contains("FItemID") || !cols.Contains("FNumber") || !cols.Contains("FName") || !cols.Contains("FCorpID"))
+                return Out(new DataTable());
+            long lSize = Math.Max(1, L(r, "FPageSize"));
+            string sWhere = "FCorpID = @p0 AND (@p1 = '' OR FNumber LIKE '%' || @p1 || '%' OR FName LIKE '%' || @p1 || '%')"
+                + (cols.Contains("FDeleted") ? " AND FDeleted > 0" : "") + (cols.Contains("FClassID") ? " AND (@p2 = 0 OR FClassID = @p2)" : "");
+            return Out(Store.Query("SELECT FItemID, FNumber, FName, COUNT(*) OVER () AS FRowCount FROM " + Store.Quote(sTable) + " WHERE " + sWhere
+                + " ORDER BY FNumber LIMIT @p3 OFFSET @p4", CorpOf(S(r, "FSystemAppID")), S(r, "FNumber"), L(r, "FClassID"), lSize,
+                lSize * Math.Max(0, L(r, "FPageIndex"))));
         }
 
         /// <summary>A finished stock count: what was counted becomes what is there. Returns the rows taken.</summary>
@@ -405,6 +457,47 @@ namespace HeadOffice
             return (int)lCorp;
         }
 
+        /// <summary>Stock received at the shop, kept as the till sends it; answers the rows kept.</summary>
+        public int SetPosStockIn(byte[] zip, string sSystemSign)
+        {
+            return Keep("y_PosStockIn", zip);
+        }
+
+        /// <summary>A requisition of the shop, kept as the till sends it; answers the rows kept.</summary>
+        public int SetPosShopRequir(byte[] zip, string sSystemSign)
+        {
+            return Keep("y_PosShopRequir", zip);
+        }
+
+        /// <summary>The goods of the till's combined promotions, kept as the till sends them; answers the rows kept.</summary>
+        public int SetMtPackGoods(byte[] zip, string sSystemSign)
+        {
+            return Keep("t_MtPackGoods", zip);
+        }
+
+        /// <summary>
+        /// Keeps an upload as sent: table i of the request in store table sName (sName_i after the
+        /// first), with the columns it brings. Answers the rows of the first table.
+        /// </summary>
+        static int Keep(string sName, byte[] zip)
+        {
+            DataSet ds = In(zip);
+            using (SQLiteTransaction tx = Store.Begin())
+            {
+                for (int i = 0; i < ds.Tables.Count; i++)
+                {
+                    string sTable = i == 0 ? sName : sName + "_" + i;
+                    Store.Exec("CREATE TABLE IF NOT EXISTS " + Store.Quote(sTable) + "(FKeepID INTEGER PRIMARY KEY, FKeepTime DATETIME)");
+                    HashSet<string> have = new HashSet<string>(Store.Columns(sTable), StringComparer.OrdinalIgnoreCase);
+                    foreach (DataColumn dc in ds.Tables[i].Columns)
+                        if (have.Add(dc.ColumnName)) Store.Exec("ALTER TABLE " + Store.Quote(sTable) + " ADD COLUMN " + Store.Quote(dc.ColumnName));
+                    foreach (DataRow dr in ds.Tables[i].Rows) Store.Insert(sTable, dr, "FKeepTime", DateTime.Now);
+                }
+                tx.Commit();
+            }
+            return ds.Tables.Count > 0 ? ds.Tables[0].Rows.Count : 0;
+        }
+
         /// <summary>Coupons used in a sale are marked used; answers the number marked.</summary>
         public int SetCouponData(byte[] zip, string sSystemSign)
         {
@@ -418,6 +511,48 @@ namespace HeadOffice
                 n++;
             }
             return n;
+        }
+
+        /// <summary>
+        /// Unused coupons. sRequest is the encrypted "number,corp,member": with a number the coupon
+        /// of that number (a bearer coupon or one of the member's), without one the member's coupons.
+        /// </summary>
+        public byte[] GetCouponData(string sRequest, string sSystemSign)
+        {
+            string[] p = KSSecurity.Security.Decrypt(sRequest ?? "").Split(',');
+            long lCorp, lMember;
+            if (p.Length != 3 || !long.TryParse(p[1], out lCorp) || !long.TryParse(p[2], out lMember)) return null;
+            return Out(Store.Query(@"SELECT FItemID, FNumber, FAmount, FMemberID, FCouponID FROM t_CouponSend
+                WHERE FCorpID = @p0 AND FUsedFlag = 0
+                AND ((@p1 <> '' AND FNumber = @p1 AND FMemberID IN (0, @p2)) OR (@p1 = '' AND @p2 > 0 AND FMemberID = @p2))
+                ORDER BY FItemID", lCorp, p[0], lMember));
+        }
+
+        /// <summary>
+        /// Gives member FMemberID FCouponQty coupons of kind FCouponID for bill FBillNo; answers the
+        /// coupons given, null when the kind or the member is not the caller's corp's.
+        /// </summary>
+        public byte[] SetMemberCoupon(byte[] zip, string sSystemSign)
+        {
+            DataRow r = Row(zip);
+            long lCorp = CorpOf(S(r, "FSystemAppID")), lMember = L(r, "FMemberID"), lKind = L(r, "FCouponID");
+            DataTable kt = Store.Query("SELECT FNumber, FAmount FROM t_Coupon WHERE FItemID = @p0 AND FCorpID = @p1 AND FDeleted > 0", lKind, lCorp);
+            if (kt.Rows.Count == 0 || Store.Scalar("SELECT FItemID FROM t_Member WHERE FItemID = @p0 AND FCorpID = @p1 AND FDeleted > 0", lMember, lCorp) == null)
+                return null;
+            List<string> ids = new List<string> { "0" };
+            using (SQLiteTransaction tx = Store.Begin())
+            {
+                for (long i = 0; i < L(r, "FCouponQty"); i++)
+                {
+                    long lID = Store.Insert("t_CouponSend", null, "FCorpID", lCorp, "FMemberID", lMember, "FCouponID", lKind,
+                        "FAmount", D(kt.Rows[0], "FAmount"), "FSendBillNo", S(r, "FBillNo"));
+                    Store.Exec("UPDATE t_CouponSend SET FNumber = @p1 WHERE FItemID = @p0", lID, S(kt.Rows[0], "FNumber") + lID.ToString("00000"));
+                    ids.Add(lID.ToString());
+                }
+                tx.Commit();
+            }
+            Program.Log("coupons " + string.Join(",", ids.GetRange(1, ids.Count - 1)) + " given to member " + lMember + " for bill " + S(r, "FBillNo"));
+            return Out(Store.Query("SELECT FItemID, FNumber, FAmount, FMemberID, FCouponID FROM t_CouponSend WHERE FItemID IN (" + string.Join(",", ids) + ")"));
         }
 
         /// <summary>
@@ -437,6 +572,30 @@ namespace HeadOffice
             string sCode = Rnd.Next(100000, 1000000).ToString();
             Program.Log("SMS to " + sPhone + " (member " + L(r, "FItemID") + "): verification code " + sCode);
             return sCode;
+        }
+
+        /// <summary>
+        /// A cashier's new password: sRequest is the encrypted "user id,corp id,encrypted password".
+        /// Answers the users changed (0: no such user of the corp).
+        /// </summary>
+        public int SetUserPassword(string sRequest, string sSystemSign)
+        {
+            string[] p = KSSecurity.Security.Decrypt(sRequest ?? "").Split(',');
+            if (p.Length != 3 || p[2] == "") return 0;
+            return Store.Exec("UPDATE t_User SET FPassword = @p2, FModifyTime = @p3 WHERE FItemID = @p0 AND FCorpID = @p1 AND FDeleted > 0",
+                p[0], p[1], p[2], Store.Stamp());
+        }
+
+        /// <summary>
+        /// A member's new password: sRequest is the encrypted "member id,corp id,encrypted password".
+        /// Answers the members changed (0: no such member of the corp).
+        /// </summary>
+        public int SetMemberPassword(string sRequest, string sSystemSign)
+        {
+            string[] p = KSSecurity.Security.Decrypt(sRequest ?? "").Split(',');
+            if (p.Length != 3 || p[2] == "") return 0;
+            return Store.Exec("UPDATE t_Member SET FPassword = @p2, FModifyTime = @p3 WHERE FItemID = @p0 AND FCorpID = @p1 AND FDeleted > 0",
+                p[0], p[1], p[2], Store.Stamp());
         }
 
         /// <summary>The print templates of the caller's corp.</summary>
@@ -491,6 +650,16 @@ namespace HeadOffice
             if (Store.Scalar("SELECT FItemID FROM t_MemberAnniLog WHERE FSchemeID = @p0 AND FMemberID = @p1", L(r, "FSchemeID"), L(r, "FMemberID")) != null)
                 return 0;
             return (int)Store.Insert("t_MemberAnniLog", r, "FDate", DateTime.Now);
+        }
+
+        /// <summary>
+        /// The result of a mobile payment (order cbOrderNo / AppOrderNo) as its gateway reported it
+        /// to the head office. No gateway reports to this stand-in: every order is unpaid.
+        /// </summary>
+        public byte[] GetPayResult(byte[] zip, string sSystemSign)
+        {
+            DataRow r = Row(zip);
+            return Out(One("cbOrderNo", S(r, "cbOrderNo"), "AppOrderNo", S(r, "AppOrderNo"), "orderStatus", "NOTPAY"));
         }
     }
 }

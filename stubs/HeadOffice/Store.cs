@@ -18,7 +18,8 @@ namespace HeadOffice
 CREATE TABLE t_Corpration(FItemID INTEGER PRIMARY KEY, FNumber TEXT, FName TEXT, FRegUserID INTEGER, FEndTime DATETIME,
   FMemberOnLine INTEGER DEFAULT 0, FHostNumber TEXT DEFAULT '');
 CREATE TABLE t_Stock(FItemID INTEGER PRIMARY KEY, FNumber TEXT, FName TEXT, FCorpID INTEGER, FAdvUrl TEXT DEFAULT '',
-  FAdvUrlFlag INTEGER DEFAULT 0, FAdvUrlShop TEXT DEFAULT '', FMallShopID INTEGER DEFAULT 0, FModifyTime INTEGER DEFAULT 0);
+  FAdvUrlFlag INTEGER DEFAULT 0, FAdvUrlShop TEXT DEFAULT '', FMallShopID INTEGER DEFAULT 0, FModifyTime INTEGER DEFAULT 0,
+  FMemberRGCode TEXT DEFAULT '');
 CREATE TABLE t_User(FItemID INTEGER PRIMARY KEY, FNumber TEXT, FName TEXT, FPassword TEXT, FCorpID INTEGER, FUses_name TEXT DEFAULT '',
   FStockID INTEGER, FDeleted INTEGER DEFAULT 1, FAiPassphrase TEXT DEFAULT '', FLoginTime DATETIME, FLoginIP TEXT, FModifyTime INTEGER DEFAULT 0);
 CREATE TABLE t_UserPower(FUserID INTEGER PRIMARY KEY, mChanegelsj INTEGER, mClearMoney INTEGER, mReturnPrs INTEGER, mOpenMoneyBox INTEGER,
@@ -88,8 +89,10 @@ CREATE TABLE t_MemberAnni(FItemID INTEGER PRIMARY KEY, FCorpID INTEGER, FNumber 
   FDeleted INTEGER DEFAULT 1);
 CREATE TABLE t_MemberAnniDetail(FEntryID INTEGER PRIMARY KEY, FSchemeID INTEGER, FGoodID INTEGER, FQty DECIMAL(18,4), FPrice DECIMAL(18,4) DEFAULT 0);
 CREATE TABLE t_MemberAnniLog(FItemID INTEGER PRIMARY KEY, FSchemeID INTEGER, FMemberID INTEGER, FBillNo TEXT, FDate DATETIME);
-CREATE TABLE t_CouponSend(FItemID INTEGER PRIMARY KEY, FNumber TEXT, FCorpID INTEGER, FMemberID INTEGER DEFAULT 0,
-  FAmount DECIMAL(18,4) DEFAULT 0, FUsedFlag INTEGER DEFAULT 0, FUseBillNo TEXT, FUseTime DATETIME);
+CREATE TABLE t_Coupon(FItemID INTEGER PRIMARY KEY, FNumber TEXT, FName TEXT, FAmount DECIMAL(18,4), FCorpID INTEGER, FDeleted INTEGER DEFAULT 1);
+CREATE TABLE t_CouponSend(FItemID INTEGER PRIMARY KEY, FNumber TEXT, FCorpID INTEGER, FMemberID INTEGER DEFAULT 0, FCouponID INTEGER DEFAULT 0,
+  FAmount DECIMAL(18,4) DEFAULT 0, FSendBillNo TEXT, FUsedFlag INTEGER DEFAULT 0, FUseBillNo TEXT, FUseTime DATETIME);
+CREATE TABLE t_MemberFace(FMemberID INTEGER PRIMARY KEY, FImage BLOB, FModifyTime INTEGER DEFAULT 0);
 CREATE TABLE t_CorpShare(FItemID INTEGER PRIMARY KEY, FCorpID INTEGER, FSubCorpID INTEGER, FGroupType INTEGER, FDeleted INTEGER DEFAULT 1,
   FModifyTime INTEGER DEFAULT 0);
 CREATE TABLE t_PosSql(FItemID INTEGER PRIMARY KEY, FCorpID INTEGER DEFAULT 0, FSqlStr1 TEXT DEFAULT '', FSqlStr2 TEXT DEFAULT '',
@@ -138,54 +141,69 @@ CREATE TABLE y_Pos_Pay(FEntryID INTEGER PRIMARY KEY, MInterID INTEGER, FPayID IN
         }
 
         /// <summary>
-        /// One merchant: a shop, cashier 1001 / 123456, goods with classes, a brand and prices, pay
-        /// types, a promotion, a point rule, a top-up gift rule, two members with balances and points,
-        /// a timed card (a plan, its goods and a member's stock), a service and an anniversary gift.
+        /// One merchant, corp 100 as the shipped local database of the till has it: its shop 1 (001)
+        /// and a second shop, cashier 1001 / 123456 of shop 1 (the till's own cashier) and cashier
+        /// 1002 / 123456 of shop 2 (whom the till does not know yet), the till's three goods and
+        /// four more with classes, a brand and prices, the till's pay types, a promotion, a point
+        /// rule, a top-up gift rule, two members with balances and points, a timed card (a plan, its
+        /// goods and a member's stock), a service, an anniversary gift and a coupon (its kind and one
+        /// bearer coupon).
         /// </summary>
         static void Seed()
         {
             long t = Stamp();
             string today = DateTime.Today.ToString("yyyy-MM-dd");
             string yearOn = DateTime.Today.AddYears(1).ToString("yyyy-MM-dd");
-            Exec("INSERT INTO t_Corpration VALUES(1,'0001','演示商户',1,@p0,0,'')", yearOn);
-            Exec("INSERT INTO t_Stock VALUES(1,'01','演示门店',1,'',0,'',0,@p0)", t);
-            Exec("INSERT INTO t_User VALUES(1,'1001','收银员',@p0,1,'',1,1,'',NULL,NULL,@p1)", KSSecurity.Security.Encrypt("123456"), t);
-            Exec(@"INSERT INTO t_UserPower VALUES(1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,0,0,1,1,1,1,@p0)", t);
+            string pwd = KSSecurity.Security.Encrypt("123456");
+            Exec("INSERT INTO t_Corpration VALUES(100,'0100','演示商户',1,@p0,0,'')", yearOn);
+            Exec(@"INSERT INTO t_Stock(FItemID,FNumber,FName,FCorpID,FModifyTime) VALUES
+                (1,'001','演示门店',100,@p0),(2,'002','二号门店',100,@p0)", t);
+            Exec(@"INSERT INTO t_User(FItemID,FNumber,FName,FPassword,FCorpID,FUses_name,FStockID,FModifyTime) VALUES
+                (1,'1001','李明',@p0,100,'1001',1,@p1),(2,'1002','王强',@p0,100,'1002',2,@p1)", pwd, t);
+            Exec(@"INSERT INTO t_UserPower VALUES(1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,0,0,1,1,1,1,@p0),
+                (2,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,0,0,1,1,1,1,@p0)", t);
+            // FItemID = FClassID: the till keeps the id as mpayid and the class as mpayindex, and
+            // its payment screen takes them as equal (0 is cash).
             Exec(@"INSERT INTO t_PayType(FItemID,FClassID,FNumber,FName,FCorpID,FModifyTime) VALUES
-                (1,0,'1001','现金',1,@p0),(2,1,'1002','储值卡',1,@p0),(3,2,'1003','银行卡',1,@p0),(4,3,'1004','优惠券',1,@p0),
-                (8,8,'1008','支付宝',1,@p0),(9,9,'1009','微信',1,@p0)", t);
+                (0,0,'1000','现金',100,@p0),(1,1,'1001','储值卡',100,@p0),(2,2,'1002','银行卡',100,@p0),(3,3,'1003','优惠券',100,@p0),
+                (6,6,'1006','其它',100,@p0),(8,8,'1008','支付宝',100,@p0),(9,9,'1009','微信支付',100,@p0)", t);
             Exec(@"INSERT INTO t_GoodsClass(FItemID,FParentID,FNumber,FName,FCorpID,FModifyTime) VALUES
-                (1,0,'01','食品',1,@p0),(2,0,'02','饮料',1,@p0),(3,1,'0101','休闲零食',1,@p0)", t);
-            Exec("INSERT INTO t_GoodsBrand(FItemID,FNumber,FName,FCorpID,FModifyTime) VALUES(1,'01','自有品牌',1,@p0)", t);
+                (1,0,'01','食品饮料',100,@p0),(2,0,'02','饮料',100,@p0),(3,1,'0101','休闲零食',100,@p0)", t);
+            Exec("INSERT INTO t_GoodsBrand(FItemID,FNumber,FName,FCorpID,FModifyTime) VALUES(1,'01','自有品牌',100,@p0)", t);
             Exec(@"INSERT INTO t_Goods(FItemID,FSubItemID,FNumber,FCode,FSpelling,FName,FSpec,FUnitName,FPurPrice,FPosPrice,FSelPrice,
                 FVipPrice,FClassID,FTopClassID,FCorpID,FBrandID,FModifyTime) VALUES
-                (1001,1001,'0001','6900000000011','KL','可乐','330ml','罐',2.00,3.50,3.50,3.20,2,2,1,1,@p0),
-                (1002,1002,'0002','6900000000028','KQS','矿泉水','550ml','瓶',1.00,2.00,2.00,1.80,2,2,1,1,@p0),
-                (1003,1003,'0003','6900000000035','SP','薯片','70g','袋',4.00,6.50,6.50,6.00,3,1,1,1,@p0),
-                (1004,1004,'0004','6900000000042','MB','面包','','个',3.00,5.00,5.00,4.50,1,1,1,0,@p0)", t);
-            Exec("INSERT INTO t_StockTotal SELECT 1, FItemID, 100 FROM t_Goods");
+                (101,101,'10001','6900000001011','KQS','矿泉水','550ml','瓶',1.20,2.00,2.00,1.80,1,1,100,1,@p0),
+                (102,102,'10002','6900000001028','FBM','方便面','桶','桶',3.00,4.50,4.50,4.00,1,1,100,1,@p0),
+                (103,103,'10003','6900000001035','CNN','纯牛奶','250ml','盒',2.50,3.50,3.50,3.20,1,1,100,1,@p0),
+                (1001,1001,'0001','6900000000011','KL','可乐','330ml','罐',2.00,3.50,3.50,3.20,2,2,100,1,@p0),
+                (1002,1002,'0002','6900000000028','SDS','苏打水','350ml','瓶',1.50,3.00,3.00,2.80,2,2,100,1,@p0),
+                (1003,1003,'0003','6900000000035','SP','薯片','70g','袋',4.00,6.50,6.50,6.00,3,1,100,1,@p0),
+                (1004,1004,'0004','6900000000042','MB','面包','','个',3.00,5.00,5.00,4.50,1,1,100,0,@p0)", t);
+            Exec("INSERT INTO t_StockTotal SELECT s.FItemID, g.FItemID, 100 FROM t_Stock s, t_Goods g");
             Exec(@"INSERT INTO t_SalesPromotion(FItemID,FStockID,FSchemeID,FRangeID,FTypeID,FValue,FNumber,FName,FStartDate,FEndDate,
                 FStartTime,FEndTime,FRangeExt,FCorpID,FModifyTime) VALUES(1,1,1,3,1,5.50,'CX001','薯片特价',@p0,@p1,
-                '1900-01-01 00:00:00','1900-01-01 23:59:59',1003,1,@p2)", today, yearOn, t);
-            Exec("INSERT INTO t_PileRule VALUES(1,0,0,1,1,1,@p0)", t);
-            Exec("INSERT INTO t_MemberDepositGive VALUES(1,1,0,0,100,10,@p0,@p1,1,1,1,@p2)", today, yearOn, t);
-            Exec("INSERT INTO t_Employee(FItemID,FNumber,FName,FTelephone,FCorpID,FModifyTime) VALUES(1,'01','导购员','13900000000',1,@p0)", t);
+                '1900-01-01 00:00:00','1900-01-01 23:59:59',1003,100,@p2)", today, yearOn, t);
+            Exec("INSERT INTO t_PileRule VALUES(1,0,0,1,1,100,@p0)", t);
+            Exec("INSERT INTO t_MemberDepositGive VALUES(1,100,0,0,100,10,@p0,@p1,1,1,1,@p2)", today, yearOn, t);
+            Exec("INSERT INTO t_Employee(FItemID,FNumber,FName,FTelephone,FCorpID,FModifyTime) VALUES(1,'2001','王芳','13900000000',100,@p0)", t);
             Exec("INSERT INTO t_MemberClassPrice VALUES(1,'vipdj','会员价')");
-            Exec("INSERT INTO t_MemberClass(FItemID,FNumber,FName,FTypeID,FCorpID,FModifyTime) VALUES(1,'01','普通会员',1,1,@p0)", t);
+            Exec("INSERT INTO t_MemberClass(FItemID,FNumber,FName,FTypeID,FCorpID,FModifyTime) VALUES(1,'01','普通会员',1,100,@p0)", t);
             Exec(@"INSERT INTO t_Member(FItemID,FNumber,FName,FClassID,FStartTime,FEndTime,FPhone,FPassword,FPoint,FAmount,FQty,FBirthday,
                 FCorpID,FSheFlag,FModifyTime) VALUES
-                (1,'8001','张三',1,@p0,@p1,'13800000001',@p2,120,500,5,'1990-05-01',1,1,@p3),
-                (2,'8002','李四',1,@p0,@p1,'13800000002','',0,0,0,'1988-10-10',1,0,@p3)",
+                (1,'8001','张三',1,@p0,@p1,'13800000001',@p2,120,500,5,'1990-05-01',100,1,@p3),
+                (2,'8002','李四',1,@p0,@p1,'13800000002','',0,0,0,'1988-10-10',100,0,@p3)",
                 today, yearOn, KSSecurity.Security.Encrypt("888888"), t);
             Exec(@"INSERT INTO t_MemberTime(FItemID,FCorpID,FNumber,FName,FCardType,FAmount,FTime,FEffectDays,FStartDate,FEndDate,FModifyTime)
-                VALUES(1,1,'01','10次咖啡卡',1,100,10,365,@p0,@p1,@p2)", today, yearOn, t);
-            Exec("INSERT INTO t_MemberTimeGoods(FItemID,FCorpID,FTimeClassID,FGoodsID,FModifyTime) VALUES(1,1,1,1001,@p0)", t);
+                VALUES(1,100,'01','10次咖啡卡',1,100,10,365,@p0,@p1,@p2)", today, yearOn, t);
+            Exec("INSERT INTO t_MemberTimeGoods(FItemID,FCorpID,FTimeClassID,FGoodsID,FModifyTime) VALUES(1,100,1,1001,@p0)", t);
             Exec(@"INSERT INTO t_MemberTimeTotal(FEntryID,FCorpID,FStockID,FMemberID,FMemberTimeID,FStartDate,FEndDate,FQty,FPrice,FModifyTime)
-                VALUES(1,1,1,1,1,@p0,@p1,5,10,@p2)", today, yearOn, t);
-            Exec("INSERT INTO t_MemberService VALUES(1,1,'01','储值套餐',500,50,1)");
-            Exec("INSERT INTO t_MemberAnni VALUES(1,1,'DQ01','店庆礼品',@p0,@p1,1)", today, yearOn);
+                VALUES(1,100,1,1,1,@p0,@p1,5,10,@p2)", today, yearOn, t);
+            Exec("INSERT INTO t_MemberService VALUES(1,100,'01','储值套餐',500,50,1)");
+            Exec("INSERT INTO t_MemberAnni VALUES(1,100,'DQ01','店庆礼品',@p0,@p1,1)", today, yearOn);
             Exec("INSERT INTO t_MemberAnniDetail VALUES(1,1,1002,2,0)");
-            Exec("INSERT INTO t_SystemPara VALUES(1,1,10,5,1,30,1,@p0)", t);
+            Exec("INSERT INTO t_Coupon VALUES(1,'Q01','5元购物券',5,100,1)");
+            Exec("INSERT INTO t_CouponSend(FItemID,FNumber,FCorpID,FCouponID,FAmount) VALUES(1,'Q0100001',100,1,5)");
+            Exec("INSERT INTO t_SystemPara VALUES(1,100,10,5,1,30,1,@p0)", t);
         }
 
         /// <summary>

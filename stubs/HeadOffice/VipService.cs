@@ -1,7 +1,7 @@
 // Head-office stand-in: Interfaces/PosWebServiceVip.asmx, the head office's member service. Member
 // look-up and upkeep, stored-value / points / timed-card orders that change balances in the store,
-// credit sales, timed-card cancellation, refunds, and NorlaDor's deposit sync; also the list data
-// and the remote SQL that the POS service shares. Every public method is a SOAP method.
+// credit sales, timed-card cancellation, refunds, face enrolment, and NorlaDor's deposit sync; also
+// the list data and the remote SQL that the POS service shares. Every public method is a SOAP method.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -274,6 +274,40 @@ namespace HeadOffice
             }
             Program.Log("timed cards cancelled for members " + string.Join(",", ids));
             return Out(Store.Query("SELECT FItemID, FAmount, FQty, FPoint, CAST(0 AS REAL) AS FStockQty FROM t_Member WHERE FItemID IN (" + string.Join(",", ids) + ")"));
+        }
+
+        /// <summary>
+        /// Enrols the face of member FMemberID (FBase64Str, a picture) for look-up by face: the
+        /// picture is kept and FFaceUrl names its place, which the member download carries to the
+        /// tills. Answers the JSON {code, msg}: code 1 done, 0 refused.
+        /// </summary>
+        public string AddMemberFace(byte[] zip, string sSystemSign)
+        {
+            return Face(Row(zip), false);
+        }
+
+        /// <summary>Replaces the face of a member enrolled before (see AddMemberFace).</summary>
+        public string UpdateMemberFace(byte[] zip, string sSystemSign)
+        {
+            return Face(Row(zip), true);
+        }
+
+        static string Face(DataRow r, bool bUpdate)
+        {
+            long lMember = L(r, "FMemberID");
+            object o = Store.Scalar("SELECT FFaceUrl FROM t_Member WHERE FItemID = @p0 AND FCorpID = @p1 AND FDeleted > 0", lMember, CorpOf(S(r, "FSystemAppID")));
+            byte[] image = null;
+            try { image = Convert.FromBase64String(S(r, "FBase64Str")); } catch (FormatException) { }
+            string sErr = o == null ? "会员不存在！" : bUpdate && Convert.ToString(o) == "" ? "该会员尚未登记人脸！"
+                : image == null || image.Length == 0 ? "人脸图片无效！" : null;
+            if (sErr == null)
+            {
+                long lStamp = Store.Stamp();
+                Store.Exec("INSERT OR REPLACE INTO t_MemberFace(FMemberID, FImage, FModifyTime) VALUES(@p0, @p1, @p2)", lMember, image, lStamp);
+                Store.Exec("UPDATE t_Member SET FFaceUrl = @p1, FModifyTime = @p2 WHERE FItemID = @p0", lMember, "Face/" + lMember + ".jpg", lStamp);
+            }
+            Program.Log("face of member " + lMember + (bUpdate ? " updated: " : " enrolled: ") + (sErr ?? "done"));
+            return "{\"code\":" + (sErr == null ? 1 : 0) + ",\"msg\":\"" + (sErr ?? (bUpdate ? "人脸更新成功" : "人脸登记成功")) + "\"}";
         }
 
         /// <summary>

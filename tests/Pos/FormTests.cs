@@ -19,28 +19,28 @@ namespace Tests.Pos
     {
         private const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
-        private static T Get<T>(object o, string sName)
+        internal static T Get<T>(object o, string sName)
         {
             return (T)o.GetType().GetField(sName, All).GetValue(o);
         }
 
-        private static object Call(object o, string sName, params object[] args)
+        internal static object Call(object o, string sName, params object[] args)
         {
             return o.GetType().GetMethod(sName, All).Invoke(o, args);
         }
 
-        private static void Click(object form, string sButton)
+        internal static void Click(object form, string sButton)
         {
             Get<Button>(form, sButton).PerformClick();
         }
 
-        private static DataTable Table(string sSql)
+        internal static DataTable Table(string sSql)
         {
             return DataHelperLocal.GetDataTable(sSql);
         }
 
         /// <summary>A fresh database upgraded as at the login window, and cashier 1001 logged in.</summary>
-        private static void LoggedIn()
+        internal static void LoggedIn()
         {
             TestDb.Create();
             new SysAutoUpdate().DataBaseUpgrade();
@@ -57,7 +57,7 @@ namespace Tests.Pos
         /// (queued on the dialog's own loop) and a message box is closed, its text kept in Messages.
         /// After 30 s every form opened since is closed and the test fails instead of hanging.
         /// </summary>
-        private sealed class Dialogs
+        internal sealed class Dialogs
         {
             public readonly List<string> Messages = new List<string>();
             private readonly Dictionary<Type, Action<Form>> steps = new Dictionary<Type, Action<Form>>();
@@ -211,7 +211,7 @@ namespace Tests.Pos
         private static int HoldBill(long lGoodsID, string sName, decimal dAmount)
         {
             int iNewID = new SysFunction().GetMaxID("Temp_Pr_PosK", "KInterID");
-            DataTable dtMaster = Table("select * from Temp_Pr_PosK where 1 = 0");
+            DataTable dtMaster = Table("select * from Temp_Pr_PosK where 1 = 0").Copy();
             dtMaster.TableName = "1";
             DataRow drM = dtMaster.NewRow();
             drM["KInterID"] = iNewID;
@@ -220,7 +220,7 @@ namespace Tests.Pos
             drM["mVIP_ID"] = 0;
             drM["PPOSTime"] = DateTime.Now;
             dtMaster.Rows.Add(drM);
-            DataTable dtDetail = Table("select * from Temp_Pr_PosMx where 1 = 0");
+            DataTable dtDetail = Table("select * from Temp_Pr_PosMx where 1 = 0").Copy();
             dtDetail.TableName = "2";
             dtDetail.Rows.Add(dtDetail.NewRow());
             DataRow drD = dtDetail.Rows[0];

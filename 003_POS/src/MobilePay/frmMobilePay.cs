@@ -283,7 +283,7 @@ namespace POS.MobilePay
         private void A_StartCash_Fubei(int iPayType)
         {
             lbType.Text = "微信/支付宝";
-            if (SysVar.XPay == null)
+            if (SysVar.FPay == null)
             {
                 try
                 {
@@ -1722,7 +1722,7 @@ namespace POS.MobilePay
                 }
                 if (qrResult.Success)
                 {
-                    TransactionID = SysVar.XPay.QueryResults.orderInfo.order.orderNo.Trim();
+                    TransactionID = (SysVar.mbPay_type == 10 ? qrResult.return_code : SysVar.XPay.QueryResults.orderInfo.order.orderNo).Trim();
                     SysVar.mPOS_Refno = txtBillCode.Text.Trim();
                     SysVar.mPOS_Trace = txtBillCode.Text.Trim();
                     SysVar.mPOS_CardType = this.lbType.Text;
@@ -1782,7 +1782,7 @@ namespace POS.MobilePay
                 // Any non-null data in the reply is treated as a paid order.
                 if (qrResult.biz_response.data != null)
                 {
-                    TransactionID = SysVar.XPay.QueryResults.orderInfo.order.orderNo.Trim();
+                    TransactionID = qrResult.biz_response.data.trade_no.Trim();
                     SysVar.mPOS_Refno = txtBillCode.Text.Trim();
                     SysVar.mPOS_Trace = txtBillCode.Text.Trim();
                     SysVar.mPOS_CardType = this.lbType.Text;
@@ -1838,7 +1838,7 @@ namespace POS.MobilePay
                 }
                 if (qrResult.Success)
                 {
-                    TransactionID = SysVar.XPay.QueryResults.orderInfo.order.orderNo.Trim();
+                    TransactionID = (SysVar.mbPay_type == 10 ? qrResult.return_code : SysVar.XPay.QueryResults.orderInfo.order.orderNo).Trim();
                     SysVar.mPOS_Refno = txtBillCode.Text.Trim();
                     SysVar.mPOS_Trace = txtBillCode.Text.Trim();
                     SysVar.mPOS_CardType = this.lbType.Text;

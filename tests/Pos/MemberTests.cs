@@ -1,0 +1,209 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SQLite;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Windows.Forms;
+using POS;
+using Xunit;
+
+namespace Tests.Pos
+{
+    /// <summary>
+    /// The member jobs (issue 10) against the head-office stand-in (stubs/HeadOffice), started as a
+    /// child process on a free loopback port with a fresh store: member 8001 张三 (balance 500,
+    /// 120 points, a timed card with 5 visits) and 8002 李四.
+    /// </summary>
+    [Collection("POS")]
+    public class MemberTests : IDisposable
+    {
+        private const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+        private readonly HeadOffice ho = new HeadOffice();
+
+        public void Dispose()
+        {
+            ho.Dispose();
+        }
+
+        private static T Get<T>(object o, string sName)
+        {
+            return (T)o.GetType().GetField(sName, All).GetValue(o);
+        }
+
+        private static object Call(object o, string sName, params object[] args)
+        {
+            return o.GetType().GetMethod(sName, All).Invoke(o, args);
+        }
+
+        private static DataTable Local(string sSql)
+        {
+            return DataHelperLocal.GetDataTable(sSql);
+        }
+
+        /// <summary>
+        /// A fresh till database pointed at the stand-in, and cashier 1001 of the stand-in's corp
+        /// logged in with a shift open (what frmLogin leaves in SysVar).
+        /// </summary>
+        private void LoggedIn()
+        {
+            TestDb.Create();
+            new SysAutoUpdate().DataBaseUpgrade();
+            DataHelperLocal.ExecuteSQL("UPDATE t_SystemUrl SET FUrl = replace(FUrl, 'http://127.0.0.1:8765/', '" + ho.Url + "')");
+            // As frmLogin.lbOK_Click: the local cashier, its corp, and the encrypted "user,corp,password".
+            DataRow user = Local("SELECT haID, FCorpID, password FROM handlers WHERE hazdm = '1001'").Rows[0];
+            SysVar.iUserID = Convert.ToInt32(user["haID"]);
+            SysVar.sUCode = "1001";
+            SysVar.iCorpID = Convert.ToInt32(user["FCorpID"]);
+            SysVar.sSystemAppID = KSSecurity.Security.Encrypt(user["haID"] + "," + user["FCorpID"] + "," + user["password"]);
+            SysVar.iClassID = 1;
+            SysVar.sWSStatus = false;
+            SysClass sc = new SysClass();
+            sc.GetSysPara();
+            sc.GetHostPara();
+            sc.GetSystemUrl();
+            SysWcfSevice.GetWSStatus();
+        }
+
+        [Fact]
+        public void Explore()
+        {
+            LoggedIn();
+            using (frmMainWin main = new frmMainWin())
+            {
+                Dialogs d = new Dialogs();
+                d.Run(() =>
+                {
+                    main.Show();
+                    Call(main, "AddDataRow", "6900000001011", 0, 1m);
+                    Get<Control>(main, "txtCardNo").Text = "8001";
+                    Call(main, "A_GetMemberInfo");
+                });
+                Console.WriteLine("msgs " + string.Join("|", d.Messages));
+                DataTable dt = (DataTable)main.binDetail.DataSource;
+                foreach (DataRow r in dt.Rows) Console.WriteLine(r["mFItemID"] + " " + r["mFActualPrice"] + " " + r["mFPrice"]);
+                Console.WriteLine(string.Join("|", Local("select * from VIP_UserInfo").Rows[0].ItemArray));
+                main.Close();
+            }
+        }
+
+        /// <summary>
+        /// Runs code that opens modal dialogs: every 50 ms a shown form that has a step gets it once
+        /// and a message box is closed, its text kept in Messages; after 30 s the forms opened since
+        /// are closed and the test fails instead of hanging.
+        /// </summary>
+        private sealed class Dialogs
+        {
+            public readonly List<string> Messages = new List<string>();
+            private readonly Dictionary<Type, Action<Form>> steps = new Dictionary<Type, Action<Form>>();
+            private DialogResult answer = DialogResult.OK;
+
+            public Dialogs On<T>(Action<T> step) where T : Form
+            {
+                steps[typeof(T)] = f => step((T)f);
+                return this;
+            }
+
+            /// <summary>Questions (Yes/No, OK/Cancel) are answered with this button.</summary>
+            public Dialogs Answer(DialogResult dr)
+            {
+                answer = dr;
+                return this;
+            }
+
+            public void Run(Action run)
+            {
+                HashSet<Form> before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+                HashSet<Form> done = new HashSet<Form>();
+                DateTime end = DateTime.Now.AddSeconds(30);
+                bool bTimedOut = false;
+                using (Timer timer = new Timer { Interval = 50 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f)).ToList())
+                        {
+                            if (DateTime.Now > end) { bTimedOut = true; f.Close(); continue; }
+                            if (!f.Visible || done.Contains(f)) continue;
+                            Action<Form> step;
+                            if (f.GetType().Name == "MessageBoxForm")
+                            {
+                                done.Add(f);
+                                Messages.Add((string)f.GetType().GetField("msgbox_text", All).GetValue(f));
+                                DialogResult dr = answer;
+                                f.BeginInvoke(new Action(() => { f.DialogResult = dr; f.Close(); }));
+                            }
+                            else if (steps.TryGetValue(f.GetType(), out step))
+                            {
+                                done.Add(f);
+                                f.BeginInvoke(new Action(() => step(f)));
+                            }
+                        }
+                    };
+                    timer.Start();
+                    run();
+                }
+                Assert.False(bTimedOut, "a dialog stayed open; messages: " + string.Join(" | ", Messages));
+            }
+        }
+
+        /// <summary>
+        /// The head-office stand-in as a child process (mono HeadOffice.exe port store) on a free
+        /// loopback port with a fresh store; built first when its output is missing.
+        /// </summary>
+        private sealed class HeadOffice : IDisposable
+        {
+            public readonly string Url;
+            private readonly string sStore = Path.Combine(Path.GetTempPath(), "ho-test-" + Guid.NewGuid().ToString("N") + ".db");
+            private readonly Process process;
+
+            public HeadOffice()
+            {
+                string sRoot = AppDomain.CurrentDomain.BaseDirectory;
+                while (!File.Exists(Path.Combine(sRoot, "stubs", "HeadOffice", "HeadOffice.csproj")))
+                    sRoot = Path.GetDirectoryName(sRoot);
+                string sExe = Path.Combine(sRoot, "stubs", "HeadOffice", "bin", "Debug", "HeadOffice.exe");
+                if (!File.Exists(sExe))
+                    using (Process build = Process.Start(new ProcessStartInfo("dotnet", "build \"" + Path.Combine(sRoot, "stubs", "HeadOffice", "HeadOffice.csproj") + "\" -nologo -v q") { UseShellExecute = false }))
+                        build.WaitForExit();
+                TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+                free.Start();
+                int iPort = ((IPEndPoint)free.LocalEndpoint).Port;
+                free.Stop();
+                Url = "http://127.0.0.1:" + iPort + "/";
+                process = Process.Start(new ProcessStartInfo("mono", "\"" + sExe + "\" " + iPort + " \"" + sStore + "\"")
+                {
+                    UseShellExecute = false,
+                    RedirectStandardOutput = true,
+                    WorkingDirectory = Path.GetDirectoryName(sExe),
+                });
+                string sLine;
+                while ((sLine = process.StandardOutput.ReadLine()) != null && !sLine.Contains("listening")) { }
+                new System.Threading.Thread(() => process.StandardOutput.ReadToEnd()) { IsBackground = true }.Start();
+            }
+
+            /// <summary>Reads the stand-in's store.</summary>
+            public DataTable Query(string sSql)
+            {
+                using (SQLiteConnection con = new SQLiteConnection("Data Source=" + sStore))
+                using (SQLiteDataAdapter da = new SQLiteDataAdapter(sSql, con))
+                {
+                    DataTable dt = new DataTable();
+                    da.Fill(dt);
+                    return dt;
+                }
+            }
+
+            public void Dispose()
+            {
+                try { process.Kill(); } catch (InvalidOperationException) { }
+                process.WaitForExit();
+                process.Dispose();
+            }
+        }
+    }
+}
