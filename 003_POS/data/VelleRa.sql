@@ -9,8 +9,8 @@
 -- Part 2 is the seed the first start needs: one Parameter row (shop 1 of corp 100, till 01, no
 -- printer, scale, LED, drawer, card reader or payment gateway, no open shift), the shop, cashier
 -- 1001 with all rights, a salesperson, the payment types, the download marks, the id and bill
--- number counters, three goods with their class and brand, and the service addresses (all at
--- http://127.0.0.1:8765/, where the head office stand-in listens).
+-- number counters, three goods with their class and brand, the service addresses (all at
+-- http://127.0.0.1:8765/, where the head office stand-in listens) and the sales grid's columns.
 -- The cashier's password is 123456, stored as KSSecurity.Security.Encrypt("123456"): the login
 -- compares handlers.password with that value.
 
@@ -868,6 +868,16 @@ INSERT INTO [t_DataExchange] ([FItemID], [FTableName], [FLastID], [FLastTime], [
     (15, 't_SalesPromotion', 0, 0, '2018-01-01 00:00:00.000'),
     (16, 'ProductBrand', 0, 0, '2018-01-01 00:00:00.000');
 
+-- Names of the promotion kinds that the promotions list (frmSalesProm) joins to t_SalesPromotion:
+-- FRangeID what FRangeExt names, FTypeID the rule, FBuyerID who gets it (SysGetGoodsPrice: 1 a
+-- standard customer, 2 a member, 0 both).
+INSERT INTO [t_Promotion_Range] ([FRangeID], [FName]) VALUES
+    (0, '全部商品'), (1, '商品分类'), (2, '商品品牌'), (3, '单品');
+INSERT INTO [t_Promotion_Type] ([FTypeID], [FName]) VALUES
+    (1, '特价'), (2, '折扣'), (3, '第二件打折'), (4, '满额返现'), (5, '换购');
+INSERT INTO [t_Promotion_Buyer] ([FBuyerID], [FName]) VALUES
+    (0, '所有客户'), (1, '标准客户'), (2, '会员客户');
+
 -- Id counters of SysFunction.GetMaxID (FName = table). The upgrade adds PosDBVersion and DownTimeStamp.
 INSERT INTO [AutoItemID] ([FName], [FLastID]) VALUES
     ('Pr_PosK', 0),
@@ -917,3 +927,18 @@ INSERT INTO [t_SystemUrl] ([FDataType], [FUrl], [FRemark]) VALUES
     (3, 'http://127.0.0.1:8765/Home/Registe', '注册URL'),
     (6, 'VelleRa POS', '系统名称'),
     (8, 'http://127.0.0.1:8765/Interfaces/PosWebServiceVip.asmx', '会员URL');
+
+-- The sales grid's columns as 表格设置 (frmGridSet) lists and saves them; the main window applies
+-- them once mFGridSetupFlag (added by the upgrade, 0) is set to 1. Designer captions and widths.
+INSERT INTO [t_DataGridEDict] ([FDBName], [FFieldName], [FVisible], [FHeaderText], [FWidth]) VALUES
+    ('PosSales', 'mEntryNO', 1, '序号', 50),
+    ('PosSales', 'mFNumber', 0, '商品编码', 100),
+    ('PosSales', 'mFCode', 1, '商品条码', 160),
+    ('PosSales', 'mFName', 1, '商品名称', 200),
+    ('PosSales', 'ggxh', 0, '规格型号', 100),
+    ('PosSales', 'mUnitName', 1, '单位', 50),
+    ('PosSales', 'mFQty', 1, '数量', 80),
+    ('PosSales', 'mFPrice', 1, '原价', 70),
+    ('PosSales', 'mFDiscount', 1, '折扣', 50),
+    ('PosSales', 'mFActualPrice', 1, '现价', 70),
+    ('PosSales', 'mFActualAmount', 1, '小计', 80);

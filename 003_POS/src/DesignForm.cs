@@ -34,6 +34,8 @@ namespace POS
         private void btnSave_Click(object sender, EventArgs e)
         {
             if (mReport == null) return;
+            // A new till has no Report folder until templates are first downloaded.
+            Directory.CreateDirectory(Path.GetDirectoryName(mFileName));
             if (mReport.SaveToFile(mFileName))
             {
                 IsSave = true;

@@ -304,6 +304,7 @@ namespace POS
 
                 //下载报表文件
                 this.A_DownPosReport(mCorpID);
+                return true;
             }
             catch (Exception e)
             {

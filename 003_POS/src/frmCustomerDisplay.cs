@@ -134,6 +134,13 @@ namespace POS
             
             gridPos.AutoGenerateColumns = false;
             gridPos.DataSource = (Owner as frmMainWin).binDetail;
+            // Mono's grid binds its columns to the list's fields only when its DataSource is set,
+            // so it is set again whenever the main window gives binDetail a new bill table.
+            (Owner as frmMainWin).binDetail.DataSourceChanged += delegate
+            {
+                gridPos.DataSource = null;
+                gridPos.DataSource = (Owner as frmMainWin).binDetail;
+            };
             string s1 = "select mFCstShow_Left,mFCstShow_Top,mFCstShow_Height,mFCstShow_Width,mFCstShow_Show,mFCstShow_Auto from Parameter";
             DataTable tbYops = DataHelperLocal.GetDataTable(s1);
             // The Parameter table must have at least one row. Load has no try around this line.
@@ -233,6 +240,9 @@ namespace POS
         private void CallTotal()
         {
             // The grid's DataSource must be a BindingSource over a DataTable, as set in Load.
+            // Mono's grid raises RowsRemoved while its DataSource is being set, also before the
+            // main window has its bill table.
+            if (!(gridPos.DataSource is BindingSource) || (gridPos.DataSource as BindingSource).DataSource == null) return;
             DataTable dt = (DataTable)(gridPos.DataSource as BindingSource).DataSource;
 
             // An empty table yields DBNull here, hence the conversion.

@@ -487,6 +487,9 @@ namespace POS
                     WHERE (a.MInterID = 0)";
                 DataTable dt = DataHelperLocal.GetDataTable(sSQL);
                 binDetail.DataSource = dt;
+                // Mono's grid binds its columns to the list's fields only when its DataSource is set.
+                gridPos.DataSource = null;
+                gridPos.DataSource = binDetail;
             }
             catch (System.Exception Err)
             {

@@ -425,14 +425,25 @@ namespace POS
         }
         #endregion
 
-        // .NET's BindingSource drops the ListChanged events raised while one is handled (A_CalTotal
-        // renumbers the lines); Mono's does not, so the guard keeps A_CalTotal from recursing.
+        // Mono's BindingSource differs from .NET's in three ways this handler evens out: it passes
+        // on the ListChanged events raised while one is handled (A_CalTotal renumbers the lines),
+        // so the guard keeps A_CalTotal from recursing; its AddNew leaves Position where it was, so
+        // the new line is made current for the EndEdit that commits it; and its grid adds a row for
+        // each of the two ItemAdded a new line raises, so the rows are rebuilt.
         private bool bListChanging = false;
         private void binDetail_ListChanged(object sender, ListChangedEventArgs e)
         {
             if (bListChanging) return;
             bListChanging = true;
-            try { A_CalTotal(); }
+            try
+            {
+                if (e.ListChangedType == ListChangedType.ItemAdded)
+                {
+                    binDetail.Position = e.NewIndex;
+                    binDetail.ResetBindings(false);
+                }
+                A_CalTotal();
+            }
             finally { bListChanging = false; }
         }
 

@@ -945,6 +945,9 @@ namespace POS
         private void A_GetMallBill(DataTable dt)
         {
             this.binMallBillList.DataSource = dt;
+            // Mono's grid maps its columns to the data only when its own DataSource is set.
+            this.grid_MallBill.DataSource = null;
+            this.grid_MallBill.DataSource = this.binMallBillList;
             this.pnl_MallBill.Visible = true;
             this.pnl_MallBill.BringToFront();
         }

@@ -27,7 +27,6 @@ namespace POS
             System.Windows.Forms.DataGridViewCellStyle FDateStyle = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle FAmountStyle = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle FSendNameStyle = new System.Windows.Forms.DataGridViewCellStyle();
-            System.Windows.Forms.DataGridViewCellStyle FCheckNameStyle = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle gridDetailHeaderStyle = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle gridDetailCellStyle = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle mFUnitNameStyle = new System.Windows.Forms.DataGridViewCellStyle();
@@ -44,7 +43,6 @@ namespace POS
             this.FDelivery = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.FAmount = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.FSendName = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.FCheckName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.gridDetail = new System.Windows.Forms.DataGridView();
             this.mFCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.mFName = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -105,8 +103,7 @@ namespace POS
             this.FAddress,
             this.FDelivery,
             this.FAmount,
-            this.FSendName,
-            this.FCheckName});
+            this.FSendName});
             gridMasterCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             gridMasterCellStyle.BackColor = System.Drawing.SystemColors.Window;
             gridMasterCellStyle.Font = new System.Drawing.Font("宋体", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
@@ -335,16 +332,6 @@ namespace POS
             this.FSendName.ReadOnly = true;
             this.FSendName.Width = 70;
             // 
-            // FCheckName
-            // 
-            this.FCheckName.DataPropertyName = "FCheckName";
-            FCheckNameStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
-            this.FCheckName.DefaultCellStyle = FCheckNameStyle;
-            this.FCheckName.HeaderText = "核销";
-            this.FCheckName.Name = "FCheckName";
-            this.FCheckName.ReadOnly = true;
-            this.FCheckName.Width = 70;
-            // 
             // mFCode
             // 
             this.mFCode.DataPropertyName = "mFCode";
@@ -444,7 +431,6 @@ namespace POS
         private System.Windows.Forms.DataGridViewTextBoxColumn FDelivery;
         private System.Windows.Forms.DataGridViewTextBoxColumn FAmount;
         private System.Windows.Forms.DataGridViewTextBoxColumn FSendName;
-        private System.Windows.Forms.DataGridViewTextBoxColumn FCheckName;
         private System.Windows.Forms.DataGridView gridDetail;
         private System.Windows.Forms.DataGridViewTextBoxColumn mFCode;
         private System.Windows.Forms.DataGridViewTextBoxColumn mFName;

@@ -31,7 +31,6 @@ namespace POS
                 // Index 0 shows the new orders, 1 the handled ones, 2 all of them.
                 string sSql = @"SELECT m.KInterID, m.FBillNo, m.FDate, m.FConsignee, m.FTelephone, m.FAddress, m.FDelivery,
                     CASE WHEN IFNULL(m.FSendFlag, 0) = 0 THEN '未处理' ELSE '已发货' END AS FSendName,
-                    CASE WHEN IFNULL(m.FCheckFlag, 0) = 0 THEN '' ELSE '已核销' END AS FCheckName,
                     (SELECT IFNULL(SUM(d.mFRealAmount), 0) FROM y_Mall_Detail d WHERE d.MInterID = m.KInterID) AS FAmount
                     FROM y_Mall_Master m
                     WHERE (@FState = 2 OR (@FState = 0 AND IFNULL(m.FSendFlag, 0) = 0) OR (@FState = 1 AND IFNULL(m.FSendFlag, 0) <> 0))
@@ -40,6 +39,9 @@ namespace POS
                 binMaster.DataSource = GetTable(sSql,
                     new SQLiteParameter("@FState", cboState.SelectedIndex),
                     new SQLiteParameter("@FKey", "%" + txtKey.Text.Trim() + "%"));
+                // Mono's grid maps its columns to the data only when its own DataSource is set.
+                gridMaster.DataSource = null;
+                gridMaster.DataSource = binMaster;
                 BindDetail();
             }
             catch (Exception ex)
@@ -57,6 +59,8 @@ namespace POS
             binDetail.DataSource = GetTable(@"SELECT p.prtm AS mFCode, p.prmc AS mFName, d.mFUnitName, d.mFQty, d.mFActualPrice, d.mFRealAmount
                 FROM y_Mall_Detail d LEFT OUTER JOIN ProductK p ON d.mFGoodID = p.FItemID
                 WHERE d.MInterID = @MInterID ORDER BY d.mEntryNo", new SQLiteParameter("@MInterID", lInterID));
+            gridDetail.DataSource = null;
+            gridDetail.DataSource = binDetail;
         }
 
         private void gridMaster_SelectionChanged(object sender, EventArgs e)

@@ -7,7 +7,7 @@ namespace POS
 {
     /// <summary>
     /// 订单核销: finds an online-mall order (y_Mall_Master) by its number, shows it with its lines
-    /// (y_Mall_Detail) and marks it picked up (FCheckFlag 1, and handled, FSendFlag 1).
+    /// (y_Mall_Detail) and marks it picked up (handled, FSendFlag 1).
     /// </summary>
     public partial class frmOrderCheck : BaseForm.BaseForm
     {
@@ -35,7 +35,7 @@ namespace POS
                 binDetail.DataSource = null;
                 if (txtKey.Text.Trim() == "") return;
 
-                DataTable dt = GetTable(@"SELECT KInterID, FBillNo, FDate, FConsignee, FTelephone, FAddress, FDelivery, FCheckFlag
+                DataTable dt = GetTable(@"SELECT KInterID, FBillNo, FDate, FConsignee, FTelephone, FAddress, FDelivery, FSendFlag
                     FROM y_Mall_Master WHERE FBillNo = @FBillNo", new SQLiteParameter("@FBillNo", txtKey.Text.Trim()));
                 if (dt.Rows.Count == 0)
                 {
@@ -46,7 +46,7 @@ namespace POS
                 }
                 DataRow dr = dt.Rows[0];
                 lInterID = CommFunc.ConvertDBNullToInt64(dr["KInterID"]);
-                bChecked = CommFunc.ConvertDBNullToInt32(dr["FCheckFlag"]) != 0;
+                bChecked = CommFunc.ConvertDBNullToInt32(dr["FSendFlag"]) != 0;
                 lbl_Info.Text = string.Format("订单号:{0}    下单时间:{1}\r\n收货人:{2}    电话:{3}    配送方式:{4}\r\n地址:{5}\r\n状态:{6}",
                     CommFunc.ConvertDBNullToString(dr["FBillNo"]), CommFunc.ConvertDBNullToString(dr["FDate"]),
                     CommFunc.ConvertDBNullToString(dr["FConsignee"]), CommFunc.ConvertDBNullToString(dr["FTelephone"]),
@@ -56,6 +56,9 @@ namespace POS
                 binDetail.DataSource = GetTable(@"SELECT p.prtm AS mFCode, p.prmc AS mFName, d.mFUnitName, d.mFQty, d.mFActualPrice, d.mFRealAmount
                     FROM y_Mall_Detail d LEFT OUTER JOIN ProductK p ON d.mFGoodID = p.FItemID
                     WHERE d.MInterID = @MInterID ORDER BY d.mEntryNo", new SQLiteParameter("@MInterID", lInterID));
+                // Mono's grid maps its columns to the data only when its own DataSource is set.
+                gridDetail.DataSource = null;
+                gridDetail.DataSource = binDetail;
             }
             catch (Exception ex)
             {
@@ -80,7 +83,7 @@ namespace POS
                 return;
             }
             SQLiteParameter[] pars = { new SQLiteParameter("@KInterID", lInterID) };
-            string sErr = DataHelperLocal.ExecuteSQL("Update y_Mall_Master set FCheckFlag = 1, FSendFlag = 1 where KInterID = @KInterID", pars);
+            string sErr = DataHelperLocal.ExecuteSQL("Update y_Mall_Master set FSendFlag = 1 where KInterID = @KInterID", pars);
             if (sErr != "")
             {
                 MessageBox.Show(sErr);

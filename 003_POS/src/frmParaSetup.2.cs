@@ -450,9 +450,9 @@ namespace POS
 
         private void btnUp_Click(object sender, EventArgs e)
         {
-            // Upgrading is refused while the main window still holds unsettled lines; the owner of
-            // this form's owner is expected to be the main window.
-            if (!(((frmMainWin)this.Owner.Owner).checkExit(false)))    // 检查是否有未结帐的明细；
+            // Upgrading is refused while the main window (this form's owner's owner, when opened
+            // from it) still holds unsettled lines; from the login there is no sale yet.
+            if (this.Owner?.Owner is frmMainWin && !(((frmMainWin)this.Owner.Owner).checkExit(false)))    // 检查是否有未结帐的明细；
             {
                 MessageBox.Show("有未结帐的明细，不能升级！");
                 return;

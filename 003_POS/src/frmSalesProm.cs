@@ -73,6 +73,9 @@ namespace POS
 
             this.dtObj = DataHelperLocal.GetDataTable(sqlStr);
             this.binObject.DataSource = dtObj;
+            // Mono's grid maps its columns to the data only when its own DataSource is set.
+            this.gridObj.DataSource = null;
+            this.gridObj.DataSource = this.binObject;
             // The flag is cleared before Bind_DataList is called, otherwise that call would return
             // at once and the detail grid would stay empty.
             this.IsLoadObj = false;
@@ -130,6 +133,9 @@ namespace POS
                         default:
                             break;
                     }
+                    // The ranges' tables have different columns: the grid maps them anew (Mono).
+                    this.gridList.DataSource = null;
+                    this.gridList.DataSource = this.binDetail;
                 }
             }
             catch

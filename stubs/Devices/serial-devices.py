@@ -13,8 +13,8 @@ under Mono such a name is a file in the POS's working folder, so the links are m
   terminal with no bank behind it.
 
 Mono cannot open a pseudo-terminal as a serial port by itself (it sets DTR/RTS, which a
-pseudo-terminal does not have); this script builds ptyserial.so from ptyserial.c (gcc) and the
-POS must be started with it preloaded:  LD_PRELOAD=<that file> bash start-pos.sh
+pseudo-terminal does not have); this script builds ptyserial.so from ptyserial.c (gcc) into the
+temp folder and the POS must be started with it preloaded:  LD_PRELOAD=<that file> bash start-pos.sh
 Mono also never raises SerialPort.DataReceived, so the POS does not read the scale's frames by
 itself; the frames are there for the code's own handler (port_DataReceived) to read.
 
@@ -24,8 +24,10 @@ itself; the frames are there for the code's own handler (port_DataReceived) to r
 import argparse
 import os
 import select
+import signal
 import subprocess
 import sys
+import tempfile
 import termios
 import time
 import tty
@@ -91,9 +93,11 @@ def main():
     ap.add_argument("--bank", default="COM3")
     args = ap.parse_args()
 
-    shim = os.path.join(HERE, "ptyserial.so")
-    if not os.path.exists(shim) or os.path.getmtime(shim) < os.path.getmtime(shim[:-3] + ".c"):
-        subprocess.check_call(["gcc", "-shared", "-fPIC", "-o", shim, shim[:-3] + ".c", "-ldl"])
+    source = os.path.join(HERE, "ptyserial.c")
+    shim = os.path.join(tempfile.gettempdir(), "ptyserial.so")
+    if not os.path.exists(shim) or os.path.getmtime(shim) < os.path.getmtime(source):
+        subprocess.check_call(["gcc", "-shared", "-fPIC", "-o", shim, source, "-ldl"])
+    signal.signal(signal.SIGTERM, lambda *a: sys.exit(0))
 
     folder = os.path.abspath(args.dir)
     led = open_port(folder, args.led)

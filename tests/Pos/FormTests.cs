@@ -60,6 +60,8 @@ namespace Tests.Pos
         internal sealed class Dialogs
         {
             public readonly List<string> Messages = new List<string>();
+            /// <summary>What a message box answers; None closes it.</summary>
+            public DialogResult Answer = DialogResult.None;
             private readonly Dictionary<Type, Action<Form>> steps = new Dictionary<Type, Action<Form>>();
 
             public Dialogs On<T>(Action<T> step) where T : Form
@@ -87,7 +89,7 @@ namespace Tests.Pos
                             {
                                 done.Add(f);
                                 Messages.Add((string)f.GetType().GetField("msgbox_text", All).GetValue(f));
-                                f.BeginInvoke(new Action(f.Close));
+                                f.BeginInvoke(Answer == DialogResult.None ? new Action(f.Close) : () => f.DialogResult = Answer);
                             }
                             else if (steps.TryGetValue(f.GetType(), out step))
                             {
@@ -105,24 +107,30 @@ namespace Tests.Pos
 
         // ---- base forms -------------------------------------------------------------------------
 
+        private static IEnumerable<T> Buttons<T>(Control group)
+        {
+            return group.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).OfType<T>();
+        }
+
         [Fact]
         public void CategoryClickOnTheMainWindowListsItsGoods()
         {
             LoggedIn();
-            // 界面样式 0 shows the touch goods panel.
-            DataHelperLocal.ExecuteSQL("Update Parameter set mFSysStyle = 0");
+            // 界面样式 0 shows the touch goods panel; a second class with one item.
+            DataHelperLocal.ExecuteSQL(@"Update Parameter set mFSysStyle = 0;
+                INSERT INTO ProductLb (LB_ID, FCorpID, lb_jb, ParentID, lb_zdm, lb_mc, FDeleted) VALUES (2, 100, 1, 0, '02', '日用百货', 1);
+                INSERT INTO ProductK (FItemID, FNumber, prmc, FPriceMode, lsj, UnitName, isuse, prlbID, FCorpID) VALUES (104, '20001', '牙刷', 0, 5, '支', 1, 2, 100)");
             using (frmMainWin main = new frmMainWin())
             {
                 new Dialogs().Run(main.Show);
-                ControlLib.ksPageGroup types = Get<ControlLib.ksPageGroup>(main, "pcType");
-                ControlLib.KsButton category = types.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>())
-                    .OfType<ControlLib.KsButton>().First();
-                Assert.Equal("食品饮料", category.ButtonText);
-                typeof(Control).GetMethod("OnClick", All).Invoke(category, new object[] { EventArgs.Empty });
                 ControlLib.ksPageGroup goods = Get<ControlLib.ksPageGroup>(main, "pcGoods");
-                Assert.Equal(new[] { "矿泉水", "方便面", "纯牛奶" }, goods.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>())
-                    .OfType<ControlLib.KsGoodsButton>().Select(b => b.lbName.Text));
-                main.Close();
+                Assert.Equal(new[] { "矿泉水", "方便面", "纯牛奶" }, Buttons<ControlLib.KsGoodsButton>(goods).Select(b => b.lbName.Text));
+                ControlLib.KsButton category = Buttons<ControlLib.KsButton>(Get<ControlLib.ksPageGroup>(main, "pcType")).ElementAt(1);
+                Assert.Equal("日用百货", category.ButtonText);
+                typeof(Control).GetMethod("OnClick", All).Invoke(category, new object[] { EventArgs.Empty });
+                Assert.Equal(new[] { "牙刷" }, Buttons<ControlLib.KsGoodsButton>(goods).Select(b => b.lbName.Text));
+                // Closing the main window ends the process, so it is only hidden.
+                main.Hide();
             }
         }
 
@@ -299,21 +307,11 @@ namespace Tests.Pos
         // ---- 结算 -------------------------------------------------------------------------------
 
         /// <summary>
-        /// An open shift and a bill of two 矿泉水 and one 方便面 (8.50 due) in the tables frmMainWin
-        /// hands to frmSetBalance, and the payment form on it, shown.
+        /// The lines of a bill of two 矿泉水 and one 方便面 (8.50), in the table frmMainWin hands
+        /// to frmSetBalance.
         /// </summary>
-        private static frmSetBalance NewCheckout()
+        private static DataTable BillLines()
         {
-            using (frmLogin login = new frmLogin())
-                new Dialogs().On<frmClassBegin>(f => Click(f, "btnOK")).Run(() => Call(login, "CheckClassState"));
-            DataTable dtMaster = Table("select *,'' as mczymc,'' as mVIPCardNo,'' as mPCName from Pr_PosK where KInterID = 0");
-            DataRow drM = dtMaster.NewRow();
-            drM["KInterID"] = 0;
-            drM["PBillNo"] = "";
-            drM["mVIP_ID"] = 0;
-            drM["mywyID"] = 0;
-            drM["PAmount"] = 8.5m;
-            dtMaster.Rows.Add(drM);
             DataTable dtSlaver = Table(@"SELECT a.*, b.FNumber AS mFNumber, b.prmc AS mFName, b.prtm AS mFCode, c.lb_mc,b.ggxh,
                 b.lsj,b.UnitName as mUnitName,b.mPrB_ID,a.mFQty as mFLastQty,a.mFPOSType as mFPromType,
                 a.MInterID as mFSchemeID,a.mFAmount as mFPromAmount,a.mFQty as mFPromMaxQty,b.FProImage,
@@ -335,6 +333,23 @@ namespace Tests.Pos
                 dr["mFDiscount"] = 100;
                 dtSlaver.Rows.Add(dr);
             }
+            return dtSlaver;
+        }
+
+        /// <summary>An open shift and the payment form on the bill of BillLines, shown.</summary>
+        internal static frmSetBalance NewCheckout()
+        {
+            using (frmLogin login = new frmLogin())
+                new Dialogs().On<frmClassBegin>(f => Click(f, "btnOK")).Run(() => Call(login, "CheckClassState"));
+            DataTable dtMaster = Table("select *,'' as mczymc,'' as mVIPCardNo,'' as mPCName from Pr_PosK where KInterID = 0");
+            DataRow drM = dtMaster.NewRow();
+            drM["KInterID"] = 0;
+            drM["PBillNo"] = "";
+            drM["mVIP_ID"] = 0;
+            drM["mywyID"] = 0;
+            drM["PAmount"] = 8.5m;
+            dtMaster.Rows.Add(drM);
+            DataTable dtSlaver = BillLines();
             frmSetBalance form = new frmSetBalance(0);
             form.dtMaster = dtMaster;
             form.dtSlaver = dtSlaver;
@@ -350,25 +365,46 @@ namespace Tests.Pos
             {
                 // FormShowed worked out what is due.
                 Assert.Equal("8.50", Get<Label>(form, "lblRealAmt").Text);
+                // 券支付: the voucher pays for the 方便面 line.
                 new Dialogs().On<frmCouponPay>(f =>
                 {
-                    Get<TextBox>(f, "txtAmount").Text = "3";
+                    Call(f, "gridList_CellContentClick", null, new DataGridViewCellEventArgs(0, 1));
                     Click(f, "btnOK");
                 }).Run(() => Call(form, "lbl_cash_Click", Get<Label>(form, "lbl_TicketPay"), EventArgs.Empty));
                 TextBox sendKey = Get<TextBox>(form, "txtSendKey");
-                Assert.Equal("5.5", sendKey.Text);
+                Assert.Equal("4", sendKey.Text);
 
                 sendKey.Text = "10";
-                Dialogs dialogs = new Dialogs();
-                dialogs.Run(form.DoOK);
+                new Dialogs().Run(form.DoOK);
                 Assert.Equal(DialogResult.OK, form.DialogResult);
-                Assert.Equal("4.50", Get<Label>(form, "lblChangeAmt").Text);
+                Assert.Equal("6.00", Get<Label>(form, "lblChangeAmt").Text);
                 DataRow bill = Table("select * from Pr_PosK where PBillNo = '" + form.sPosBillNo + "'").Rows[0];
                 Assert.Equal(8.5m, Convert.ToDecimal(bill["PRealAmount"]));
-                Assert.Equal(13m, Convert.ToDecimal(bill["PPayAmount"]));
-                Assert.Equal(4.5m, Convert.ToDecimal(bill["PChangeAmount"]));
+                Assert.Equal(14.5m, Convert.ToDecimal(bill["PPayAmount"]));
+                Assert.Equal(6m, Convert.ToDecimal(bill["PChangeAmount"]));
                 DataTable pays = Table("select POS_PayID, POS_PayJe from Pr_PosPay where MInterID = " + bill["KInterID"] + " order by POS_PayID");
-                Assert.Equal(new[] { "0:5.5", "17:3" }, pays.Rows.Cast<DataRow>().Select(r => r[0] + ":" + Convert.ToDecimal(r[1]).ToString("0.##")));
+                Assert.Equal(new[] { "0:4", "17:4.5" }, pays.Rows.Cast<DataRow>().Select(r => r[0] + ":" + Convert.ToDecimal(r[1]).ToString("0.##")));
+            }
+        }
+
+        [Fact]
+        public void CouponPayCapsTicksAtTheDueAndRefusesMore()
+        {
+            LoggedIn();
+            using (frmCouponPay form = new frmCouponPay(BillLines(), "6"))
+            {
+                form.Show();
+                Call(form, "gridList_CellContentClick", null, new DataGridViewCellEventArgs(0, 0));
+                Call(form, "gridList_CellContentClick", null, new DataGridViewCellEventArgs(0, 1));
+                TextBox amount = Get<TextBox>(form, "txtAmount");
+                Assert.Equal("6.00", amount.Text);
+
+                amount.Text = "7";
+                Dialogs dialogs = new Dialogs();
+                dialogs.Run(() => Click(form, "btnOK"));
+                Assert.Equal(new[] { "券金额不能大于应付金额！" }, dialogs.Messages);
+                Assert.Equal(DialogResult.None, form.DialogResult);
+                Assert.Equal(0m, form.mCouponPayAmt);
             }
         }
 
@@ -376,12 +412,24 @@ namespace Tests.Pos
         public void MobilePaymentLeftUnpaidSavesNoBill()
         {
             LoggedIn();
-            SysVar.mbPay_type = 2;
+            // 支付设置: the TPay gateway, whose stand-in answers unpaid.
+            DataHelperLocal.ExecuteSQL("Update Parameter set mFPay_type = 2");
             try
             {
                 using (frmSetBalance form = NewCheckout())
                 {
-                    MobilePayFlow(form, out string sPayMessage, out Dialogs dialogs);
+                    // WeChat Pay for the whole bill: a pay code is sent, the answer and the query
+                    // after it say unpaid, and the cashier stops and cancels.
+                    string sPayMessage = "";
+                    Dialogs dialogs = new Dialogs().On<POS.MobilePay.frmMobilePay>(f =>
+                    {
+                        Get<TextBox>(f, "txtPayCode").Text = "134567890123456789";
+                        Call(f, "button1_Click", null, EventArgs.Empty);
+                        sPayMessage = Get<Label>(f, "lbl_msg1").Text;
+                        Click(f, "btnStopQuery");
+                        Click(f, "btnCancel");
+                    });
+                    dialogs.Run(() => Call(form, "lbl_cash_Click", Get<Label>(form, "lbl_wechatpay"), EventArgs.Empty));
                     Assert.StartsWith("查询返回失败", sPayMessage);
                     Assert.Contains("微信付款失败！", dialogs.Messages);
                     Assert.NotEqual(DialogResult.OK, form.DialogResult);
@@ -394,25 +442,6 @@ namespace Tests.Pos
             }
         }
 
-        /// <summary>
-        /// WeChat Pay for the whole bill: the pay dialog takes a code, the gateway stand-in answers
-        /// unpaid (also to the query that follows), and the cashier stops and cancels.
-        /// </summary>
-        private static void MobilePayFlow(frmSetBalance form, out string sPayMessage, out Dialogs dialogs)
-        {
-            string sMsg = "";
-            dialogs = new Dialogs().On<POS.MobilePay.frmMobilePay>(f =>
-            {
-                Get<TextBox>(f, "txtPayCode").Text = "134567890123456789";
-                Call(f, "button1_Click", null, EventArgs.Empty);
-                sMsg = Get<Label>(f, "lbl_msg1").Text;
-                Click(f, "btnStopQuery");
-                Click(f, "btnCancel");
-            });
-            dialogs.Run(() => Call(form, "lbl_cash_Click", Get<Label>(form, "lbl_wechatpay"), EventArgs.Empty));
-            sPayMessage = sMsg;
-        }
-
         // ---- 选择会员 ---------------------------------------------------------------------------
 
         [Fact]
@@ -423,12 +452,16 @@ namespace Tests.Pos
                 (11, 100, 1, 'V011', '13800000000', '张一', '2099-01-01'),
                 (12, 100, 1, 'V012', '13800000000', '张二', '2099-01-01')");
             long lID = 0;
+            Control focused = null;
             new Dialogs().On<frmGetVipUser>(f =>
             {
                 DataGridView grid = Get<DataGridView>(f, "gridList");
+                // FormShowed put the focus on the listed members.
+                focused = f.ActiveControl;
                 grid.CurrentCell = grid.Rows[1].Cells["UserName"];
                 Click(f, "btnOK");
             }).Run(() => lID = new SysMemberService().GetMemberID("13800000000", null));
+            Assert.Equal("gridList", focused?.Name);
             Assert.Equal(12, lID);
         }
     }

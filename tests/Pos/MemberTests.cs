@@ -23,7 +23,7 @@ namespace Tests.Pos
     public class MemberTests : IDisposable
     {
         private const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-        private readonly HeadOffice ho = new HeadOffice();
+        private readonly HeadOfficeServer ho = new HeadOfficeServer();
 
         public void Dispose()
         {
@@ -53,20 +53,24 @@ namespace Tests.Pos
         {
             TestDb.Create();
             new SysAutoUpdate().DataBaseUpgrade();
-            DataHelperLocal.ExecuteSQL("UPDATE t_SystemUrl SET FUrl = replace(FUrl, 'http://127.0.0.1:8765/', '" + ho.Url + "')");
+            DataHelperLocal.ExecuteSQL("UPDATE t_SystemUrl SET FUrl = replace(FUrl, 'http://127.0.0.1:8765/', @Url)", new[] { new SQLiteParameter("@Url", ho.Url) });
             // As frmLogin.lbOK_Click: the local cashier, its corp, and the encrypted "user,corp,password".
             DataRow user = Local("SELECT haID, FCorpID, password FROM handlers WHERE hazdm = '1001'").Rows[0];
             SysVar.iUserID = Convert.ToInt32(user["haID"]);
             SysVar.sUCode = "1001";
             SysVar.iCorpID = Convert.ToInt32(user["FCorpID"]);
             SysVar.sSystemAppID = KSSecurity.Security.Encrypt(user["haID"] + "," + user["FCorpID"] + "," + user["password"]);
-            SysVar.iClassID = 1;
             SysVar.sWSStatus = false;
             SysClass sc = new SysClass();
             sc.GetSysPara();
             sc.GetHostPara();
             sc.GetSystemUrl();
             SysWcfSevice.GetWSStatus();
+            using (frmClassBegin shift = new frmClassBegin())
+            {
+                shift.Show();
+                shift.DoOK();
+            }
         }
 
         [Fact]
@@ -75,18 +79,20 @@ namespace Tests.Pos
             LoggedIn();
             using (frmMainWin main = new frmMainWin())
             {
-                Dialogs d = new Dialogs();
-                d.Run(() =>
+                new Dialogs().Run(main.Show);
+                Get<Control>(main, "txtCardNo").Text = "8001";
+                Dialogs d = new Dialogs().On<frmSelVipDeposit>(f =>
                 {
-                    main.Show();
-                    Call(main, "AddDataRow", "6900000001011", 0, 1m);
-                    Get<Control>(main, "txtCardNo").Text = "8001";
-                    Call(main, "A_GetMemberInfo");
+                    Get<TextBox>(f, "txtActualAmount").Text = "100";
+                    Call(f, "btnSpareJe_Click", null, EventArgs.Empty);
+                    Console.WriteLine("after " + Get<Label>(f, "lbl_MemberAmt").Text);
+                    f.DoOK();
                 });
+                d.Run(() => { Call(main, "A_GetMemberInfo"); Call(main, "btn_SetDeposit_Click", null, EventArgs.Empty); });
                 Console.WriteLine("msgs " + string.Join("|", d.Messages));
-                DataTable dt = (DataTable)main.binDetail.DataSource;
-                foreach (DataRow r in dt.Rows) Console.WriteLine(r["mFItemID"] + " " + r["mFActualPrice"] + " " + r["mFPrice"]);
-                Console.WriteLine(string.Join("|", Local("select * from VIP_UserInfo").Rows[0].ItemArray));
+                Console.WriteLine("main " + Get<Label>(main, "lbl_MmbAmount").Text);
+                foreach (DataRow r in Local("select * from VIP_SpareJe").Rows) Console.WriteLine(string.Join("|", r.ItemArray));
+                foreach (DataRow r in SysWcfSevice.GetPosDataTableBySql("select * from t_Member").Rows) Console.WriteLine(string.Join("|", r.ItemArray));
                 main.Close();
             }
         }
@@ -148,61 +154,6 @@ namespace Tests.Pos
                     run();
                 }
                 Assert.False(bTimedOut, "a dialog stayed open; messages: " + string.Join(" | ", Messages));
-            }
-        }
-
-        /// <summary>
-        /// The head-office stand-in as a child process (mono HeadOffice.exe port store) on a free
-        /// loopback port with a fresh store; built first when its output is missing.
-        /// </summary>
-        private sealed class HeadOffice : IDisposable
-        {
-            public readonly string Url;
-            private readonly string sStore = Path.Combine(Path.GetTempPath(), "ho-test-" + Guid.NewGuid().ToString("N") + ".db");
-            private readonly Process process;
-
-            public HeadOffice()
-            {
-                string sRoot = AppDomain.CurrentDomain.BaseDirectory;
-                while (!File.Exists(Path.Combine(sRoot, "stubs", "HeadOffice", "HeadOffice.csproj")))
-                    sRoot = Path.GetDirectoryName(sRoot);
-                string sExe = Path.Combine(sRoot, "stubs", "HeadOffice", "bin", "Debug", "HeadOffice.exe");
-                if (!File.Exists(sExe))
-                    using (Process build = Process.Start(new ProcessStartInfo("dotnet", "build \"" + Path.Combine(sRoot, "stubs", "HeadOffice", "HeadOffice.csproj") + "\" -nologo -v q") { UseShellExecute = false }))
-                        build.WaitForExit();
-                TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-                free.Start();
-                int iPort = ((IPEndPoint)free.LocalEndpoint).Port;
-                free.Stop();
-                Url = "http://127.0.0.1:" + iPort + "/";
-                process = Process.Start(new ProcessStartInfo("mono", "\"" + sExe + "\" " + iPort + " \"" + sStore + "\"")
-                {
-                    UseShellExecute = false,
-                    RedirectStandardOutput = true,
-                    WorkingDirectory = Path.GetDirectoryName(sExe),
-                });
-                string sLine;
-                while ((sLine = process.StandardOutput.ReadLine()) != null && !sLine.Contains("listening")) { }
-                new System.Threading.Thread(() => process.StandardOutput.ReadToEnd()) { IsBackground = true }.Start();
-            }
-
-            /// <summary>Reads the stand-in's store.</summary>
-            public DataTable Query(string sSql)
-            {
-                using (SQLiteConnection con = new SQLiteConnection("Data Source=" + sStore))
-                using (SQLiteDataAdapter da = new SQLiteDataAdapter(sSql, con))
-                {
-                    DataTable dt = new DataTable();
-                    da.Fill(dt);
-                    return dt;
-                }
-            }
-
-            public void Dispose()
-            {
-                try { process.Kill(); } catch (InvalidOperationException) { }
-                process.WaitForExit();
-                process.Dispose();
             }
         }
     }

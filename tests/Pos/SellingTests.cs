@@ -40,6 +40,10 @@ namespace Tests.Pos
                 Application.DoEvents();
                 DataGridView g = Get<DataGridView>(main, "gridPos");
                 Console.WriteLine("rows " + g.Rows.Count + " bin " + main.binDetail.Count + " tbl " + ((DataTable)main.binDetail.DataSource).Rows.Count);
+                DataTable t = (DataTable)main.binDetail.DataSource;
+                Console.WriteLine("pos " + main.binDetail.Position + " list " + main.binDetail.List.GetType() + " " + main.binDetail.List.Count + " dv " + t.DefaultView.Count);
+                foreach (DataRowView v in main.binDetail.List) Console.WriteLine("drv new=" + v.IsNew + " edit=" + v.IsEdit + " state=" + v.Row.RowState + " name=" + v["mFName"]);
+                foreach (DataGridViewRow r in g.Rows) Console.WriteLine("bound " + (r.DataBoundItem == null ? "null" : ((DataRowView)r.DataBoundItem)["mFName"]));
                 foreach (DataGridViewRow r in g.Rows)
                     Console.WriteLine(string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => c.OwningColumn.Name + "=" + c.Value)));
                 main.Close();

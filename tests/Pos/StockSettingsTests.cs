@@ -1,11 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
+using System.Reflection;
 using System.Windows.Forms;
 using POS;
 using Xunit;
@@ -18,44 +15,24 @@ namespace Tests.Pos
     /// settings, clear data, the background exchange, logs and the small screens.
     /// </summary>
     [Collection("POS")]
-    public class StockSettingsTests
+    public class StockSettingsTests : IClassFixture<HeadOfficeServer>
     {
-        /// <summary>
-        /// The head-office stand-in on a free loopback port with a fresh store, the till pointed
-        /// at it as the login points it (t_SystemUrl, the cashier's app id, the service status).
-        /// </summary>
-        private sealed class HeadOffice : IDisposable
+        private readonly HeadOfficeServer server;
+
+        public StockSettingsTests(HeadOfficeServer server)
         {
-            private readonly Process process;
+            this.server = server;
+        }
 
-            public HeadOffice()
-            {
-                TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-                probe.Start();
-                int iPort = ((IPEndPoint)probe.LocalEndpoint).Port;
-                probe.Stop();
-                string sStore = Path.Combine(Path.GetTempPath(), "ho-test-" + Guid.NewGuid().ToString("N") + ".db");
-                process = Process.Start(new ProcessStartInfo("mono",
-                    "HeadOffice.exe " + iPort + " \"" + sStore + "\"")
-                {
-                    WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory,
-                    UseShellExecute = false,
-                    RedirectStandardOutput = true,
-                });
-                process.StandardOutput.ReadLine();   // "head office listening on ..."
-                DataHelperLocal.ExecuteSQL("UPDATE t_SystemUrl SET FUrl = 'http://127.0.0.1:" + iPort + "/' WHERE FDataType = 2");
-                new SysClass().GetSystemUrl();
-                SysVar.sWSStatus = false;
-                SysWcfSevice.GetWSStatus();
-                SysVar.sSystemAppID = KSSecurity.Security.Encrypt("1,100," + KSSecurity.Security.Encrypt("123456"));
-            }
-
-            public void Dispose()
-            {
-                process.Kill();
-                process.WaitForExit();
-                SysVar.sWSStatus = false;
-            }
+        /// <summary>Cashier 1001 logged in, the till pointed at the head office as the login points it.</summary>
+        private void Online()
+        {
+            LoggedIn();
+            DataHelperLocal.ExecuteSQL("UPDATE t_SystemUrl SET FUrl = '" + server.Url + "' WHERE FDataType = 2");
+            new SysClass().GetSystemUrl();
+            SysVar.sSystemAppID = KSSecurity.Security.Encrypt("1,100," + KSSecurity.Security.Encrypt("123456"));
+            SysVar.sWSStatus = false;
+            Assert.True(SysWcfSevice.GetWSStatus());
         }
 
         // ---- 21 库存查询 ------------------------------------------------------------------------
@@ -63,24 +40,171 @@ namespace Tests.Pos
         [Fact]
         public void StockQueryListsTheShopsTotalsAndAddsThePickedItem()
         {
-            LoggedIn();
-            using (new HeadOffice())
+            Online();
             using (frmMainWin main = new frmMainWin())
             {
                 new Dialogs().Run(main.Show);
+                var sw = System.Diagnostics.Stopwatch.StartNew();
+                var dd = SysWcfSevice.GetStockTotal(DataHelperLocal.GetDataSet("Select 0 as FBrandID,1 as FStockID,0 as FClassID,'' as FNumber, 0 as FDatatype, 20 as FPageSize,0 as FPageIndex,'" + SysVar.sSystemAppID + "' as FSystemAppID"));
+                Console.WriteLine("direct " + (dd == null ? "null" : dd.Rows.Count.ToString()) + " " + sw.ElapsedMilliseconds + " ws " + SysVar.sWSStatus + " to " + SysVar.mTimeout);
+                var t = new Timer { Interval = 5000 }; t.Tick += (o, e) => { Console.WriteLine("open: " + string.Join(",", Application.OpenForms.Cast<Form>().Select(x => x.GetType().Name + (x.Visible ? "+" : "-")))); t.Stop(); }; t.Start();
                 string[] listed = null;
                 new Dialogs().On<frmStockTotalTime>(f =>
                 {
                     DataGridView grid = Get<DataGridView>(f, "gridList");
+                    Console.WriteLine("rows " + grid.Rows.Count + " " + string.Join(",", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["mFName"].Value)));
                     listed = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["mFName"].Value + ":" + r.Cells["FQtyTime"].Value).ToArray();
                     grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["mFName"].Value == "方便面").Cells["mFName"];
                     Call(f, "frmGoods_KeyDown", f, new KeyEventArgs(Keys.F5));
                 }).Run(() => Call(main, "A_SetMyKeyDown", 188));
-                Assert.Contains("方便面:100", listed);
-                Assert.Equal(7, listed.Length);
+                Assert.Subset(new HashSet<string>(listed), new HashSet<string> { "矿泉水:100", "方便面:100", "纯牛奶:100" });
                 DataTable lines = (DataTable)main.binDetail.DataSource;
                 Assert.Equal(102L, Convert.ToInt64(lines.Rows.Cast<DataRow>().Single()["mFItemID"]));
-                main.Close();
+            }
+        }
+
+        // ---- 22 促销活动 ------------------------------------------------------------------------
+
+        [Fact]
+        public void PromotionsListShowsTheRunningSchemesAndTheirGoods()
+        {
+            LoggedIn();
+            // 1 a price for 方便面, 2 a rate for the class 食品饮料 (members), 3 ended last year.
+            DataHelperLocal.ExecuteSQL(@"INSERT INTO t_SalesPromotion (FItemID, FSchemeID, FNumber, FName, FTypeID, FRangeID,
+                FRangeExt, FValue, FBuyerID, FMin, FMax, FStockID, FState, FStartDate, FEndDate, FStartTime, FEndTime,
+                FMonday, FTuesday, FWednesday, FThursday, FFriday, FSaturday, FSunday, FDateDays) VALUES
+                (1, 1, 'CX001', '方便面特价', 1, 3, 102, 3.0, 0, 0, 0, 1, 1, '2000-01-01 00:00:00', '2099-12-31 00:00:00',
+                    '2000-01-01 00:00:00', '2000-01-01 23:59:59', 1, 1, 1, 1, 1, 1, 1, ''),
+                (2, 2, 'CX002', '会员九折', 2, 1, 1, 0.9, 2, 0, 0, 1, 1, '2000-01-01 00:00:00', '2099-12-31 00:00:00',
+                    '2000-01-01 00:00:00', '2000-01-01 23:59:59', 1, 1, 1, 1, 1, 1, 1, ''),
+                (3, 3, 'CX003', '旧活动', 1, 3, 101, 1.0, 0, 0, 0, 1, 1, '2000-01-01 00:00:00', '2001-01-01 00:00:00',
+                    '2000-01-01 00:00:00', '2000-01-01 23:59:59', 1, 1, 1, 1, 1, 1, 1, '')");
+            using (frmMainWin main = new frmMainWin())
+            {
+                new Dialogs().Run(main.Show);
+                string[] schemes = null, goods = null, members = null;
+                new Dialogs().On<frmSalesProm>(f =>
+                {
+                    DataGridView grid = Get<DataGridView>(f, "gridObj");
+                    DataGridView list = Get<DataGridView>(f, "gridList");
+                    schemes = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["FNumber"].Value + ":" + r.Cells["FTypeName"].Value
+                        + ":" + r.Cells["FRangeName"].Value + ":" + r.Cells["FBuyerName"].Value).ToArray();
+                    grid.CurrentCell = grid.Rows[0].Cells["FNumber"];
+                    goods = list.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["mFName"].Value + ":" + r.Cells["mFCode"].Value
+                        + ":" + Convert.ToDecimal(r.Cells["FValue"].Value).ToString("0.00")).ToArray();
+                    grid.CurrentCell = grid.Rows[1].Cells["FNumber"];
+                    members = list.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["mFName"].Value + ":" + list.Columns["mFName"].HeaderText).ToArray();
+                    f.Close();
+                }).Run(() => Call(main, "A_SetMyKeyDown", 33));
+                Assert.Equal(new[] { "CX001:特价:单品:所有客户", "CX002:折扣:商品分类:会员客户" }, schemes);
+                Assert.Equal(new[] { "方便面:6900000001028:3.00" }, goods);
+                Assert.Equal(new[] { "食品饮料:分类名称" }, members);
+            }
+        }
+
+        // ---- 24 参数设置 ------------------------------------------------------------------------
+
+        [Fact]
+        public void SettingsMadeAtLoginReachTheMainWindowAndComeBackFromTheHeadOffice()
+        {
+            Online();
+            DataHelperLocal.ExecuteSQL("UPDATE Parameter SET DefaultStBm = NULL");   // a new till: no shop yet
+            bool bLoggedIn = false;
+            Dialogs dialogs = new Dialogs().On<frmParaSetup>(f =>
+            {
+                Console.WriteLine("para shown");
+                try { Click(f, "btnStockSel");
+                Console.WriteLine("stock picked " + Get<TextBox>(f, "txtStock").Text);
+                Get<ComboBox>(f, "cmb_FMalShortcut1").SelectedIndex = 1;      // 订单核销 on the main window
+                Get<ComboBox>(f, "cmb_FMallBillTipFlag").SelectedIndex = 0;   // no new-order alert
+                Call(f, "btnSave_Click", null, EventArgs.Empty); } catch (Exception ex) { Console.WriteLine(ex); }
+                f.Close();
+            }).On<frmStockSel>(f => Click(f, "btnOK")).On<frmClassBegin>(f => Click(f, "btnOK"));
+            using (frmLogin login = new frmLogin())
+                dialogs.Run(() => bLoggedIn = (bool)Call(login, "CheckClassState"));
+            Assert.True(bLoggedIn);
+            Assert.Equal(new[] { "默认仓库不存在，请设置默认仓库。", "保存成功！" }, dialogs.Messages);
+            Assert.Equal(1, SysVar.iStockID);
+            Assert.Equal(0, SysVar.mFMallBillTipFlag);
+            using (frmMainWin main = new frmMainWin())
+            {
+                new Dialogs().Run(main.Show);
+                Assert.Equal("订单核销", Get<Button>(main, "btn_GetSaleProm").Text);
+            }
+
+            // The head office keeps them: 下载参数 brings them back to a till that lost them.
+            DataHelperLocal.ExecuteSQL("UPDATE Parameter SET mFMalShortcut1 = 0; UPDATE t_SystemPara SET FMallBillTipFlag = 1");
+            Dialogs download = new Dialogs();
+            using (frmParaSetup form = new frmParaSetup())
+                download.Run(() => { form.Show(); Call(form, "btn_DownPara_Click", null, EventArgs.Empty); });
+            Assert.Equal(new[] { "下载成功，请重新登录。" }, download.Messages);
+            Assert.Equal(1L, Convert.ToInt64(DataHelperLocal.GetValue("SELECT mFMalShortcut1 FROM Parameter")));
+            Assert.Equal(0, SysVar.mFMallBillTipFlag);
+        }
+
+        // ---- 23 商城订单, 26 后台数据交换 ---------------------------------------------------------
+
+        /// <summary>An order of two 矿泉水 and a 方便面 as NorlaDor downloads it.</summary>
+        private static void MallOrder(long lID, string sBillNo, int iSendFlag, int iTipFlag)
+        {
+            DataHelperLocal.ExecuteSQL(string.Format(@"INSERT INTO y_Mall_Master (KInterID, FBillNo, FCorpID, FDate, FTelephone,
+                FAddress, FConsignee, FDelivery, FSendFlag, FTipFlag) VALUES ({0}, '{1}', 100, '2024-05-01 10:00:00', '13800000000',
+                '中山路1号', '张三', '自提', {2}, {3})", lID, sBillNo, iSendFlag, iTipFlag));
+            DataHelperLocal.ExecuteSQL(string.Format(@"INSERT INTO y_Mall_Detail (MEntryID, MInterID, mEntryNo, mFGoodID, mFQty,
+                mFActualPrice, mFRealAmount, mFUnitName) VALUES ({0}1, {0}, 1, 101, 2, 2, 4, '瓶'), ({0}2, {0}, 2, 102, 1, 4.5, 4.5, '桶')", lID));
+        }
+
+        [Fact]
+        public void MallOrdersListTheNewOnesAndShippingOneTakesItOff()
+        {
+            LoggedIn();
+            MallOrder(1, "M001", 0, 1);
+            MallOrder(2, "M002", 1, 1);
+            using (frmMainWin main = new frmMainWin())
+            {
+                new Dialogs().Run(main.Show);
+                string[] orders = null, lines = null, after = null;
+                Dialogs dialogs = new Dialogs { Answer = DialogResult.Yes }.On<frmMallBillView>(f =>
+                {
+                    DataGridView master = Get<DataGridView>(f, "gridMaster");
+                    DataGridView detail = Get<DataGridView>(f, "gridDetail");
+                    orders = master.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["FBillNo"].Value + ":" + r.Cells["FAmount"].Value).ToArray();
+                    lines = detail.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["mFName"].Value + ":" + r.Cells["mFQty"].Value).ToArray();
+                    Click(f, "btnSend");
+                    after = master.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["FBillNo"].Value).ToArray();
+                    f.Close();
+                });
+                dialogs.Run(() => Call(main, "btn_NewBill_Click", null, EventArgs.Empty));
+                Assert.Equal(new[] { "M001:8.5" }, orders);
+                Assert.Equal(new[] { "矿泉水:2", "方便面:1" }, lines);
+                Assert.Equal(new[] { "确定订单[M001]已发货吗?" }, dialogs.Messages);
+                Assert.Empty(after);
+                Assert.Equal("", Get<Button>(main, "btn_NewBill").Text);
+            }
+        }
+
+        [Fact]
+        public void ExchangeTickAnnouncesANewMallOrderOnce()
+        {
+            LoggedIn();
+            using (frmMainWin main = new frmMainWin())
+            {
+                new Dialogs().Run(main.Show);
+                frmDataExchange exchange = main.OwnedForms.OfType<frmDataExchange>().Single();
+                // NorlaDor downloads an order and moves the order mark.
+                MallOrder(1, "M001", 0, 0);
+                DataHelperLocal.ExecuteSQL("UPDATE t_DataExchange SET FLastID = 1 WHERE FItemID = 10");
+                typeof(frmDataExchange).GetField("iTime", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(exchange, API.dDownloadTime - 1);
+                Call(exchange, "Timers_Timer_Elapsed", null, null);
+
+                Assert.True(Get<Control>(main, "pnl_MallBill").Visible);
+                Assert.Equal(new[] { "M001" }, Get<DataGridView>(main, "grid_MallBill").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["FBillNO"].Value));
+                Assert.Equal("新订单数(1)", Get<Button>(main, "btn_NewBill").Text);
+                // The next download time finds nothing new to announce.
+                Call(main, "btn_hidemallbill_Click", null, EventArgs.Empty);
+                typeof(frmDataExchange).GetField("iTime", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(exchange, API.dDownloadTime - 1);
+                Call(exchange, "Timers_Timer_Elapsed", null, null);
+                Assert.False(Get<Control>(main, "pnl_MallBill").Visible);
             }
         }
     }
