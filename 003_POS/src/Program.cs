@@ -47,6 +47,12 @@ namespace POS
             catch (Exception ex)
             {
                 Console.WriteLine(ex);
+                // Without the Windows locale API (Mono) the same formats are set for this process,
+                // which writes and compares dates in SQL text by them.
+                System.Globalization.CultureInfo ci = (System.Globalization.CultureInfo)System.Globalization.CultureInfo.CurrentCulture.Clone();
+                ci.DateTimeFormat.ShortDatePattern = ci.DateTimeFormat.LongDatePattern = "yyyy-MM-dd";
+                ci.DateTimeFormat.LongTimePattern = "HH:mm:ss";
+                System.Globalization.CultureInfo.DefaultThreadCurrentCulture = System.Threading.Thread.CurrentThread.CurrentCulture = ci;
             }
         }
         [STAThread]

@@ -28,7 +28,7 @@ namespace POS
             // The placeholder is product FItemID 1, with zero prices and the store's own corp ID.
             // FDeleted is 1 here, and SetPosBase_Goods copies FDeleted into isuse, so the new row
             // gets isuse = 1, the same value the update branch above sets.
-            sSQL = "select 1 as FItemID, 1 as FSubItemID, 1 as FItemFlag, 0 as FClassID, '0' as FNumber,'无码商品' as FName, '0000' as FCode, '' as FSpec, 1 as FConvert, '件' as FUnitName, 0 as FPurPrice,0 as FPosPrice, 0 as FSelPrice,0 as FRmoPrice, 0 as FVipPrice, 0 as FLowestDis,1 as FDeleted,'' as FSpelling,'' as FAttribute,'' as FGoodImg,0 as FPoint,0 as FPriceType,0 as FTopClassID,'' as FMadeIn,0 as FPackFlag,{0} as FCorpID,0 as FBrandID,0 as FLife,0 as FPointType";
+            sSQL = "select 1 as FItemID, 1 as FSubItemID, 1 as FItemFlag, 0 as FClassID, '0' as FNumber,'无码商品' as FName, '0000' as FCode, '' as FSpec, 1 as FConvert, '件' as FUnitName, 0 as FPurPrice,0 as FPosPrice, 0 as FSelPrice,0 as FRmoPrice, 0 as FVipPrice, 0 as FLowestDis,1 as FDeleted,'' as FSpelling,'' as FAttribute,'' as FGoodImg,0 as FPoint,0 as FPriceType,0 as FTopClassID,'' as FMadeIn,0 as FPackFlag,{0} as FCorpID,0 as FBrandID,0 as FLife,0 as FPointType,0 as FModifyTime";
             sSQL = string.Format(sSQL, SysVar.iCorpID);
             dt = DataHelperLocal.GetDataTable(sSQL);
 

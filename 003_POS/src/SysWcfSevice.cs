@@ -61,7 +61,7 @@ namespace POS
             {
 
                 WebRequest wReq = WebRequest.Create(SysVar.webServiceUrl);
-                wReq.GetResponse();
+                wReq.GetResponse().Close();
                 SysVar.sWSStatus = true;
                 return true;
             }

@@ -31,6 +31,9 @@ namespace POS
                     FROM Temp_Pr_PosK k LEFT OUTER JOIN handlers h ON k.mczyID = h.haID
                     ORDER BY k.KInterID";
                 binBill.DataSource = DataHelperLocal.GetDataTable(sSql);
+                // Mono's grid binds its columns to the list's fields only when its DataSource is set.
+                gridBill.DataSource = null;
+                gridBill.DataSource = binBill;
                 BindPos();
             }
             catch (Exception ex)

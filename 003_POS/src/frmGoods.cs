@@ -93,6 +93,9 @@ namespace POS
                 dtGoods = SQLiteHelper.ExecuteDataSet(SysVar.sLocalCon, sSql, CommandType.Text, lstPar.ToArray()).Tables[0];
                 txtResult.Text = "";
                 binDetail.DataSource = dtGoods;
+                // Mono's grid binds its columns to the list's fields only when its DataSource is set.
+                gridList.DataSource = null;
+                gridList.DataSource = binDetail;
             }
             catch (Exception ex)
             {

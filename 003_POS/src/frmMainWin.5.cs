@@ -534,6 +534,9 @@ namespace POS
                     if (iCurrRow >= 0)
                     {
                         this.gridPos.Rows[iCurrRow].Selected = true;
+                        // Mono's grid moves the binding a row past the deleted one; .NET leaves it
+                        // on the selected row.
+                        binDetail.Position = iCurrRow;
                     }
                 }
             }

@@ -447,6 +447,17 @@ namespace POS
             finally { bListChanging = false; }
         }
 
+        // Mono under X without a window manager gives the keyboard focus back to no window when a
+        // dialog or message box closes, where Windows returns it to the owner's active control. Mono
+        // disables and re-enables this window around every modal loop, so the focus is handed back
+        // here once the dialog is gone (.NET leaves Enabled alone, so this never runs there).
+        private void frmMainWin_EnabledChanged(object sender, EventArgs e)
+        {
+            Control con = this.ActiveControl;
+            if (this.Enabled && con != null)
+                this.BeginInvoke((Action)(() => con.Focus()));
+        }
+
         private void txtSendKey_Leave(object sender, EventArgs e)
         {
         }
@@ -776,7 +787,10 @@ namespace POS
 
         private void btnWebMain_Click(object sender, EventArgs e)
         {
-            Process.Start("http://erp.example/"); 
+            // The back office signs the cashier in at the address of the settings (t_SystemUrl 2).
+            frmWebBrowser frm = new frmWebBrowser(4);
+            frm.ShowDialog();
+            frm.Dispose();
         }
         private void btn_SetClass_MouseMove(object sender, MouseEventArgs e)
         {

@@ -2704,6 +2704,7 @@ namespace POS
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmMainWin_FormClosing);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmMainWin_FormClosed);
             this.Load += new System.EventHandler(this.frmMainWin_Load);
+            this.EnabledChanged += new System.EventHandler(this.frmMainWin_EnabledChanged);
             this.Shown += new System.EventHandler(this.MainForm_Shown);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmMainWin_KeyDown);
             this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.MainForm_KeyPress);

@@ -38,6 +38,9 @@ namespace POS
                     new SQLiteParameter("@mClassID", SysVar.iClassID),
                     new SQLiteParameter("@FKey", "%" + txtKey.Text.Trim() + "%"));
                 binMaster.DataSource = dt;
+                // Mono's grid binds its columns to the list's fields only when its DataSource is set.
+                gridMaster.DataSource = null;
+                gridMaster.DataSource = binMaster;
 
                 lbl_Total.Text = string.Format("单数:{0}  实收合计:{1}", dt.Rows.Count,
                     CommFunc.ConvertDBNullToDecimal(dt.Compute("sum(PRealAmount)", "")).ToString("#0.00"));
@@ -66,6 +69,11 @@ namespace POS
             binPay.DataSource = GetTable(@"SELECT b.mpayname, a.POS_PayJe
                 FROM Pr_PosPay a LEFT OUTER JOIN PayTypeInfo b ON a.POS_PayID = b.mpayid
                 WHERE a.MInterID = @MInterID", new SQLiteParameter("@MInterID", lInterID));
+            // Mono's grids bind their columns to the lists' fields only when their DataSource is set.
+            gridDetail.DataSource = null;
+            gridDetail.DataSource = binDetail;
+            gridPay.DataSource = null;
+            gridPay.DataSource = binPay;
         }
 
         private void gridMaster_SelectionChanged(object sender, EventArgs e)

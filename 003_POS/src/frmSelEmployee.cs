@@ -32,6 +32,9 @@ namespace POS
                     WHERE FDeleted >= 0 AND FState = 1 AND (emzdm LIKE @FKey OR emmc LIKE @FKey) ORDER BY emzdm";
                 SQLiteParameter[] pars = { new SQLiteParameter("@FKey", "%" + txtKey.Text.Trim() + "%") };
                 binList.DataSource = SQLiteHelper.ExecuteDataSet(SysVar.sLocalCon, sSql, CommandType.Text, pars).Tables[0];
+                // Mono's grid binds its columns to the list's fields only when its DataSource is set.
+                gridList.DataSource = null;
+                gridList.DataSource = binList;
             }
             catch (Exception ex)
             {

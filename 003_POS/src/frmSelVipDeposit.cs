@@ -1602,9 +1602,6 @@ namespace POS
             int iFlag = 0;
             if(this.chb_PrintFlag.Checked)  iFlag=1;
             API.IniWriteValueEn("Local", "AutoPrintDep", iFlag.ToString(), API.sIniFile);
-            // The member ID is cleared as the form closes, so a caller reading it after close gets
-            // 0.
-            this.dMemberID = 0;
         }
 
         private void rbt_Service_Click(object sender, EventArgs e)

@@ -6,9 +6,9 @@ the engine keeps what the POS sends it (activation, config, camera choice, crop 
 goods the cashier confirms: /prediction-feedback-name, TCP command 12) and predicts from that,
 the goods confirmed most often first (the latest first among equals), as many as the config's
 model.activityDomainSize allows. /reset-dynamic-mapping forgets the confirmed goods; /save
-writes the state to a file in the temp folder, which is read again at start.
+writes the state to a file (aiengine-state.json in the temp folder), which is read again at start.
 
-    python3 stubs/AIEngine/aiengine.py [--http 17339] [--tcp 9999]
+    python3 stubs/AIEngine/aiengine.py [--http 17339] [--tcp 9999] [--state FILE]
 """
 import argparse
 import hashlib
@@ -20,7 +20,7 @@ import threading
 import time
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 
-STATE_FILE = os.path.join(tempfile.gettempdir(), "aiengine-state.json")
+ARGS = None
 LOCK = threading.RLock()
 STATE = {
     "deviceId": None,
@@ -63,7 +63,7 @@ def predict():
 
 def save():
     with LOCK:
-        with open(STATE_FILE, "w", encoding="utf-8") as f:
+        with open(ARGS.state, "w", encoding="utf-8") as f:
             json.dump(STATE, f, ensure_ascii=False)
 
 
@@ -178,9 +178,11 @@ def main():
     ap = argparse.ArgumentParser(description="Stand-in AI recognition engine for the POS.")
     ap.add_argument("--http", type=int, default=17339)
     ap.add_argument("--tcp", type=int, default=9999)
-    args = ap.parse_args()
-    if os.path.exists(STATE_FILE):
-        with open(STATE_FILE, encoding="utf-8") as f:
+    ap.add_argument("--state", default=os.path.join(tempfile.gettempdir(), "aiengine-state.json"))
+    global ARGS
+    ARGS = args = ap.parse_args()
+    if os.path.exists(args.state):
+        with open(args.state, encoding="utf-8") as f:
             STATE.update(json.load(f))
     socketserver.ThreadingTCPServer.allow_reuse_address = True
     ThreadingHTTPServer.allow_reuse_address = True

@@ -1,8 +1,11 @@
 using System;
 using System.Data;
+using System.Diagnostics;
 using System.IO;
 using System.IO.Ports;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
@@ -44,9 +47,11 @@ namespace Tests.Pos
 
             private const int O_RDWR = 2, O_NOCTTY = 0x100, O_NONBLOCK = 0x800;
             private readonly int master;
+            private readonly SerialPort port;
 
             public PtyDevice(SerialPort port)
             {
+                this.port = port;
                 master = posix_openpt(O_RDWR | O_NOCTTY | O_NONBLOCK);
                 Assert.True(master >= 0 && grantpt(master) == 0 && unlockpt(master) == 0);
                 int slave = open(Marshal.PtrToStringAnsi(ptsname(master)), O_RDWR | O_NOCTTY);
@@ -63,18 +68,29 @@ namespace Tests.Pos
                 typeof(SerialPort).GetField("is_open", All).SetValue(port, true);
             }
 
-            /// <summary>What the POS has sent the device so far.</summary>
+            /// <summary>What the POS has sent the device so far (the pty passes it on shortly).</summary>
             public string Read()
             {
+                StringBuilder sb = new StringBuilder();
                 byte[] buf = new byte[4096];
-                int n = (int)read(master, buf, (IntPtr)buf.Length);
-                return n > 0 ? Encoding.ASCII.GetString(buf, 0, n) : "";
+                for (int i = 0, iIdle = 0; i < 200 && iIdle < 10; i++)
+                {
+                    int n = (int)read(master, buf, (IntPtr)buf.Length);
+                    if (n > 0) sb.Append(Encoding.ASCII.GetString(buf, 0, n));
+                    if (n > 0) iIdle = 0;
+                    else if (sb.Length > 0) iIdle++;
+                    if (n <= 0) System.Threading.Thread.Sleep(10);
+                }
+                return sb.ToString();
             }
 
+            /// <summary>Sends s to the POS and waits until its port has it.</summary>
             public void Send(string s)
             {
                 byte[] buf = Encoding.ASCII.GetBytes(s);
                 Assert.Equal(buf.Length, (int)write(master, buf, (IntPtr)buf.Length));
+                for (int i = 0; i < 200 && port.BytesToRead < buf.Length; i++)
+                    System.Threading.Thread.Sleep(10);
             }
 
             public void Dispose()
@@ -85,46 +101,70 @@ namespace Tests.Pos
 
         // ---- 移动支付 ----------------------------------------------------------------------------
 
-        [Fact]
-        public void MobilePaymentPaidAtTheQueryIsSavedWithItsTradeNumber()
+        /// <summary>
+        /// WeChat Pay for the whole bill: the gateway's stand-in answers the payment unpaid and
+        /// the query that follows paid; the bill is saved with the trade number (in the column the
+        /// gateway's code puts it). Its refund is refused by the gateway, so no return bill is saved.
+        /// </summary>
+        [Theory]
+        [InlineData(4, "POS_Trace")]    // TPay2
+        [InlineData(9, "POS_POSID")]    // Caibo
+        [InlineData(10, "POS_POSID")]   // XLFT 2.0
+        public void MobilePaymentPaidAtTheQueryIsSavedWithItsTradeNumber(int iPayType, string sTradeNoColumn)
         {
             LoggedIn();
-            // 支付设置: the TPay2 gateway. Its stand-in answers the payment unpaid; the query that
-            // follows finds it paid.
-            DataHelperLocal.ExecuteSQL("Update Parameter set mFPay_type = 4");
-            TPaySDK.TPay2.TestPaidTradeNo = "T20261214001";
+            // 支付设置: the gateway, and refunds allowed for 60 minutes.
+            DataHelperLocal.ExecuteSQL("Update Parameter set mFPay_type = " + iPayType + ", mFMPayRtTime = 60");
+            SetPaid(iPayType, "T20261214001");
             try
             {
                 using (frmSetBalance form = NewCheckout())
                 {
-                    Dialogs dialogs = new Dialogs().On<POS.MobilePay.frmMobilePay>(f =>
+                    new Dialogs().On<POS.MobilePay.frmMobilePay>(f =>
                     {
                         Get<TextBox>(f, "txtPayCode").Text = "134567890123456789";
                         Call(f, "button1_Click", null, EventArgs.Empty);
-                    });
-                    dialogs.Run(() => Call(form, "lbl_cash_Click", Get<Label>(form, "lbl_wechatpay"), EventArgs.Empty));
+                    }).Run(() => Call(form, "lbl_cash_Click", Get<Label>(form, "lbl_wechatpay"), EventArgs.Empty));
                     Assert.Equal(DialogResult.OK, form.DialogResult);
-                    DataRow pay = Table("select * from Pr_PosPay").Rows[0];
-                    Assert.Equal(9L, Convert.ToInt64(pay["POS_PayID"]));
-                    Assert.Equal(8.5m, Convert.ToDecimal(pay["POS_PayJe"]));
-                    Assert.Equal("T20261214001", pay["POS_Trace"]);
+                }
+                DataRow pay = Table("select * from Pr_PosPay").Rows[0];
+                Assert.Equal(9L, Convert.ToInt64(pay["POS_PayID"]));
+                Assert.Equal(8.5m, Convert.ToDecimal(pay["POS_PayJe"]));
+                Assert.Equal("T20261214001", pay[sTradeNoColumn]);
+
+                using (frmMobilePay_Return refund = new frmMobilePay_Return(Convert.ToInt64(pay["MInterID"])))
+                {
+                    Dialogs dialogs = new Dialogs();
+                    dialogs.Run(() => { refund.Show(); refund.DoOK(); });
+                    Assert.Equal(new[] { "移动退款失败" }, dialogs.Messages);
+                    Assert.Equal(1, Table("select * from Pr_PosK").Rows.Count);
                 }
             }
             finally
             {
-                TPaySDK.TPay2.TestPaidTradeNo = null;
+                SetPaid(iPayType, null);
                 SysVar.mbPay_type = 0;
             }
+        }
+
+        /// <summary>The stand-in gateway's test hook: its next query answers paid.</summary>
+        private static void SetPaid(int iPayType, string sTradeNo)
+        {
+            if (iPayType == 4) TPaySDK.TPay2.TestPaidTradeNo = sTradeNo;
+            if (iPayType == 9) TPaySDK.Caibo_WebPay.TestPaidTradeNo = sTradeNo;
+            if (iPayType == 10) TPaySDK.XLFTPaySDK.TestPaidTradeNo = sTradeNo;
         }
 
         // ---- 顾显 (LED) --------------------------------------------------------------------------
 
         [Fact]
-        public void LedShowsTheTotalOfTheSale()
+        public void CustomerDisplaysShowTheLinesAndTotalOfTheSale()
         {
             LoggedIn();
-            // 客显: a pole display on COM2; the login opens its port (SysClass.SetLedPara).
-            DataHelperLocal.ExecuteSQL("Update Parameter set LED_Type = 1, LED_ComNeber = 1, LED_ComMode = 2");
+            // 客显: a pole display on COM2, which the login opens (SysClass.SetLedPara), and the
+            // second screen.
+            DataHelperLocal.ExecuteSQL(@"Update Parameter set LED_Type = 1, LED_ComNeber = 1, LED_ComMode = 2,
+                mFCstShow_Flag = 1, mFCstShow_Left = 0, mFCstShow_Top = 0, mFCstShow_Width = 640, mFCstShow_Height = 480");
             new SysClass().SetLedPara();
             using (PtyDevice led = new PtyDevice(SysVar.serialPort))
             using (frmMainWin main = new frmMainWin())
@@ -135,36 +175,44 @@ namespace Tests.Pos
                     led.Read();
                     Call(main, "AddDataRow", "6900000001011", 0, 3m);
                     Assert.EndsWith("\u001bs2\u001bQA6.00\r", led.Read());
+                    Assert.Equal("矿泉水", Get<DataGridView>(Program.frmCustShow, "gridPos").Rows[0].Cells["mFName"].FormattedValue);
+                    Assert.Equal("6.00", Get<Label>(Program.frmCustShow, "lblDataSum").Text);
                 }
                 finally
                 {
                     SysVar.serialPort.Close();
                     SysVar.serialPort = null;
+                    Program.frmCustShow.Dispose();
+                    Program.frmCustShow = null;
                 }
             }
         }
 
         // ---- 电子秤 -------------------------------------------------------------------------------
 
-        [Fact]
-        public void WeighedGoodsTakeTheirQuantityFromTheScale()
+        /// <summary>The two scale protocols the window parses, each with a frame of its kind.</summary>
+        [Theory]
+        [InlineData(1, "{0}\r\n")]
+        [InlineData(2, "S{0,7}kg\r\n")]
+        public void WeighedGoodsTakeTheirQuantityFromTheScale(int iScaleType, string sFrame)
         {
             LoggedIn();
-            // 电子秤 of protocol 2 on COM3; 纯牛奶 is sold by weight.
-            DataHelperLocal.ExecuteSQL("Update Parameter set mFScaleType = 2, mFScalePort = 'COM3', mFBaudRate = 9600");
+            // 电子秤 on COM3; 纯牛奶 is sold by weight.
+            DataHelperLocal.ExecuteSQL("Update Parameter set mFScaleType = " + iScaleType + ", mFScalePort = 'COM3', mFBaudRate = 9600");
             DataHelperLocal.ExecuteSQL("Update ProductK set FPriceMode = 1 where FItemID = 103");
             new SysClass().GetSysPara();
             using (frmMainWin main = new frmMainWin())
             {
                 SerialPort comport = Get<SerialPort>(main, "comport");
-                // Found open, the port is closed by the window's port setup (its open/close
-                // toggle), which still takes the scale type; then the device is attached.
+                // A port found open is only closed by the window's port setup (its toggle), which
+                // takes the scale type and starts no retry of a failed open; then the scale is
+                // attached.
                 using (new PtyDevice(comport))
                     new Dialogs().Run(main.Show);
                 Assert.False(comport.IsOpen);
                 using (PtyDevice scale = new PtyDevice(comport))
                 {
-                    scale.Send("S  1.250kg\r\nS  1.250kg\r\n");
+                    scale.Send(string.Format(sFrame + sFrame, "1.250"));
                     // Mono never raises DataReceived; the handler is called as the event would.
                     Call(main, "port_DataReceived", comport, null);
                     Assert.Equal("1.250", Get<Label>(main, "lblScaleQty").Text);
@@ -172,6 +220,13 @@ namespace Tests.Pos
                     DataRow line = ((DataTable)main.binDetail.DataSource).Rows[0];
                     Assert.Equal(1.25m, Convert.ToDecimal(line["mFQty"]));
                     Assert.Equal(4.38m, Math.Round(Convert.ToDecimal(line["mFActualAmount"]), 2));
+                    // The pan changes: 取重 puts the new weight on the line; 清零 clears the reading.
+                    scale.Send(string.Format(sFrame + sFrame, "0.800"));
+                    Call(main, "port_DataReceived", comport, null);
+                    Click(main, "button2");
+                    Assert.Equal(0.8m, Convert.ToDecimal(line["mFQty"]));
+                    Click(main, "btnClearingZero");
+                    Assert.Equal("0", Get<Label>(main, "lblScaleQty").Text);
                     comport.Close();
                 }
             }
@@ -216,6 +271,81 @@ namespace Tests.Pos
                 File.Delete(sLayout);
                 File.Delete(sLayout + ".txt");
                 if (bNewDir) Directory.Delete(sDir);
+            }
+        }
+
+        // ---- AI 识别 -----------------------------------------------------------------------------
+
+        /// <summary>
+        /// The recognition engine's stand-in (stubs/AIEngine/aiengine.py) on free loopback ports,
+        /// with a state file of its own; the POS's engine address points at it meanwhile.
+        /// </summary>
+        private sealed class AiEngine : IDisposable
+        {
+            private readonly Process process;
+            private readonly string sUrl = frmGoodsAIList.url;
+            private readonly string sState = Path.GetTempFileName();
+
+            public AiEngine()
+            {
+                string sDir = AppDomain.CurrentDomain.BaseDirectory;
+                while (!File.Exists(Path.Combine(sDir, "stubs", "AIEngine", "aiengine.py")))
+                    sDir = Path.GetDirectoryName(sDir);
+                int iHttp = FreePort(), iTcp = FreePort();
+                File.Delete(sState);
+                process = Process.Start(new ProcessStartInfo("python3", string.Format("\"{0}\" --http {1} --tcp {2} --state \"{3}\"",
+                    Path.Combine(sDir, "stubs", "AIEngine", "aiengine.py"), iHttp, iTcp, sState)) { UseShellExecute = false, RedirectStandardOutput = true });
+                for (int i = 0; i < 100; i++)
+                {
+                    try { new TcpClient("127.0.0.1", iHttp).Close(); break; }
+                    catch (SocketException) { System.Threading.Thread.Sleep(100); }
+                }
+                frmGoodsAIList.url = "http://127.0.0.1:" + iHttp;
+            }
+
+            private static int FreePort()
+            {
+                TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+                free.Start();
+                int iPort = ((IPEndPoint)free.LocalEndpoint).Port;
+                free.Stop();
+                return iPort;
+            }
+
+            public void Dispose()
+            {
+                frmGoodsAIList.url = sUrl;
+                process.Kill();
+                process.WaitForExit();
+                File.Delete(sState);
+            }
+        }
+
+        [Fact]
+        public void AiRecognitionOffersTheGoodsTheCashierConfirmed()
+        {
+            LoggedIn();
+            // AI 识别 by the HTTP engine, with its own goods list; 纯牛奶 is sold by weight.
+            DataHelperLocal.ExecuteSQL("Update t_SystemPara set FAI_Type = 2, FAIGoodsListType = 1");
+            DataHelperLocal.ExecuteSQL("Update ProductK set FPriceMode = 1 where FItemID = 103");
+            new SysClass().GetSysPara();
+            using (new AiEngine())
+            using (frmMainWin main = new frmMainWin())
+            {
+                new Dialogs().Run(() => { main.Show(); Call(main, "btn_Zeroing_Click", null, EventArgs.Empty); });
+                frmGoodsAIList ai = Get<frmGoodsAIList>(main, "mFrmGoodsAIList");
+                ControlLib.ksPageGroupXp goods = Get<ControlLib.ksPageGroupXp>(ai, "pcGoods");
+                // The engine knows no goods yet; the cashier looks the goods up and picks it,
+                // which sells it and tells the engine.
+                Call(ai, "btnFiler_Click", null, EventArgs.Empty);
+                Assert.Equal(0, goods.DataSource.Rows.Count);
+                ai.txtKey.Text = "牛";
+                new Dialogs().Run(() => ai.ItemClick("103", 3));
+                Assert.Equal("纯牛奶", ((DataTable)main.binDetail.DataSource).Rows[0]["mFName"]);
+                Call(ai, "btnFiler_Click", null, EventArgs.Empty);
+                Assert.Equal(new object[] { "纯牛奶" }, goods.DataSource.Rows.Cast<DataRow>().Select(r => r["prmc"]));
+                ai.Dispose();
+                main.Hide();
             }
         }
     }

@@ -191,8 +191,7 @@ namespace Tests.Pos
                 row.Cells["FHeaderText"].Value = "品名";
                 row.Cells["FWidth"].Value = 123;
                 Get<CheckBox>(form, "chk_SetupFlag").Checked = true;
-                Dialogs dialogs = new Dialogs();
-                dialogs.Run(() => Click(form, "btnSave"));
+                new Dialogs().Run(() => Click(form, "btnSave"));
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
             using (frmMainWin main = new frmMainWin())

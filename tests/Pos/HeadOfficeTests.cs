@@ -88,7 +88,7 @@ namespace Tests.Pos
             new SysAutoUpdate().DataBaseUpgrade();
             SQLiteParameter[] url = { new SQLiteParameter("@Url", server.Url) };
             DataHelperLocal.ExecuteSQL("UPDATE t_SystemUrl SET FUrl = replace(FUrl, 'http://127.0.0.1:8765/', @Url)", url);
-            DataHelperLocal.ExecuteSQL("UPDATE t_SystemUrlMain SET FUrl = @Url", url);
+            DataHelperLocal.ExecuteSQL("UPDATE t_SystemUrlMain SET FUrl = replace(FUrl, 'http://127.0.0.1:8765/', @Url)", url);
             SysClass sys = new SysClass();
             sys.GetSysPara();
             sys.GetSystemUrl();

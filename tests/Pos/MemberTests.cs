@@ -81,18 +81,23 @@ namespace Tests.Pos
             {
                 new Dialogs().Run(main.Show);
                 Get<Control>(main, "txtCardNo").Text = "8001";
-                Dialogs d = new Dialogs().On<frmSelVipDeposit>(f =>
+                string sBill = "";
+                Dialogs d = new Dialogs().Answer(DialogResult.Yes).On<frmInputCharKey>(f => { f.txtSendKey.Text = "888888"; f.DoOK(); }).On<frmSelVipConsume>(f =>
                 {
-                    Get<TextBox>(f, "txtActualAmount").Text = "100";
+                    BindingSource bs = Get<BindingSource>(f, "binDetail");
+                    Console.WriteLine("cards " + bs.Count + " psd " + SysVar.mFMemberPsdType + " " + string.Join("|", ((DataRowView)bs.Current).Row.ItemArray));
                     Call(f, "btnSpareJe_Click", null, EventArgs.Empty);
-                    Console.WriteLine("after " + Get<Label>(f, "lbl_MemberAmt").Text);
-                    f.DoOK();
+                    DataRow r = ((DataRowView)bs.Current).Row;
+                    Console.WriteLine("after consume " + r["FQty"]);
+                    sBill = Convert.ToString(Local("select FBillNo from VIP_SpareJe order by KInterID desc").Rows[0][0]);
+                    Call(f, "ReturnBill", sBill);
+                    Console.WriteLine("after return " + ((DataRowView)bs.Current).Row["FQty"]);
+                    Call(f, "btn_Close_Click", null, EventArgs.Empty);
                 });
-                d.Run(() => { Call(main, "A_GetMemberInfo"); Call(main, "btn_SetDeposit_Click", null, EventArgs.Empty); });
+                d.Run(() => { Call(main, "A_GetMemberInfo"); Call(main, "btn_MemberTime_Click", null, EventArgs.Empty); });
                 Console.WriteLine("msgs " + string.Join("|", d.Messages));
-                Console.WriteLine("main " + Get<Label>(main, "lbl_MmbAmount").Text);
                 foreach (DataRow r in Local("select * from VIP_SpareJe").Rows) Console.WriteLine(string.Join("|", r.ItemArray));
-                foreach (DataRow r in SysWcfSevice.GetPosDataTableBySql("select * from t_Member").Rows) Console.WriteLine(string.Join("|", r.ItemArray));
+                foreach (DataRow r in SysWcfSevice.GetPosDataTableBySql("select * from t_MemberTimeTotal").Rows) Console.WriteLine(string.Join("|", r.ItemArray));
                 main.Close();
             }
         }

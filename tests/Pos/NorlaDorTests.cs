@@ -76,7 +76,7 @@ namespace Tests.Pos
         /// own, and the message filter the window registered (under Mono the filters are kept in
         /// Application.message_filters), which is taken off again.
         /// </summary>
-        private static NorlaDor.frmMain Console(out IMessageFilter filter)
+        private static NorlaDor.frmMain StartConsole(out IMessageFilter filter)
         {
             NorlaDor.frmMain main = new NorlaDor.frmMain();
             ((System.Timers.Timer)typeof(NorlaDor.frmMain).GetField("timer1", All).GetValue(null)).Stop();
@@ -94,12 +94,11 @@ namespace Tests.Pos
             NorlaDor.PosDataExchange exchange = new NorlaDor.PosDataExchange();
             exchange.SetLog += log.Add;
             exchange.A_SynData();
-            string sLog = string.Concat(log);
             Assert.Equal("面包", Scalar("SELECT prmc FROM ProductK WHERE prtm = '6900000000042'"));
             Assert.Equal("张三", Scalar("SELECT UserName FROM VIP_UserInfo WHERE CardNo = '8001'"));
             Assert.Equal(Convert.ToInt64(Remote("SELECT max(FModifyTime) FROM t_Goods")), Convert.ToInt64(Scalar("SELECT FLastTime FROM t_DataExchange WHERE FItemID = 1")));
             Assert.Equal(Convert.ToInt64(Remote("SELECT max(FModifyTime) FROM t_Member")), Convert.ToInt64(Scalar("SELECT FLastTime FROM t_DataExchange WHERE FItemID = 9")));
-            Assert.DoesNotContain("出错", sLog);
+            Assert.DoesNotContain("出错", string.Concat(log));
         }
 
         [Fact]
@@ -132,15 +131,16 @@ namespace Tests.Pos
             Till();
             SaveBill(1, "XS0001");
             IMessageFilter filter;
-            using (NorlaDor.frmMain main = Console(out filter))
+            using (NorlaDor.frmMain main = StartConsole(out filter))
             {
                 Message msg = Message.Create(main.Handle, 0x8013, IntPtr.Zero, IntPtr.Zero);
                 Assert.True(filter.PreFilterMessage(ref msg));
                 for (DateTime end = DateTime.Now.AddSeconds(30); SysVar.FUpPosData && DateTime.Now < end; )
                     Thread.Sleep(100);
             }
-            Assert.Equal(Convert.ToInt64(Remote("SELECT KInterID FROM y_Pos_Master WHERE FBillNo = 'XS0001'")),
-                Convert.ToInt64(Scalar("SELECT FHeaQ_InterID FROM Pr_PosK WHERE KInterID = 1")));
+            object remote = Remote("SELECT KInterID FROM y_Pos_Master WHERE FBillNo = 'XS0001'");
+            Assert.NotNull(remote);
+            Assert.Equal(Convert.ToInt64(remote), Convert.ToInt64(Scalar("SELECT FHeaQ_InterID FROM Pr_PosK WHERE KInterID = 1")));
         }
 
         [Fact]
@@ -151,7 +151,7 @@ namespace Tests.Pos
                 FStartDate, FEndDate, FQty, FPrice, FHeaQ_EntryID) VALUES(7, 100, 1, 0, 1, 1, 0, date('now'), date('now','+1 year'), 5, 10, 1)");
             List<string> texts = new List<string>();
             IMessageFilter filter;
-            using (NorlaDor.frmMain main = Console(out filter))
+            using (NorlaDor.frmMain main = StartConsole(out filter))
             using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
             {
                 timer.Tick += (s, e) =>

@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SQLite;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using POS;
 using Xunit;
@@ -44,15 +47,10 @@ namespace Tests.Pos
             using (frmMainWin main = new frmMainWin())
             {
                 new Dialogs().Run(main.Show);
-                var sw = System.Diagnostics.Stopwatch.StartNew();
-                var dd = SysWcfSevice.GetStockTotal(DataHelperLocal.GetDataSet("Select 0 as FBrandID,1 as FStockID,0 as FClassID,'' as FNumber, 0 as FDatatype, 20 as FPageSize,0 as FPageIndex,'" + SysVar.sSystemAppID + "' as FSystemAppID"));
-                Console.WriteLine("direct " + (dd == null ? "null" : dd.Rows.Count.ToString()) + " " + sw.ElapsedMilliseconds + " ws " + SysVar.sWSStatus + " to " + SysVar.mTimeout);
-                var t = new Timer { Interval = 5000 }; t.Tick += (o, e) => { Console.WriteLine("open: " + string.Join(",", Application.OpenForms.Cast<Form>().Select(x => x.GetType().Name + (x.Visible ? "+" : "-")))); t.Stop(); }; t.Start();
                 string[] listed = null;
                 new Dialogs().On<frmStockTotalTime>(f =>
                 {
                     DataGridView grid = Get<DataGridView>(f, "gridList");
-                    Console.WriteLine("rows " + grid.Rows.Count + " " + string.Join(",", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["mFName"].Value)));
                     listed = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["mFName"].Value + ":" + r.Cells["FQtyTime"].Value).ToArray();
                     grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["mFName"].Value == "方便面").Cells["mFName"];
                     Call(f, "frmGoods_KeyDown", f, new KeyEventArgs(Keys.F5));
@@ -112,12 +110,10 @@ namespace Tests.Pos
             bool bLoggedIn = false;
             Dialogs dialogs = new Dialogs().On<frmParaSetup>(f =>
             {
-                Console.WriteLine("para shown");
-                try { Click(f, "btnStockSel");
-                Console.WriteLine("stock picked " + Get<TextBox>(f, "txtStock").Text);
+                Click(f, "btnStockSel");
                 Get<ComboBox>(f, "cmb_FMalShortcut1").SelectedIndex = 1;      // 订单核销 on the main window
                 Get<ComboBox>(f, "cmb_FMallBillTipFlag").SelectedIndex = 0;   // no new-order alert
-                Call(f, "btnSave_Click", null, EventArgs.Empty); } catch (Exception ex) { Console.WriteLine(ex); }
+                Call(f, "btnSave_Click", null, EventArgs.Empty);
                 f.Close();
             }).On<frmStockSel>(f => Click(f, "btnOK")).On<frmClassBegin>(f => Click(f, "btnOK"));
             using (frmLogin login = new frmLogin())
@@ -140,6 +136,104 @@ namespace Tests.Pos
             Assert.Equal(new[] { "下载成功，请重新登录。" }, download.Messages);
             Assert.Equal(1L, Convert.ToInt64(DataHelperLocal.GetValue("SELECT mFMalShortcut1 FROM Parameter")));
             Assert.Equal(0, SysVar.mFMallBillTipFlag);
+        }
+
+        // ---- 25 数据清理 ------------------------------------------------------------------------
+
+        /// <summary>A one-line cash sale of that day in shift iClass, dated as a sale saves it.</summary>
+        private static void Sale(long lID, long lClass, DateTime dDay)
+        {
+            using (SQLiteConnection con = new SQLiteConnection(SysVar.sLocalCon))
+            using (SQLiteCommand cmd = new SQLiteCommand(@"INSERT OR IGNORE INTO Pr_PosClass (KInterID, BeginTime) VALUES (@Class, @Time);
+                INSERT INTO Pr_PosK (KInterID, PBillNo, mClassID, PPOSDate, PPOSTime, PAmount) VALUES (@ID, @ID, @Class, @Day, @Time, 2);
+                INSERT INTO Pr_PosMx (MInterID, mEntryNO, mFItemID, mFQty) VALUES (@ID, 1, 101, 1);
+                INSERT INTO Pr_PosPay (MInterID, POS_PayID, POS_PayJe) VALUES (@ID, 0, 2)", con))
+            {
+                cmd.Parameters.AddWithValue("@ID", lID);
+                cmd.Parameters.AddWithValue("@Class", lClass);
+                cmd.Parameters.AddWithValue("@Day", dDay.Date);
+                cmd.Parameters.AddWithValue("@Time", dDay);
+                con.Open();
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        [Fact]
+        public void ClearDataRemovesTheSalesUpToTheDateAndKeepsTheRest()
+        {
+            LoggedIn();
+            Sale(1, 1, new DateTime(2024, 5, 1, 9, 30, 0));
+            Sale(2, 1, new DateTime(2024, 5, 1, 18, 0, 0));
+            Sale(3, 2, new DateTime(2024, 6, 1, 9, 30, 0));
+            SysVar.iClassID = 2;
+            MallOrder(1, "M001", 0, 1);
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            try
+            {
+                Program.SetDateTimeFormat();   // as at the start, where the clean-up is offered
+                Dialogs dialogs = new Dialogs { Answer = DialogResult.Yes };
+                using (frmClearData form = new frmClearData())
+                {
+                    dialogs.Run(form.Show);
+                    Get<CheckBox>(form, "chkPos").Checked = true;
+                    Get<DateTimePicker>(form, "dt2").Value = new DateTime(2024, 5, 15);
+                    dialogs.Run(() => Click(form, "btnConn"));
+                }
+                Assert.Equal(new[] { "确定要清理所选择的数据吗?", "数据清理完成！" }, dialogs.Messages);
+            }
+            finally
+            {
+                CultureInfo.DefaultThreadCurrentCulture = null;
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+            Assert.Equal("3", DataHelperLocal.GetValue("SELECT group_concat(KInterID) FROM Pr_PosK"));
+            Assert.Equal("3", DataHelperLocal.GetValue("SELECT group_concat(MInterID) FROM Pr_PosMx"));
+            Assert.Equal("3", DataHelperLocal.GetValue("SELECT group_concat(MInterID) FROM Pr_PosPay"));
+            Assert.Equal("2", DataHelperLocal.GetValue("SELECT group_concat(KInterID) FROM Pr_PosClass"));
+            Assert.Equal(2, SysVar.iClassID);
+            Assert.Equal("1", DataHelperLocal.GetValue("SELECT count(*) FROM y_Mall_Master").ToString());
+        }
+
+        // ---- 27 日志, 网络状态, 后台 ------------------------------------------------------------
+
+        [Fact]
+        public void LogsNetworkStatusAndBackOfficeFromTheMainWindow()
+        {
+            Online();
+            int iLog = SysFunction.WriteWxPayLog("{\"out_trade_no\":\"P1\"}", 0);
+            SysFunction.WriteWxPayLog("{\"result_code\":\"SUCCESS\"}", 1, iLog, true);
+            using (frmMainWin main = new frmMainWin())
+            {
+                new Dialogs().Run(main.Show);
+                main.A_SetLog("上传单据完成");
+                string[] logs = null;
+                string sCashierLog = null;
+                new Dialogs().On<frmWebServiceLog>(f =>
+                {
+                    DataGridView grid = Get<DataGridView>(f, "DGV1");
+                    logs = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["FSendStr"].Value + ">" + r.Cells["FResultStr"].Value).ToArray();
+                    sCashierLog = f.rtb_log.Text;
+                    f.Close();
+                }).Run(() => Call(main, "tmi_logs_Click", null, EventArgs.Empty));
+                Assert.Equal(new[] { "{\"out_trade_no\":\"P1\"}>{\"result_code\":\"SUCCESS\"}" }, logs);
+                Assert.Contains("上传单据完成", sCashierLog);
+
+                // 网络状态 (Other 1002): online while the head office answers.
+                Call(main, "A_GetStatus");
+                Assert.Equal("状态:联机", Get<Label>(main, "lbStatus").Text);
+
+                // 后台登陆: the back office page at the address of the settings, signed in as the cashier.
+                string sPage = null;
+                new Dialogs().On<frmWebBrowser>(f =>
+                {
+                    sPage = f.Controls.Find("pnl_web", true)[0].Controls.OfType<WebKit.WebKitBrowser>().Single().Url;
+                    f.Close();
+                }).Run(() => Call(main, "btnWebMain_Click", null, EventArgs.Empty));
+                string sLogin = server.Url + "home/winlogin?json=";
+                Assert.StartsWith(sLogin, sPage);
+                string sJson = KSSecurity.Security.Decrypt(System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(sPage.Substring(sLogin.Length))));
+                Assert.Contains("\"FItemID\":1", sJson);
+            }
         }
 
         // ---- 23 商城订单, 26 后台数据交换 ---------------------------------------------------------
