@@ -6,7 +6,7 @@
 -- Kept in the base although the upgrade would add them: t_SystemPara (step 20190816 alters it
 -- before step 20210409 creates it) and four rights of ha_RestrictPos (mPurAmount, mFSeeStc,
 -- mDepositRet, mDepositeTime), so that the seeded cashier holds every right, and t_SystemUrlMain,
--- whose seeded host keeps the upgrade from adding hosts that do not exist here.
+-- whose seeded hosts keep the upgrade from adding hosts that do not exist here.
 -- Part 2 is the seed the first start needs: one Parameter row (shop 1 of corp 100, till 01, no
 -- printer, scale, LED, drawer, card reader or payment gateway, no open shift), the shop, cashier
 -- 1001 with all rights, a salesperson, the payment types, the download marks, the id and bill
@@ -933,8 +933,11 @@ INSERT INTO [t_SystemUrl] ([FDataType], [FUrl], [FRemark]) VALUES
     (3, 'http://127.0.0.1:8765/Home/Registe', '注册URL'),
     (6, 'VelleRa POS', '系统名称'),
     (8, 'http://127.0.0.1:8765/Interfaces/PosWebServiceVip.asmx', '会员URL');
--- The head office host the login asks again when the first answer refuses the user.
-INSERT INTO [t_SystemUrlMain] ([FItemID], [FDataType], [FUrl]) VALUES (1, 2, 'http://127.0.0.1:8765/');
+-- The head office hosts the login asks in turn when the first answer refuses the user: the two the
+-- upgrade would add, both at the stand-in.
+INSERT INTO [t_SystemUrlMain] ([FItemID], [FDataType], [FUrl]) VALUES
+    (1, 2, 'http://127.0.0.1:8765/'),
+    (2, 2, 'http://127.0.0.1:8765/');
 
 -- The sales grid's columns as 表格设置 (frmGridSet) lists and saves them; the main window applies
 -- them once mFGridSetupFlag (added by the upgrade, 0) is set to 1. Designer captions and widths.

@@ -70,6 +70,13 @@ namespace POS
         {
             InitializeComponent();
             Report.FetchRecord += new _IGridppReportEvents_FetchRecordEventHandler(ReportFetchRecord);
+            // Mono's grid binds its columns to the list's fields only when its DataSource is set,
+            // so it is set again whenever binDetail is given another table.
+            binDetail.DataSourceChanged += delegate
+            {
+                DGV1.DataSource = null;
+                DGV1.DataSource = binDetail;
+            };
         }
 
         /// <summary>

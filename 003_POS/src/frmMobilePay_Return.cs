@@ -73,6 +73,10 @@ namespace POS
         {
             mKInterID = iKInterID;
             InitializeComponent();
+            // Mono's grids bind their columns to the list's fields only when their DataSource is
+            // set, so it is set again whenever LoadData gives a list another table.
+            binList.DataSourceChanged += delegate { gridList.DataSource = null; gridList.DataSource = binList; };
+            binList_mn.DataSourceChanged += delegate { gridList_mn.DataSource = null; gridList_mn.DataSource = binList_mn; };
         }
 
         private void frmPrintBill_Load(object sender, EventArgs e)

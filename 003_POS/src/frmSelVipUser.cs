@@ -791,7 +791,7 @@ namespace POS
             txtSpareJe.Text = "";
             txt_MemberTimes.Text = "";
             // The expiry defaults to a far-future date so a new member does not start out expired.
-            dt_EndDate.Value = new DateTime(2099, 1, 1);
+            dt_EndDate.Text = "2099-01-01";
             txt_ParentMb.Text = "";
             txt_ParentMb.Tag = "";
             nud_Discount.Value = A_GetClassDiscount(CommFunc.ConvertDBNullToInt64(cmb_MemberClass.SelectedValue));

@@ -72,20 +72,15 @@ namespace POS
         }
 
         /// <summary>
-        /// Head-office stock: the batch runs on the member database in one request and returns
-        /// the changed row.
+        /// Head-office stock: the statements run on the member database in one request (plain SQL
+        /// that SQL Server and the stand-in's SQLite both take) and return the changed row.
         /// </summary>
         private bool A_SaveHost(long iEntryID, decimal dNewQty, string sEndDate)
         {
-            string sql = @"declare @FEntryID bigint declare @FMemberID bigint declare @FOldQty decimal(18,4)
-                set @FEntryID = {0}
-                select @FMemberID = FMemberID, @FOldQty = isnull(FQty,0) from t_MemberTimeTotal where FEntryID = @FEntryID
-                if @FMemberID is not null
-                begin
-                    update t_MemberTimeTotal set FQty = {1}, FEndDate = '{2}' where FEntryID = @FEntryID
-                    update t_Member set FQty = isnull(FQty,0) + {1} - @FOldQty where FItemID = @FMemberID
-                end
-                select FEntryID, FQty, FEndDate from t_MemberTimeTotal where FEntryID = @FEntryID";
+            string sql = @"update t_Member set FQty = coalesce(FQty,0) + {1} - (select coalesce(FQty,0) from t_MemberTimeTotal where FEntryID = {0})
+                    where FItemID = (select FMemberID from t_MemberTimeTotal where FEntryID = {0});
+                update t_MemberTimeTotal set FQty = {1}, FEndDate = '{2}' where FEntryID = {0};
+                select FEntryID, FQty, FEndDate from t_MemberTimeTotal where FEntryID = {0}";
             sql = string.Format(sql, iEntryID, dNewQty.ToString(System.Globalization.CultureInfo.InvariantCulture), sEndDate);
             DataTable dt = SysWcfSevice.GetPosDataTableBySql(sql);
             if (dt == null)

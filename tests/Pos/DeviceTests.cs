@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
@@ -76,10 +77,14 @@ namespace Tests.Pos
                 for (int i = 0, iIdle = 0; i < 200 && iIdle < 10; i++)
                 {
                     int n = (int)read(master, buf, (IntPtr)buf.Length);
-                    if (n > 0) sb.Append(Encoding.ASCII.GetString(buf, 0, n));
-                    if (n > 0) iIdle = 0;
-                    else if (sb.Length > 0) iIdle++;
-                    if (n <= 0) System.Threading.Thread.Sleep(10);
+                    if (n > 0)
+                    {
+                        sb.Append(Encoding.ASCII.GetString(buf, 0, n));
+                        iIdle = 0;
+                        continue;
+                    }
+                    if (sb.Length > 0) iIdle++;
+                    System.Threading.Thread.Sleep(10);
                 }
                 return sb.ToString();
             }
@@ -136,6 +141,7 @@ namespace Tests.Pos
                 {
                     Dialogs dialogs = new Dialogs();
                     dialogs.Run(() => { refund.Show(); refund.DoOK(); });
+                    Assert.Equal("8.50", Get<DataGridView>(refund, "gridList").Rows[0].Cells["POS_PayJe"].FormattedValue);
                     Assert.Equal(new[] { "移动退款失败" }, dialogs.Messages);
                     Assert.Equal(1, Table("select * from Pr_PosK").Rows.Count);
                 }
@@ -264,6 +270,12 @@ namespace Tests.Pos
                     Assert.Contains("商品条码=6900000001011", records[0]);
                     Assert.Contains("商品名称=纯牛奶", records[1]);
                     Assert.Contains("零售价=3.5", records[1]);
+                    // 导出 (past its file dialog): the list as an Excel sheet, through NPOI.
+                    string sXls = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls");
+                    Assert.True(form.NPOIExportForDataGridview(new Dictionary<string, DataGridView> { { "商品标签打印", Get<DataGridView>(form, "DGV1") } }, sXls));
+                    using (FileStream fs = File.OpenRead(sXls))
+                        Assert.Equal("纯牛奶", new NPOI.HSSF.UserModel.HSSFWorkbook(fs).GetSheet("商品标签打印").GetRow(2).GetCell(3).StringCellValue);
+                    File.Delete(sXls);
                 }
             }
             finally

@@ -2,12 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
-using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using POS;
 using Xunit;
@@ -25,8 +24,12 @@ namespace Tests.Pos
         private const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
         private readonly HeadOfficeServer ho = new HeadOfficeServer();
 
+        private readonly CultureInfo culture = CultureInfo.CurrentCulture;
+
         public void Dispose()
         {
+            CultureInfo.DefaultThreadCurrentCulture = null;
+            Thread.CurrentThread.CurrentCulture = culture;
             ho.Dispose();
         }
 
@@ -51,6 +54,7 @@ namespace Tests.Pos
         /// </summary>
         private void LoggedIn()
         {
+            Program.SetDateTimeFormat();
             TestDb.Create();
             new SysAutoUpdate().DataBaseUpgrade();
             DataHelperLocal.ExecuteSQL("UPDATE t_SystemUrl SET FUrl = replace(FUrl, 'http://127.0.0.1:8765/', @Url)", new[] { new SQLiteParameter("@Url", ho.Url) });
@@ -81,21 +85,40 @@ namespace Tests.Pos
             {
                 new Dialogs().Run(main.Show);
                 Get<Control>(main, "txtCardNo").Text = "8001";
-                string sBill = "";
-                Dialogs d = new Dialogs().Answer(DialogResult.Yes).On<frmInputCharKey>(f => { f.txtSendKey.Text = "888888"; f.DoOK(); }).On<frmSelVipConsume>(f =>
+                Dialogs d = new Dialogs().Answer(true).On<frmSelVipDeposit>(f =>
                 {
-                    BindingSource bs = Get<BindingSource>(f, "binDetail");
-                    Console.WriteLine("cards " + bs.Count + " psd " + SysVar.mFMemberPsdType + " " + string.Join("|", ((DataRowView)bs.Current).Row.ItemArray));
-                    Call(f, "btnSpareJe_Click", null, EventArgs.Empty);
-                    DataRow r = ((DataRowView)bs.Current).Row;
-                    Console.WriteLine("after consume " + r["FQty"]);
-                    sBill = Convert.ToString(Local("select FBillNo from VIP_SpareJe order by KInterID desc").Rows[0][0]);
-                    Call(f, "ReturnBill", sBill);
-                    Console.WriteLine("after return " + ((DataRowView)bs.Current).Row["FQty"]);
-                    Call(f, "btn_Close_Click", null, EventArgs.Empty);
+                    Get<TextBox>(f, "txtSpareFsIn").Text = "30";
+                    Call(f, "btnSpareFs_Click", null, EventArgs.Empty);
+                    Console.WriteLine("points after " + Get<TextBox>(f, "txtSpareFs").Text);
+                    f.DoOK();
                 });
-                d.Run(() => { Call(main, "A_GetMemberInfo"); Call(main, "btn_MemberTime_Click", null, EventArgs.Empty); });
+                d.Run(() => { Call(main, "A_GetMemberInfo"); Call(main, "btn_SetIntegral_Click", null, EventArgs.Empty); });
+                Console.WriteLine("msgs " + string.Join("|", d.Messages) + " main " + Get<Label>(main, "lbl_MmbIntg").Text);
+                d = new Dialogs().Answer(true).On<frmGetMemberTime>(f => f.DoOK()).On<frmSelVipDeposit>(f =>
+                {
+                    Console.WriteLine("plan " + Get<TextBox>(f, "txt_GoodsName").Text + " qty " + Get<TextBox>(f, "txtQty").Text + " amt " + Get<TextBox>(f, "txtActualAmount").Text);
+                    Thread.Sleep(1100);
+                    Call(f, "btnSpareJe_Click", null, EventArgs.Empty);
+                    Console.WriteLine("qty after " + Get<TextBox>(f, "txt_Qty").Text);
+                    f.DoOK();
+                });
+                d.Run(() => Call(main, "btn_SetDepositTime_Click", null, EventArgs.Empty));
+                Console.WriteLine("msgs " + string.Join("|", d.Messages) + " main " + Get<Label>(main, "lbl_MmbQty").Text);
+                d = new Dialogs().Answer(true).On<frmGetMemberAnni>(f =>
+                {
+                    DataTable g = f.dtGoods;
+                    Console.WriteLine("anni rows " + (g == null ? -1 : g.Rows.Count));
+                    Get<DataGridView>(f, "gridList").Rows[0].Selected = true;
+                    Call(f, "btn_AddQty_Click", null, EventArgs.Empty);
+                    Call(f, "btn_AddQty_Click", null, EventArgs.Empty);
+                    Console.WriteLine(string.Join("|", f.dtGoods.Rows[0].ItemArray));
+                    Call(f, "btnOK_Click", null, EventArgs.Empty);
+                });
+                d.Run(() => Call(main, "A_GetAnniversary"));
                 Console.WriteLine("msgs " + string.Join("|", d.Messages));
+                foreach (DataRow r in Local("select * from Pr_PosMx").Rows) Console.WriteLine(string.Join("|", r.ItemArray));
+                DataTable dt = (DataTable)main.binDetail.DataSource;
+                foreach (DataRow r in dt.Rows) Console.WriteLine("line " + r["mFItemID"] + " " + r["mFQty"] + " " + r["mFActualPrice"] + " " + r["mFDataType"]);
                 foreach (DataRow r in Local("select * from VIP_SpareJe").Rows) Console.WriteLine(string.Join("|", r.ItemArray));
                 foreach (DataRow r in SysWcfSevice.GetPosDataTableBySql("select * from t_MemberTimeTotal").Rows) Console.WriteLine(string.Join("|", r.ItemArray));
                 main.Close();
@@ -111,7 +134,7 @@ namespace Tests.Pos
         {
             public readonly List<string> Messages = new List<string>();
             private readonly Dictionary<Type, Action<Form>> steps = new Dictionary<Type, Action<Form>>();
-            private DialogResult answer = DialogResult.OK;
+            private bool bYes = true;
 
             public Dialogs On<T>(Action<T> step) where T : Form
             {
@@ -119,10 +142,10 @@ namespace Tests.Pos
                 return this;
             }
 
-            /// <summary>Questions (Yes/No, OK/Cancel) are answered with this button.</summary>
-            public Dialogs Answer(DialogResult dr)
+            /// <summary>Questions are answered Yes / OK, or with No / Cancel after Answer(false).</summary>
+            public Dialogs Answer(bool bYes)
             {
-                answer = dr;
+                this.bYes = bYes;
                 return this;
             }
 
@@ -132,7 +155,8 @@ namespace Tests.Pos
                 HashSet<Form> done = new HashSet<Form>();
                 DateTime end = DateTime.Now.AddSeconds(30);
                 bool bTimedOut = false;
-                using (Timer timer = new Timer { Interval = 50 })
+                Exception error = null;
+                using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
                 {
                     timer.Tick += (s, e) =>
                     {
@@ -145,19 +169,26 @@ namespace Tests.Pos
                             {
                                 done.Add(f);
                                 Messages.Add((string)f.GetType().GetField("msgbox_text", All).GetValue(f));
-                                DialogResult dr = answer;
+                                MessageBoxButtons b = (MessageBoxButtons)f.GetType().GetField("msgbox_buttons", All).GetValue(f);
+                                DialogResult dr = b == MessageBoxButtons.YesNo || b == MessageBoxButtons.YesNoCancel
+                                    ? (bYes ? DialogResult.Yes : DialogResult.No) : (bYes ? DialogResult.OK : DialogResult.Cancel);
                                 f.BeginInvoke(new Action(() => { f.DialogResult = dr; f.Close(); }));
                             }
                             else if (steps.TryGetValue(f.GetType(), out step))
                             {
                                 done.Add(f);
-                                f.BeginInvoke(new Action(() => step(f)));
+                                f.BeginInvoke(new Action(() =>
+                                {
+                                    try { step(f); }
+                                    catch (Exception ex) { error = error ?? ex; f.Close(); }
+                                }));
                             }
                         }
                     };
                     timer.Start();
                     run();
                 }
+                if (error != null) throw new Exception("a dialog step failed", error);
                 Assert.False(bTimedOut, "a dialog stayed open; messages: " + string.Join(" | ", Messages));
             }
         }

@@ -12,7 +12,8 @@ namespace Tests.Pos
 {
     /// <summary>
     /// Jobs 1-13, the selling path, through frmMainWin as the login leaves it: cashier 1001 with a
-    /// shift opened by frmClassBegin, the window shown, its keys and handlers called.
+    /// shift opened by frmClassBegin, the window shown, its keys and handlers called. The login
+    /// itself (frmLogin, and the shift it opens) runs in the handover test.
     /// </summary>
     [Collection("POS")]
     public class SellingTests : IDisposable
@@ -305,6 +306,16 @@ namespace Tests.Pos
             string sTwice = File.ReadAllText("LPT1");
             Assert.Equal(2, sTwice.Split(new[] { "单号：" + sBillNo }, StringSplitOptions.None).Length - 1);
             Assert.Equal(1, sTwice.Split('\u001b').Length - 1);
+
+            string[] listed = null;
+            new Modal().On<frmPosBillView>(f =>
+            {
+                DataGridView bills = (DataGridView)f.GetType().GetField("gridMaster", All).GetValue(f);
+                DataGridView pays = (DataGridView)f.GetType().GetField("gridPay", All).GetValue(f);
+                listed = new[] { bills.Rows[0].Cells["PBillNo"].FormattedValue, pays.Rows[0].Cells["mpayname"].FormattedValue }.Select(Convert.ToString).ToArray();
+                f.Close();
+            }).Run(() => Call("btn_PosBill_Click", null, null));   // 销售单据
+            Assert.Equal(new[] { sBillNo, "现金" }, listed);
         }
 
         [Fact]
