@@ -422,6 +422,9 @@ namespace POS
             // Binding happens in Shown, after Load has fetched dtGoods, so the grid is filled only
             // once the data is there. With no member the grid stays unbound.
             this.binDetail.DataSource = dtGoods;
+            // Mono's DataGridView maps its columns to the data only when its own DataSource is set.
+            this.gridList.DataSource = null;
+            this.gridList.DataSource = this.binDetail;
         }
 
         private void btn_AddQty_Click(object sender, EventArgs e)

@@ -23,6 +23,9 @@ namespace POS
         private void frmGetMemberGood_Load(object sender, EventArgs e)
         {
             binList.DataSource = dtGoods;
+            // Mono's DataGridView maps its columns to the data only when its own DataSource is set.
+            gridList.DataSource = null;
+            gridList.DataSource = binList;
         }
 
         protected override void FormShowed(object sender, EventArgs e)

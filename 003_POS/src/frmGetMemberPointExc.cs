@@ -463,6 +463,9 @@ namespace POS
         private void frmGetMemberGood_Shown(object sender, EventArgs e)
         {
             binDetail.DataSource = dtGoods;
+            // Mono's DataGridView maps its columns to the data only when its own DataSource is set.
+            gridList.DataSource = null;
+            gridList.DataSource = binDetail;
         }
 
         private void btn_AddQty_Click(object sender, EventArgs e)

@@ -35,6 +35,9 @@ namespace POS
                     return;
                 }
                 binList.DataSource = dtTime;
+                // Mono's DataGridView maps its columns to the data only when its own DataSource is set.
+                gridList.DataSource = null;
+                gridList.DataSource = binList;
                 A_SetFilter();
             }
             catch (Exception ex)

@@ -27,6 +27,9 @@ namespace POS
                     ORDER BY CardNo";
                 SQLiteParameter[] pars = { new SQLiteParameter("@FKey", "%" + txtKey.Text.Trim() + "%") };
                 binList.DataSource = SQLiteHelper.ExecuteDataSet(SysVar.sLocalCon, sSql, CommandType.Text, pars).Tables[0];
+                // Mono's DataGridView maps its columns to the data only when its own DataSource is set.
+                gridList.DataSource = null;
+                gridList.DataSource = binList;
             }
             catch (Exception ex)
             {

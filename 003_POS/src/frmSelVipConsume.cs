@@ -108,6 +108,9 @@ namespace POS
             DataTable detaildt = myds.Tables[1];
             if (detaildt != null)
                 binDetail.DataSource = detaildt;
+            // Mono's DataGridView maps its columns to the data only when its own DataSource is set.
+            gridPos.DataSource = null;
+            gridPos.DataSource = binDetail;
 
             // This check still runs when detaildt is null, so a reply without a second table
             // throws.

@@ -631,16 +631,23 @@ namespace HeadOffice
             return parts.Length < 2 ? null : parts[parts.Length - 2] + "/" + parts[parts.Length - 1];
         }
 
-        /// <summary>The gifts of the corp's running anniversary scheme that the member has not claimed yet.</summary>
+        /// <summary>
+        /// The gifts of the corp's running anniversary scheme that the member has not claimed yet;
+        /// FSendFlag is a bit (the till's check box column reads it as bool).
+        /// </summary>
         public byte[] GetAnniversary(byte[] zip, string sSystemSign)
         {
             DataRow r = Row(zip);
-            return Out(Store.Query(@"SELECT s.FItemID AS FSchemeFItemID, d.FEntryID AS FSchemeID, 0 AS FSendFlag, g.FItemID, g.FNumber, g.FCode, g.FName,
+            DataTable dt = Store.Query(@"SELECT s.FItemID AS FSchemeFItemID, d.FEntryID AS FSchemeID, 0 AS FSendFlag, g.FItemID, g.FNumber, g.FCode, g.FName,
                 g.FSpec, g.FUnitName, 0 AS FQty, d.FQty AS FValue, d.FPrice, g.FSubItemID, g.FConvert, g.FClassID, 0 AS FSendQty, 0 AS FPointOne
                 FROM t_MemberAnni s JOIN t_MemberAnniDetail d ON d.FSchemeID = s.FItemID JOIN t_Goods g ON g.FItemID = d.FGoodID
                 WHERE s.FCorpID = @p0 AND s.FDeleted > 0 AND date(s.FStartDate) <= date('now','localtime') AND date(s.FEndDate) >= date('now','localtime')
                 AND NOT EXISTS (SELECT 1 FROM t_MemberAnniLog l WHERE l.FSchemeID = s.FItemID AND l.FMemberID = @p1)
-                ORDER BY d.FEntryID", Corp(r), L(r, "FMemberID")));
+                ORDER BY d.FEntryID", Corp(r), L(r, "FMemberID"));
+            DataTable res = dt.Clone();
+            res.Columns["FSendFlag"].DataType = typeof(bool);
+            foreach (DataRow dr in dt.Rows) res.ImportRow(dr);
+            return Out(res);
         }
 
         /// <summary>Records that the member claimed the scheme's gifts; answers the record id, 0 if claimed before.</summary>

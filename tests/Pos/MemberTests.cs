@@ -108,7 +108,9 @@ namespace Tests.Pos
                 {
                     DataTable g = f.dtGoods;
                     Console.WriteLine("anni rows " + (g == null ? -1 : g.Rows.Count));
-                    Get<DataGridView>(f, "gridList").Rows[0].Selected = true;
+                    DataGridView grid = Get<DataGridView>(f, "gridList");
+                    grid.CurrentCell = grid.Rows[0].Cells["FName"];
+                    Console.WriteLine("bs " + Get<BindingSource>(f, "binDetail").Count + " new " + grid.Rows[0].IsNewRow + " add " + grid.AllowUserToAddRows + " db " + (grid.Rows[0].DataBoundItem != null) + " sel " + grid.SelectedRows.Count + " rows " + grid.Rows.Count + " v " + grid.Rows[0].Cells["FSchemeID"].Value + " n " + grid.Rows[0].Cells["FName"].Value + " i " + grid.Rows[0].Cells["FItemID"].Value + " c " + grid.Columns["FSchemeID"].Index + "/" + grid.Rows[0].Cells.Count + " t " + f.dtGoods.Columns["FSendFlag"].DataType + " " + string.Join(",", f.dtGoods.Columns.Cast<DataColumn>().Select(c => c.ColumnName)));
                     Call(f, "btn_AddQty_Click", null, EventArgs.Empty);
                     Call(f, "btn_AddQty_Click", null, EventArgs.Empty);
                     Console.WriteLine(string.Join("|", f.dtGoods.Rows[0].ItemArray));
@@ -179,7 +181,7 @@ namespace Tests.Pos
                                 done.Add(f);
                                 f.BeginInvoke(new Action(() =>
                                 {
-                                    try { step(f); }
+                                    try { Application.DoEvents(); step(f); }
                                     catch (Exception ex) { error = error ?? ex; f.Close(); }
                                 }));
                             }

@@ -100,6 +100,72 @@ namespace Tests.Pos
             }
         }
 
+        // ---- 23 商城订单, 26 后台数据交换 ---------------------------------------------------------
+
+        /// <summary>An order of two 矿泉水 and a 方便面 as NorlaDor downloads it.</summary>
+        private static void MallOrder(long lID, string sBillNo, int iSendFlag, int iTipFlag)
+        {
+            DataHelperLocal.ExecuteSQL(string.Format(@"INSERT INTO y_Mall_Master (KInterID, FBillNo, FCorpID, FDate, FTelephone,
+                FAddress, FConsignee, FDelivery, FSendFlag, FTipFlag) VALUES ({0}, '{1}', 100, '2024-05-01 10:00:00', '13800000000',
+                '中山路1号', '张三', '自提', {2}, {3})", lID, sBillNo, iSendFlag, iTipFlag));
+            DataHelperLocal.ExecuteSQL(string.Format(@"INSERT INTO y_Mall_Detail (MEntryID, MInterID, mEntryNo, mFGoodID, mFQty,
+                mFActualPrice, mFRealAmount, mFUnitName) VALUES ({0}1, {0}, 1, 101, 2, 2, 4, '瓶'), ({0}2, {0}, 2, 102, 1, 4.5, 4.5, '桶')", lID));
+        }
+
+        [Fact]
+        public void MallOrdersListTheNewOnesAndShippingOneTakesItOff()
+        {
+            LoggedIn();
+            MallOrder(1, "M001", 0, 1);
+            MallOrder(2, "M002", 1, 1);
+            using (frmMainWin main = new frmMainWin())
+            {
+                new Dialogs().Run(main.Show);
+                string[] orders = null, lines = null, after = null;
+                Dialogs dialogs = new Dialogs { Answer = DialogResult.Yes }.On<frmMallBillView>(f =>
+                {
+                    DataGridView master = Get<DataGridView>(f, "gridMaster");
+                    DataGridView detail = Get<DataGridView>(f, "gridDetail");
+                    orders = master.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["FBillNo"].Value + ":" + r.Cells["FAmount"].Value).ToArray();
+                    lines = detail.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["mFName"].Value + ":" + r.Cells["mFQty"].Value).ToArray();
+                    Click(f, "btnSend");
+                    after = master.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["FBillNo"].Value).ToArray();
+                    f.Close();
+                });
+                dialogs.Run(() => Call(main, "btn_NewBill_Click", null, EventArgs.Empty));
+                Assert.Equal(new[] { "M001:8.5" }, orders);
+                Assert.Equal(new[] { "矿泉水:2", "方便面:1" }, lines);
+                Assert.Equal(new[] { "确定订单[M001]已发货吗?" }, dialogs.Messages);
+                Assert.Empty(after);
+                Assert.Equal("", Get<Button>(main, "btn_NewBill").Text);
+            }
+        }
+
+        [Fact]
+        public void ExchangeTickAnnouncesANewMallOrderOnce()
+        {
+            LoggedIn();
+            using (frmMainWin main = new frmMainWin())
+            {
+                new Dialogs().Run(main.Show);
+                frmDataExchange exchange = main.OwnedForms.OfType<frmDataExchange>().Single();
+                // NorlaDor downloads an order and moves the order mark.
+                MallOrder(1, "M001", 0, 0);
+                DataHelperLocal.ExecuteSQL("UPDATE t_DataExchange SET FLastID = 1 WHERE FItemID = 10");
+                typeof(frmDataExchange).GetField("iTime", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(exchange, API.dDownloadTime - 1);
+                Call(exchange, "Timers_Timer_Elapsed", null, null);
+
+                Assert.True(Get<Control>(main, "pnl_MallBill").Visible);
+                Assert.Equal(new[] { "M001" }, Get<DataGridView>(main, "grid_MallBill").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["FBillNO"].Value));
+                Assert.Equal("新订单数(1)", Get<Button>(main, "btn_NewBill").Text);
+                // The next download time finds nothing new to announce.
+                Call(main, "btn_hidemallbill_Click", null, EventArgs.Empty);
+                typeof(frmDataExchange).GetField("iTime", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(exchange, API.dDownloadTime - 1);
+                Call(exchange, "Timers_Timer_Elapsed", null, null);
+                Assert.False(Get<Control>(main, "pnl_MallBill").Visible);
+            }
+        }
+
         // ---- 24 参数设置 ------------------------------------------------------------------------
 
         [Fact]
@@ -233,72 +299,6 @@ namespace Tests.Pos
                 Assert.StartsWith(sLogin, sPage);
                 string sJson = KSSecurity.Security.Decrypt(System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(sPage.Substring(sLogin.Length))));
                 Assert.Contains("\"FItemID\":1", sJson);
-            }
-        }
-
-        // ---- 23 商城订单, 26 后台数据交换 ---------------------------------------------------------
-
-        /// <summary>An order of two 矿泉水 and a 方便面 as NorlaDor downloads it.</summary>
-        private static void MallOrder(long lID, string sBillNo, int iSendFlag, int iTipFlag)
-        {
-            DataHelperLocal.ExecuteSQL(string.Format(@"INSERT INTO y_Mall_Master (KInterID, FBillNo, FCorpID, FDate, FTelephone,
-                FAddress, FConsignee, FDelivery, FSendFlag, FTipFlag) VALUES ({0}, '{1}', 100, '2024-05-01 10:00:00', '13800000000',
-                '中山路1号', '张三', '自提', {2}, {3})", lID, sBillNo, iSendFlag, iTipFlag));
-            DataHelperLocal.ExecuteSQL(string.Format(@"INSERT INTO y_Mall_Detail (MEntryID, MInterID, mEntryNo, mFGoodID, mFQty,
-                mFActualPrice, mFRealAmount, mFUnitName) VALUES ({0}1, {0}, 1, 101, 2, 2, 4, '瓶'), ({0}2, {0}, 2, 102, 1, 4.5, 4.5, '桶')", lID));
-        }
-
-        [Fact]
-        public void MallOrdersListTheNewOnesAndShippingOneTakesItOff()
-        {
-            LoggedIn();
-            MallOrder(1, "M001", 0, 1);
-            MallOrder(2, "M002", 1, 1);
-            using (frmMainWin main = new frmMainWin())
-            {
-                new Dialogs().Run(main.Show);
-                string[] orders = null, lines = null, after = null;
-                Dialogs dialogs = new Dialogs { Answer = DialogResult.Yes }.On<frmMallBillView>(f =>
-                {
-                    DataGridView master = Get<DataGridView>(f, "gridMaster");
-                    DataGridView detail = Get<DataGridView>(f, "gridDetail");
-                    orders = master.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["FBillNo"].Value + ":" + r.Cells["FAmount"].Value).ToArray();
-                    lines = detail.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["mFName"].Value + ":" + r.Cells["mFQty"].Value).ToArray();
-                    Click(f, "btnSend");
-                    after = master.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["FBillNo"].Value).ToArray();
-                    f.Close();
-                });
-                dialogs.Run(() => Call(main, "btn_NewBill_Click", null, EventArgs.Empty));
-                Assert.Equal(new[] { "M001:8.5" }, orders);
-                Assert.Equal(new[] { "矿泉水:2", "方便面:1" }, lines);
-                Assert.Equal(new[] { "确定订单[M001]已发货吗?" }, dialogs.Messages);
-                Assert.Empty(after);
-                Assert.Equal("", Get<Button>(main, "btn_NewBill").Text);
-            }
-        }
-
-        [Fact]
-        public void ExchangeTickAnnouncesANewMallOrderOnce()
-        {
-            LoggedIn();
-            using (frmMainWin main = new frmMainWin())
-            {
-                new Dialogs().Run(main.Show);
-                frmDataExchange exchange = main.OwnedForms.OfType<frmDataExchange>().Single();
-                // NorlaDor downloads an order and moves the order mark.
-                MallOrder(1, "M001", 0, 0);
-                DataHelperLocal.ExecuteSQL("UPDATE t_DataExchange SET FLastID = 1 WHERE FItemID = 10");
-                typeof(frmDataExchange).GetField("iTime", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(exchange, API.dDownloadTime - 1);
-                Call(exchange, "Timers_Timer_Elapsed", null, null);
-
-                Assert.True(Get<Control>(main, "pnl_MallBill").Visible);
-                Assert.Equal(new[] { "M001" }, Get<DataGridView>(main, "grid_MallBill").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["FBillNO"].Value));
-                Assert.Equal("新订单数(1)", Get<Button>(main, "btn_NewBill").Text);
-                // The next download time finds nothing new to announce.
-                Call(main, "btn_hidemallbill_Click", null, EventArgs.Empty);
-                typeof(frmDataExchange).GetField("iTime", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(exchange, API.dDownloadTime - 1);
-                Call(exchange, "Timers_Timer_Elapsed", null, null);
-                Assert.False(Get<Control>(main, "pnl_MallBill").Visible);
             }
         }
     }
