@@ -77,56 +77,6 @@ namespace Tests.Pos
             }
         }
 
-        [Fact]
-        public void Explore()
-        {
-            LoggedIn();
-            using (frmMainWin main = new frmMainWin())
-            {
-                new Dialogs().Run(main.Show);
-                Get<Control>(main, "txtCardNo").Text = "8001";
-                Dialogs d = new Dialogs().Answer(true).On<frmSelVipDeposit>(f =>
-                {
-                    Get<TextBox>(f, "txtSpareFsIn").Text = "30";
-                    Call(f, "btnSpareFs_Click", null, EventArgs.Empty);
-                    Console.WriteLine("points after " + Get<TextBox>(f, "txtSpareFs").Text);
-                    f.DoOK();
-                });
-                d.Run(() => { Call(main, "A_GetMemberInfo"); Call(main, "btn_SetIntegral_Click", null, EventArgs.Empty); });
-                Console.WriteLine("msgs " + string.Join("|", d.Messages) + " main " + Get<Label>(main, "lbl_MmbIntg").Text);
-                d = new Dialogs().Answer(true).On<frmGetMemberTime>(f => f.DoOK()).On<frmSelVipDeposit>(f =>
-                {
-                    Console.WriteLine("plan " + Get<TextBox>(f, "txt_GoodsName").Text + " qty " + Get<TextBox>(f, "txtQty").Text + " amt " + Get<TextBox>(f, "txtActualAmount").Text);
-                    Thread.Sleep(1100);
-                    Call(f, "btnSpareJe_Click", null, EventArgs.Empty);
-                    Console.WriteLine("qty after " + Get<TextBox>(f, "txt_Qty").Text);
-                    f.DoOK();
-                });
-                d.Run(() => Call(main, "btn_SetDepositTime_Click", null, EventArgs.Empty));
-                Console.WriteLine("msgs " + string.Join("|", d.Messages) + " main " + Get<Label>(main, "lbl_MmbQty").Text);
-                d = new Dialogs().Answer(true).On<frmGetMemberAnni>(f =>
-                {
-                    DataTable g = f.dtGoods;
-                    Console.WriteLine("anni rows " + (g == null ? -1 : g.Rows.Count));
-                    DataGridView grid = Get<DataGridView>(f, "gridList");
-                    grid.CurrentCell = grid.Rows[0].Cells["FName"];
-                    Console.WriteLine("bs " + Get<BindingSource>(f, "binDetail").Count + " new " + grid.Rows[0].IsNewRow + " add " + grid.AllowUserToAddRows + " db " + (grid.Rows[0].DataBoundItem != null) + " sel " + grid.SelectedRows.Count + " rows " + grid.Rows.Count + " v " + grid.Rows[0].Cells["FSchemeID"].Value + " n " + grid.Rows[0].Cells["FName"].Value + " i " + grid.Rows[0].Cells["FItemID"].Value + " c " + grid.Columns["FSchemeID"].Index + "/" + grid.Rows[0].Cells.Count + " t " + f.dtGoods.Columns["FSendFlag"].DataType + " " + string.Join(",", f.dtGoods.Columns.Cast<DataColumn>().Select(c => c.ColumnName)));
-                    Call(f, "btn_AddQty_Click", null, EventArgs.Empty);
-                    Call(f, "btn_AddQty_Click", null, EventArgs.Empty);
-                    Console.WriteLine(string.Join("|", f.dtGoods.Rows[0].ItemArray));
-                    Call(f, "btnOK_Click", null, EventArgs.Empty);
-                });
-                d.Run(() => Call(main, "A_GetAnniversary"));
-                Console.WriteLine("msgs " + string.Join("|", d.Messages));
-                foreach (DataRow r in Local("select * from Pr_PosMx").Rows) Console.WriteLine(string.Join("|", r.ItemArray));
-                DataTable dt = (DataTable)main.binDetail.DataSource;
-                foreach (DataRow r in dt.Rows) Console.WriteLine("line " + r["mFItemID"] + " " + r["mFQty"] + " " + r["mFActualPrice"] + " " + r["mFDataType"]);
-                foreach (DataRow r in Local("select * from VIP_SpareJe").Rows) Console.WriteLine(string.Join("|", r.ItemArray));
-                foreach (DataRow r in SysWcfSevice.GetPosDataTableBySql("select * from t_MemberTimeTotal").Rows) Console.WriteLine(string.Join("|", r.ItemArray));
-                main.Close();
-            }
-        }
-
         /// <summary>
         /// Runs code that opens modal dialogs: every 50 ms a shown form that has a step gets it once
         /// and a message box is closed, its text kept in Messages; after 30 s the forms opened since
