@@ -938,9 +938,11 @@ namespace POS
             frmc.lbFlag.Text = msg;
             if (frmc.ShowDialog() != DialogResult.OK)
             {
+                frmc.Dispose();
                 return "";
             }
             string sOutStr = frmc.txtSendKey.Text;
+            frmc.Dispose();
             return sOutStr;
         }
 

@@ -1526,7 +1526,7 @@ namespace POS
             }
 
             string sMessage;
-            sMessage = "确定要为卡号[" + txtSendKey.Text.Trim()
+            sMessage = "确定要为卡号[" + txtCardNo.Text.Trim()
                 + "]减少积分[" + txt_decPoint.Text.Trim() + "]吗？";
             if (MessageBox.Show(sMessage, "请问：", MessageBoxButtons.OKCancel, MessageBoxIcon.Question)
                 != DialogResult.OK)
@@ -1615,7 +1615,8 @@ namespace POS
             {
                 // The button Tag holds an mpayid. A value missing from the list leaves the combo
                 // with no valid selection.
-                int iPay = CommFunc.ConvertDBNullToInt32((sender as Button).Tag);
+                // mpayid is a BIGINT column; Mono matches SelectedValue by equal type as well as value.
+                long iPay = CommFunc.ConvertDBNullToInt64((sender as Button).Tag);
                 cboType.SelectedValue = iPay;
             }
             catch (Exception exp)

@@ -106,7 +106,8 @@ namespace POS
             // typed phone number is not overwritten by the card number.
             if (txtSendKey.Text == "") txtSendKey.Text = CommFunc.ConvertDBNullToString(dr["CardNo"]);
             txtUserName.Text = CommFunc.ConvertDBNullToString(dr["UserName"]);
-            cmb_MemberClass.SelectedValue = CommFunc.ConvertDBNullToBtInt(dr["VIP_VGID"]);
+            // VGItemID is a BIGINT column; Mono matches SelectedValue by equal type as well as value.
+            cmb_MemberClass.SelectedValue = CommFunc.ConvertDBNullToInt64(dr["VIP_VGID"]);
             nud_Discount.Value = CommFunc.ConvertDBNullToDecimal(dr["VIPagio"]);
             txtTelephone.Text = CommFunc.ConvertDBNullToString(dr["Telephone"]);
             dt_EndDate.Value = CommFunc.ConvertDBNullToDateTime(dr["EndDate"]);
@@ -531,6 +532,7 @@ namespace POS
             }
             frmSelVipUserPass mFrm = new frmSelVipUserPass(iVipID);
             mFrm.ShowDialog();
+            mFrm.Dispose();
 
         }
 
@@ -1003,6 +1005,7 @@ namespace POS
                 long iParentID = CommFunc.ConvertDBNullToInt32(mFrmGetVipUser.txtResult.Text);
                 A_GetParentMember(iParentID, true);
             }
+            mFrmGetVipUser.Dispose();
         }
         #endregion
 
@@ -1144,7 +1147,7 @@ namespace POS
                 // local row gets the same prefixes and CardState -1.
                 if (mTab.Rows.Count > 0 && CommFunc.ConvertDBNullToInt32(mTab.Rows[0]["FDeleted"]) < 0)
                 {
-                    sql = "update VIP_UserInfo set CardNo='t*'+CardNo,UserName='退卡*'+UserName,CardState=-1,Telephone = 't*'+Telephone where VIP_InterID={0}";
+                    sql = "update VIP_UserInfo set CardNo='t*'||CardNo,UserName='退卡*'||UserName,CardState=-1,Telephone = 't*'||Telephone where VIP_InterID={0}";
                     sql = String.Format(sql, iVipID);
                     DataHelperLocal.ExecuteSQL(sql);
                     MessageBox.Show("会员退卡成功！");

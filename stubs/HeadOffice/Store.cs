@@ -64,7 +64,12 @@ CREATE TABLE t_MemberCredit(FCreditID INTEGER PRIMARY KEY, FCorpID INTEGER, FSto
   FAmount DECIMAL(18,4), FPosBillNo TEXT, FBillKey TEXT, FDateTime DATETIME, FApproveFlag INTEGER DEFAULT 0, FApprovePayID INTEGER);
 CREATE TABLE t_MemberDepositGive(FItemID INTEGER PRIMARY KEY, FCorpID INTEGER, FClassID INTEGER DEFAULT 0, FDataType INTEGER DEFAULT 0,
   FAmount DECIMAL(18,4), FGiveAmt DECIMAL(18,4), FBeginTime DATETIME, FEndTime DATETIME, FState INTEGER DEFAULT 1,
-  FAddingFlag INTEGER DEFAULT 0, FDeleted INTEGER DEFAULT 1, FModifyTime INTEGER DEFAULT 0);
+  FAddingFlag INTEGER DEFAULT 0, FDeleted INTEGER DEFAULT 1, FModifyTime INTEGER DEFAULT 0, FGivePoint DECIMAL(18,4) DEFAULT 0,
+  FGivePoint1 DECIMAL(18,4) DEFAULT 0, FGivePoint2 DECIMAL(18,4) DEFAULT 0);
+CREATE TABLE t_MemberPointExchange(FItemID INTEGER PRIMARY KEY, FCorpID INTEGER, FGoodID INTEGER, FPoint DECIMAL(18,4),
+  FQty DECIMAL(18,4), FIsUsed INTEGER DEFAULT 1);
+CREATE TABLE t_MemberTag(FItemID INTEGER PRIMARY KEY, FName TEXT, FCorpID INTEGER, FDeleted INTEGER DEFAULT 1);
+CREATE TABLE t_MemberTagDetail(FMemberID INTEGER, FTagID INTEGER);
 CREATE TABLE t_PileRule(PRidh INTEGER PRIMARY KEY, PRG_zdm INTEGER, P_FitemID INTEGER DEFAULT 0, IsPile INTEGER DEFAULT 1,
   SalesJe DECIMAL(18,4), FCorpID INTEGER, FModifyTime INTEGER DEFAULT 0);
 CREATE TABLE t_MemberTime(FItemID INTEGER PRIMARY KEY, FCorpID INTEGER, FClassID INTEGER DEFAULT 0, FNumber TEXT, FName TEXT,
@@ -146,9 +151,9 @@ CREATE TABLE y_Pos_Pay(FEntryID INTEGER PRIMARY KEY, MInterID INTEGER, FPayID IN
         /// and a second shop, cashier 1001 / 123456 of shop 1 (the till's own cashier) and cashier
         /// 1002 / 123456 of shop 2 (whom the till does not know yet), the till's three goods and
         /// four more with classes, a brand and prices, the till's pay types, a promotion, a point
-        /// rule, a top-up gift rule, two members with balances and points, a timed card (a plan, its
-        /// goods and a member's stock), a service, an anniversary gift and a coupon (its kind and one
-        /// bearer coupon).
+        /// rule and a points-for-cash rule (10 points a yuan), a top-up gift rule, two members with balances and points, a timed card (a plan, its
+        /// goods and a member's stock), a service, an anniversary gift, goods for points (矿泉水 for
+        /// 20), two member tags and a coupon (its kind and one bearer coupon).
         /// </summary>
         static void Seed()
         {
@@ -184,8 +189,11 @@ CREATE TABLE y_Pos_Pay(FEntryID INTEGER PRIMARY KEY, MInterID INTEGER, FPayID IN
             Exec(@"INSERT INTO t_SalesPromotion(FItemID,FStockID,FSchemeID,FRangeID,FTypeID,FValue,FNumber,FName,FStartDate,FEndDate,
                 FStartTime,FEndTime,FRangeExt,FCorpID,FModifyTime) VALUES(1,1,1,3,1,5.50,'CX001','薯片特价',@p0,@p1,
                 '1900-01-01 00:00:00','1900-01-01 23:59:59',1003,100,@p2)", today, yearOn, t);
-            Exec("INSERT INTO t_PileRule VALUES(1,0,0,1,1,100,@p0)", t);
-            Exec("INSERT INTO t_MemberDepositGive VALUES(1,100,0,0,100,10,@p0,@p1,1,1,1,@p2)", today, yearOn, t);
+            Exec("INSERT INTO t_PileRule VALUES(1,0,0,1,1,100,@p0),(2,10,0,1,10,100,@p0)", t);
+            Exec(@"INSERT INTO t_MemberDepositGive(FItemID,FCorpID,FClassID,FDataType,FAmount,FGiveAmt,FBeginTime,FEndTime,FState,FAddingFlag,
+                FDeleted,FModifyTime) VALUES(1,100,0,0,100,10,@p0,@p1,1,1,1,@p2)", today, yearOn, t);
+            Exec("INSERT INTO t_MemberPointExchange VALUES(1,100,101,20,1,1)");
+            Exec("INSERT INTO t_MemberTag VALUES(1,'常客',100,1),(2,'团购',100,1)");
             Exec("INSERT INTO t_Employee(FItemID,FNumber,FName,FTelephone,FCorpID,FModifyTime) VALUES(1,'2001','王芳','13900000000',100,@p0)", t);
             Exec("INSERT INTO t_MemberClassPrice VALUES(1,'vipdj','会员价')");
             Exec("INSERT INTO t_MemberClass(FItemID,FNumber,FName,FTypeID,FCorpID,FModifyTime) VALUES(1,'01','普通会员',1,100,@p0)", t);

@@ -108,8 +108,8 @@ namespace HeadOffice
         /// <summary>
         /// The POS's remote SQL: fcommand is the encrypted [{"FTimeStamp","FSystemID","FCommand"}];
         /// FCommand is the encrypted (encrypted SQL + 6 key characters). Runs on the store for a
-        /// signed-in user and answers every result set; SQL the store does not accept (SQL Server
-        /// dialect, stored procedures) answers no result set.
+        /// signed-in user (SQL Server forms adapted by Dialect) and answers every result set; SQL the
+        /// store does not accept (declare, if, stored procedures) answers no result set.
         /// </summary>
         internal static byte[] RunSql(string fcommand)
         {
@@ -125,7 +125,9 @@ namespace HeadOffice
             {
                 try
                 {
-                    DataSet ds = Store.QuerySet(sSql);
+                    DataSet ds;
+                    try { ds = Store.QuerySet(Dialect(sSql)); }
+                    catch (SQLiteException) when (!sSql.Contains(";")) { ds = Store.QuerySet(Batch(Dialect(sSql))); }
                     tx.Commit();
                     Program.Log("remote SQL: " + sSql);
                     DataTable[] tables = new DataTable[ds.Tables.Count];
@@ -139,6 +141,35 @@ namespace HeadOffice
                     return Out();
                 }
             }
+        }
+
+        /// <summary>
+        /// The SQL Server forms in the till's plain queries, in SQLite: dbo. and NOLOCK hints dropped,
+        /// isnull, getdate() and CONVERT to a date or a decimal; the points-for-cash procedure
+        /// (corp, shop, member) as the member's points with the corp's rule (t_PileRule 10, points a
+        /// yuan). Other batches (declare, if, exec) stay as they are.
+        /// </summary>
+        static string Dialect(string sSql)
+        {
+            sSql = Regex.Replace(sSql, @"^\s*exec\s+pr_Pos_GetMemberCashInt\s+(\d+)\s*,\s*\d+\s*,\s*(\d+)\s*$",
+                "SELECT m.FPoint, r.SalesJe AS FNubValue, '积分抵现' AS FName FROM t_Member m JOIN t_PileRule r ON r.FCorpID = $1 AND r.PRG_zdm = 10"
+                + " AND r.IsPile = 1 AND r.SalesJe > 0 WHERE m.FItemID = $2 AND m.FPoint > 0", RegexOptions.IgnoreCase);
+            sSql = Regex.Replace(sSql, @"\bdbo\.|\bwith\s*\(\s*nolock\s*\)", "", RegexOptions.IgnoreCase);
+            sSql = Regex.Replace(sSql, @"\bisnull\s*\(", "ifnull(", RegexOptions.IgnoreCase);
+            sSql = Regex.Replace(sSql, @"\bgetdate\s*\(\s*\)", "datetime('now','localtime')", RegexOptions.IgnoreCase);
+            sSql = Regex.Replace(sSql, @"\bconvert\s*\(\s*date\s*,\s*([^()]*(?:\([^()]*\))?)\s*\)", "date($1)", RegexOptions.IgnoreCase);
+            return Regex.Replace(sSql, @"\bconvert\s*\(\s*decimal\s*\(\s*\d+\s*,\s*\d+\s*\)\s*,\s*([^()]*)\)", "CAST($1 AS REAL)", RegexOptions.IgnoreCase);
+        }
+
+        /// <summary>
+        /// A T-SQL batch runs its statements without separators: SQLite needs a ';' before each
+        /// delete, insert or update that follows another statement, and before a select at the start
+        /// of a line or after a value. Tried only when the SQL as sent is not accepted.
+        /// </summary>
+        static string Batch(string sSql)
+        {
+            sSql = Regex.Replace(sSql, @"(?<=[\w)'])\s+(?=(?:delete|insert|update)\s)", ";", RegexOptions.IgnoreCase);
+            return Regex.Replace(sSql, @"(?<=[\w)'])[ \t]*\r?\n\s*(?=select\s)|(?<=[\d)'])\s+(?=select\s)", ";\n", RegexOptions.IgnoreCase);
         }
 
         static string Field(string sJson, string sName)
