@@ -107,6 +107,8 @@ CREATE TABLE t_SystemPara(FItemID INTEGER PRIMARY KEY, FCorpID INTEGER, FDownBas
   FUpDepositTime INTEGER, FDownFileTime INTEGER, FPosVerUpgrade INTEGER, FModifyTime INTEGER DEFAULT 0);
 CREATE TABLE t_PosParameter(FCorpID INTEGER, FUserID INTEGER);
 CREATE TABLE t_ReportData(FItemID INTEGER PRIMARY KEY, FCorpID INTEGER, FName TEXT, FReportFile TEXT, FUsedFlag INTEGER DEFAULT 0);
+CREATE VIEW t_MemberDetail AS SELECT m.FItemID, min(m.FAmount, ifnull((SELECT sum(CASE d.FDataType WHEN 1 THEN d.FGiveAmt ELSE -d.FGiveAmt END)
+  FROM t_MemberDepositOrder d WHERE d.FMemberID = m.FItemID AND d.FDataType IN (1, -1)), 0)) AS FGiveAmt FROM t_Member m;
 CREATE VIEW t_ReportInfo_Pos AS SELECT FItemID AS FRpItemID, FReportFile, FCorpID FROM t_ReportData;
 CREATE TABLE t_ReportFile(FPath TEXT PRIMARY KEY, FData BLOB);
 CREATE TABLE y_Mall_Master(KInterID INTEGER PRIMARY KEY, FBillNo TEXT, FDate DATETIME, FTelephone TEXT, FAddress TEXT, FConsignee TEXT,

@@ -109,7 +109,8 @@ namespace HeadOffice
         /// The POS's remote SQL: fcommand is the encrypted [{"FTimeStamp","FSystemID","FCommand"}];
         /// FCommand is the encrypted (encrypted SQL + 6 key characters). Runs on the store for a
         /// signed-in user (SQL Server forms adapted by Dialect) and answers every result set; SQL the
-        /// store does not accept (declare, if, stored procedures) answers no result set.
+        /// store does not accept (declare, if, stored procedures) answers no result set, except the card
+        /// refund batch, which runs as CardRefund.
         /// </summary>
         internal static byte[] RunSql(string fcommand)
         {
@@ -126,7 +127,10 @@ namespace HeadOffice
                 try
                 {
                     DataSet ds;
-                    try { ds = Store.QuerySet(Dialect(sSql)); }
+                    Match refund = Regex.Match(sSql, @"^\s*declare @FCorpID int declare @FItemID bigint\s+Select @FItemID = FItemID, @FCorpID = FCorpID"
+                        + @" from t_Member where FItemID = (\d+)\s+if exists.*update t_Member set FNumber='t\*'\+FNumber", RegexOptions.Singleline);
+                    if (refund.Success) ds = Store.QuerySet(CardRefund, long.Parse(refund.Groups[1].Value), Store.Stamp());
+                    else try { ds = Store.QuerySet(Dialect(sSql)); }
                     catch (SQLiteException) when (!sSql.Contains(";")) { ds = Store.QuerySet(Batch(Dialect(sSql))); }
                     tx.Commit();
                     Program.Log("remote SQL: " + sSql);
@@ -160,6 +164,14 @@ namespace HeadOffice
             sSql = Regex.Replace(sSql, @"\bconvert\s*\(\s*date\s*,\s*([^()]*(?:\([^()]*\))?)\s*\)", "date($1)", RegexOptions.IgnoreCase);
             return Regex.Replace(sSql, @"\bconvert\s*\(\s*decimal\s*\(\s*\d+\s*,\s*\d+\s*\)\s*,\s*([^()]*)\)", "CAST($1 AS REAL)", RegexOptions.IgnoreCase);
         }
+
+        /// <summary>
+        /// The card refund batch of the member card: the member (@p0) is marked refunded only when its
+        /// balance and its timed-card count are 0, and is answered either way.
+        /// </summary>
+        const string CardRefund = @"UPDATE t_Member SET FNumber = 't*' || FNumber, FName = '退卡*' || FName, FDeleted = -1, FModifyTime = @p1,
+            FPhone = 't*' || FPhone WHERE FItemID = @p0 AND ifnull(FAmount, 0) = 0 AND ifnull(FQty, 0) = 0;
+            SELECT FItemID, FCorpID, FDeleted FROM t_Member WHERE FItemID = @p0";
 
         /// <summary>
         /// A T-SQL batch runs its statements without separators: SQLite needs a ';' before each

@@ -186,6 +186,23 @@ namespace Tests.Pos
             }
         }
 
+        [Fact]
+        public void AMemberWithNothingLeftIsRefundedAtTheHeadOfficeAndLocally()
+        {
+            LoggedIn();
+            using (frmMainWin main = Main("8002"))
+            {
+                Dialogs dialogs = new Dialogs().On<frmSelVipUser>(f => Call(f, "btn_refund_Click", null, EventArgs.Empty));
+                dialogs.Run(() => Call(main, "btn_GetMemberInfo_Click", null, EventArgs.Empty));
+                Assert.Equal(new[] { "确定要为卡号[8002]进行退卡吗？", "会员退卡成功！" }, dialogs.Messages);
+                Assert.Equal(-1L, Convert.ToInt64(Store("SELECT FDeleted FROM t_Member WHERE FItemID = 2")));
+                DataRow local = Local("SELECT CardNo, UserName, CardState FROM VIP_UserInfo WHERE VIP_InterID = 2").Rows[0];
+                Assert.Equal("t*8002", local["CardNo"]);
+                Assert.Equal("退卡*李四", local["UserName"]);
+                Assert.Equal(-1L, Convert.ToInt64(local["CardState"]));
+            }
+        }
+
         // ---- 16 充值, 积分, 充次卡 ---------------------------------------------------------------
 
         [Fact]
