@@ -23,11 +23,13 @@ namespace Tests.Pos
         private const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
         private readonly HeadOfficeServer ho = new HeadOfficeServer();
         private readonly CultureInfo culture = CultureInfo.CurrentCulture;
+        private readonly string sOldDir = Environment.CurrentDirectory;
 
         public void Dispose()
         {
             CultureInfo.DefaultThreadCurrentCulture = null;
             Thread.CurrentThread.CurrentCulture = culture;
+            Environment.CurrentDirectory = sOldDir;
             ho.Dispose();
         }
 
@@ -209,11 +211,17 @@ namespace Tests.Pos
         public void ARechargeWithItsGiftRaisesTheBalanceAndWritesVipSpareJe()
         {
             LoggedIn();
+            // The slip goes to the receipt printer, port LPT1: a file in the working directory.
+            Environment.CurrentDirectory = System.IO.Path.GetTempPath();
+            System.IO.File.Delete("LPT1");
+            DataHelperLocal.ExecuteSQL("UPDATE Parameter SET PrinterSpec = 1, FPrinterPortID = 0");
+            new SysClass().GetSysPara();
             using (frmMainWin main = Main("8001"))
             {
                 string sGift = null;
                 new Dialogs().On<frmSelVipDeposit>(f =>
                 {
+                    Get<CheckBox>(f, "chb_PrintFlag").Checked = true;
                     Get<TextBox>(f, "txtActualAmount").Text = "100";
                     // Leaving the box looks up the top-up rule: 10 on every 100.
                     Call(f, "txtActualAmount_Leave", null, EventArgs.Empty);
@@ -227,6 +235,9 @@ namespace Tests.Pos
                 Assert.Equal(new[] { 1m, 110m, 100m, 610m, 82m }, deposit.ItemArray.Select(Dec));
                 // The member stays on the bill with the new balance.
                 Assert.Equal("610.00", Get<Label>(main, "lbl_MmbAmount").Text);
+                string sSlip = System.IO.File.ReadAllText("LPT1");
+                Assert.Contains("会员充值小票", sSlip);
+                Assert.Contains("卡值余额：610.00", sSlip);
             }
         }
 
