@@ -4,7 +4,8 @@
 # through a copy of the Mono runtime named NorlaDor, so the POS finds it by name. The head-office
 # stand-in is started too when nothing answers on 127.0.0.1:8765.
 cd "$(dirname "$0")"
-OUT="$(pwd)/003_POS/bin/Debug"
+ROOT=$(pwd)
+OUT="$ROOT/003_POS/bin/Debug"
 dotnet build 002_NorlaDor/NorlaDor.csproj -nologo -v q || exit 1
 if ! curl -s -o /dev/null http://127.0.0.1:8765/Interfaces/POSWebServiceEx.asmx; then
     dotnet build stubs/HeadOffice/HeadOffice.csproj -nologo -v q || exit 1
@@ -16,6 +17,7 @@ fi
 cp "$(command -v mono-sgen)" "$OUT/NorlaDor"
 cd "$OUT"
 export MONO_IOMAP=all
+export FONTCONFIG_FILE="$ROOT/fonts.conf"
 if [ -z "$DISPLAY" ]; then
     xvfb-run -a ./NorlaDor NorlaDor.exe "$@"
 else

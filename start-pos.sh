@@ -17,6 +17,7 @@ cp "$(command -v mono-sgen)" "$OUT/VelleRa"
 cp "$(command -v mono-sgen)" "$OUT/NorlaDor"
 cd "$OUT"
 export MONO_IOMAP=all
+export FONTCONFIG_FILE="$ROOT/fonts.conf"
 RUN='./VelleRa VelleRa.exe "$@" & POS_PID=$!; sleep 3; ./NorlaDor NorlaDor.exe & wait $POS_PID'
 if [ -z "$DISPLAY" ]; then
     xvfb-run -a -s "-screen 0 1280x1024x24" bash -c "$RUN" start-pos "$@"
