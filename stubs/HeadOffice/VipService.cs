@@ -130,8 +130,12 @@ namespace HeadOffice
                     Match refund = Regex.Match(sSql, @"^\s*declare @FCorpID int declare @FItemID bigint\s+Select @FItemID = FItemID, @FCorpID = FCorpID"
                         + @" from t_Member where FItemID = (\d+)\s+if exists.*update t_Member set FNumber='t\*'\+FNumber", RegexOptions.Singleline);
                     if (refund.Success) ds = Store.QuerySet(CardRefund, long.Parse(refund.Groups[1].Value), Store.Stamp());
-                    else try { ds = Store.QuerySet(Dialect(sSql)); }
-                    catch (SQLiteException) when (!sSql.Contains(";")) { ds = Store.QuerySet(Batch(Dialect(sSql))); }
+                    else
+                    {
+                        string sLite = Dialect(sSql);
+                        try { ds = Store.QuerySet(sLite); }
+                        catch (SQLiteException) when (!sLite.Contains(";")) { ds = Store.QuerySet(Batch(sLite)); }
+                    }
                     tx.Commit();
                     Program.Log("remote SQL: " + sSql);
                     DataTable[] tables = new DataTable[ds.Tables.Count];
