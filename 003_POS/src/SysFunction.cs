@@ -467,6 +467,7 @@ namespace POS
             {
                 iKeyID = Convert.ToInt32(frmc.txtKey.Text);
             }
+            frmc.Dispose();
             return iKeyID;
         }
         //取新订单数量:

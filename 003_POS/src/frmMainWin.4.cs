@@ -564,7 +564,11 @@ namespace POS
                 frmLogin _login = new frmLogin();
                 if (_login.ShowDialog() != DialogResult.OK)
                 {
-                    Application.Exit(); return;
+                    _login.Dispose(); f.Dispose();
+                    // Closing ends the till through frmMainWin_FormClosing's Environment.Exit. Under
+                    // Mono, Application.Exit holds its open-forms lock while it raises FormClosing,
+                    // and the finalizer of a spent message box waits for that lock, so Exit hangs.
+                    this.Close(); return;
                 }
                 _login.Dispose();
             }
