@@ -151,7 +151,8 @@ CREATE TABLE y_Pos_Pay(FEntryID INTEGER PRIMARY KEY, MInterID INTEGER, FPayID IN
         /// <summary>
         /// One merchant, corp 100 as the shipped local database of the till has it: its shop 1 (001)
         /// and a second shop, cashier 1001 / 123456 of shop 1 (the till's own cashier) and cashier
-        /// 1002 / 123456 of shop 2 (whom the till does not know yet), the till's three goods and
+        /// 1002 / 123456 of shop 2 (whom the till does not know yet), the AI engine's activation code
+        /// issued to cashier 1001 (获取激活码 reads it), the till's three goods and
         /// four more with classes, a brand and prices, the till's pay types, a promotion, a point
         /// rule and a points-for-cash rule (10 points a yuan), a top-up gift rule, two members with balances and points, a timed card (a plan, its
         /// goods and a member's stock), a service, an anniversary gift, goods for points (矿泉水 for
@@ -166,8 +167,8 @@ CREATE TABLE y_Pos_Pay(FEntryID INTEGER PRIMARY KEY, MInterID INTEGER, FPayID IN
             Exec("INSERT INTO t_Corpration VALUES(100,'0100','演示商户',1,@p0,0,'')", yearOn);
             Exec(@"INSERT INTO t_Stock(FItemID,FNumber,FName,FCorpID,FModifyTime) VALUES
                 (1,'001','演示门店',100,@p0),(2,'002','二号门店',100,@p0)", t);
-            Exec(@"INSERT INTO t_User(FItemID,FNumber,FName,FPassword,FCorpID,FUses_name,FStockID,FModifyTime) VALUES
-                (1,'1001','李明',@p0,100,'1001',1,@p1),(2,'1002','王强',@p0,100,'1002',2,@p1)", pwd, t);
+            Exec(@"INSERT INTO t_User(FItemID,FNumber,FName,FPassword,FCorpID,FUses_name,FStockID,FAiPassphrase,FModifyTime) VALUES
+                (1,'1001','李明',@p0,100,'1001',1,'AI01-0100-1001',@p1),(2,'1002','王强',@p0,100,'1002',2,'',@p1)", pwd, t);
             Exec(@"INSERT INTO t_UserPower VALUES(1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,0,0,1,1,1,1,@p0),
                 (2,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,0,0,1,1,1,1,@p0)", t);
             // FItemID = FClassID: the till keeps the id as mpayid and the class as mpayindex, and
