@@ -173,9 +173,16 @@ namespace Tests.Pos
         {
             Online();
             DataHelperLocal.ExecuteSQL("UPDATE Parameter SET DefaultStBm = NULL");   // a new till: no shop yet
+            SysVar.sWSStatus = false;   // as the login leaves it: nothing has probed the head office yet
             bool bLoggedIn = false;
+            string sAiPass = null;
             Dialogs dialogs = new Dialogs().On<frmParaSetup>(f =>
             {
+                using (frmSetupCzlAi ai = new frmSetupCzlAi())   // AI 设置 → 获取激活码
+                {
+                    Call(ai, "btn_GetAiPass_Click", null, EventArgs.Empty);
+                    sAiPass = Get<TextBox>(ai, "passphraseInput").Text;
+                }
                 Click(f, "btnStockSel");
                 Get<ComboBox>(f, "cmb_FMalShortcut1").SelectedIndex = 1;      // 订单核销 on the main window
                 Get<ComboBox>(f, "cmb_FMallBillTipFlag").SelectedIndex = 0;   // no new-order alert
@@ -186,6 +193,7 @@ namespace Tests.Pos
                 dialogs.Run(() => bLoggedIn = (bool)Call(login, "CheckClassState"));
             Assert.True(bLoggedIn);
             Assert.Equal(new[] { "默认仓库不存在，请设置默认仓库。", "保存成功！" }, dialogs.Messages);
+            Assert.Equal("AI01-0100-1001", sAiPass);
             Assert.Equal(1, SysVar.iStockID);
             Assert.Equal(0, SysVar.mFMallBillTipFlag);
             using (frmMainWin main = new frmMainWin())
