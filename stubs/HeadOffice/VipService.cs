@@ -154,13 +154,13 @@ namespace HeadOffice
         /// <summary>
         /// The SQL Server forms in the till's plain queries, in SQLite: dbo. and NOLOCK hints dropped,
         /// isnull, getdate() and CONVERT to a date or a decimal; the points-for-cash procedure
-        /// (corp, shop, member) as the member's points with the corp's rule (t_PileRule 10, points a
-        /// yuan). Other batches (declare, if, exec) stay as they are.
+        /// (corp, shop, member) as the member's name and points with the corp's rule (t_PileRule 10,
+        /// points a yuan). Other batches (declare, if, exec) stay as they are.
         /// </summary>
         static string Dialect(string sSql)
         {
             sSql = Regex.Replace(sSql, @"^\s*exec\s+pr_Pos_GetMemberCashInt\s+(\d+)\s*,\s*\d+\s*,\s*(\d+)\s*$",
-                "SELECT m.FPoint, r.SalesJe AS FNubValue, '积分抵现' AS FName FROM t_Member m JOIN t_PileRule r ON r.FCorpID = $1 AND r.PRG_zdm = 10"
+                "SELECT m.FPoint, r.SalesJe AS FNubValue, m.FName FROM t_Member m JOIN t_PileRule r ON r.FCorpID = $1 AND r.PRG_zdm = 10"
                 + " AND r.IsPile = 1 AND r.SalesJe > 0 WHERE m.FItemID = $2 AND m.FPoint > 0", RegexOptions.IgnoreCase);
             sSql = Regex.Replace(sSql, @"\bdbo\.|\bwith\s*\(\s*nolock\s*\)", "", RegexOptions.IgnoreCase);
             sSql = Regex.Replace(sSql, @"\bisnull\s*\(", "ifnull(", RegexOptions.IgnoreCase);

@@ -513,9 +513,9 @@ namespace Tests.Pos
             new SysClass().GetSysPara();
             using (frmMainWin main = Main("8001", "6900000001011"))
             {
-                string sOffer = null;
+                string sOffer = null, sName = null;
                 DialogResult result = DialogResult.None;
-                new Dialogs().On<frmSelVipConvert>(f => f.DoOK()).On<frmSetBalance>(f =>
+                new Dialogs().On<frmSelVipConvert>(f => { sName = f.txtName.Text; f.DoOK(); }).On<frmSetBalance>(f =>
                 {
                     sOffer = Get<Label>(f, "lbl_IntConvert").Text;
                     Call(f, "btn_IntConvert_Click", null, EventArgs.Empty);
@@ -524,6 +524,7 @@ namespace Tests.Pos
                     if (result != DialogResult.OK) f.Close();
                 }).Run(() => Call(main, "btnBalance_Click", null, EventArgs.Empty));
                 Assert.Equal("120积分抵12.00元", sOffer);
+                Assert.Equal("张三", sName);
                 Assert.Equal(DialogResult.OK, result);
                 // 1.80 due, paid with 18 of the 120 points.
                 Assert.Equal(102m, Dec(Store("SELECT FPoint FROM t_Member WHERE FItemID = 1")));
