@@ -72,6 +72,10 @@ namespace NorlaDor
                         SetLog(System.DateTime.Now.ToString() + "  远程无法访问\r\n");
                     return;
                 }
+                // Started before the till's first login, the console has no user id; the till's
+                // request to read it again (0x8011) does not reach it under Mono, so read it here.
+                if (SysVar.sSystemAppID == "")
+                    SysClass.GetSysPara(null);
 
                 string strSQL = string.Format(@"SELECT {3} as FPageIndex, FLastID,{0} as FStockID, '{1}' AS FSystemAppID,FLastTime, FItemID AS FDatatype, 
                     {2} as FCorpID FROM t_DataExchange Order by FItemID", SysVar.iStockID, SysVar.sSystemAppID, SysVar.iCorpID,0);

@@ -102,6 +102,20 @@ namespace Tests.Pos
         }
 
         [Fact]
+        public void ASyncAfterTheTillsFirstLoginAsksTheHeadOfficeAsThatUser()
+        {
+            Till();
+            NorlaDor.PosDataExchange exchange = new NorlaDor.PosDataExchange();
+            exchange.A_SynData();
+            // The console read the parameters before the till's first login; a goods class is
+            // missing, so the sync's class check asks the head office's store for it.
+            SysVar.sSystemAppID = "";
+            DataHelperLocal.ExecuteSQL("DELETE FROM ProductLb WHERE LB_ID = 2");
+            exchange.A_SynData();
+            Assert.Equal("饮料", Scalar("SELECT LB_mc FROM ProductLb WHERE LB_ID = 2"));
+        }
+
+        [Fact]
         public void AnUploadSendsEachUnsentBillOnceAndRecordsTheServersId()
         {
             Till();
