@@ -34,7 +34,7 @@ namespace NorlaDor
         {
             try
             {
-                string sIni = Application.StartupPath + "\\set.ini";
+                string sIni = Application.StartupPath + "\\Set.Ini";
                 string sUrl = httpDown.ReadIniData("FilesUpdate", "https", sIni).TrimEnd('/') + "/"
                     + httpDown.ReadIniData("FilesUpdate", "name", sIni) + "/";
 

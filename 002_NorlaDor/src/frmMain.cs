@@ -278,11 +278,11 @@ namespace NorlaDor
 
             string softName1 = "VelleRa20";
 
-            IniFiles IniFile = new IniFiles(Application.StartupPath + "\\set.ini");
+            IniFiles IniFile = new IniFiles(Application.StartupPath + "\\Set.Ini");
 
-            updateUrl = httpDown.ReadIniData("FilesUpdate", "https", Application.StartupPath + "\\set.ini");
+            updateUrl = httpDown.ReadIniData("FilesUpdate", "https", Application.StartupPath + "\\Set.Ini");
 
-            softName = httpDown.ReadIniData("FilesUpdate", "name", Application.StartupPath + "\\set.ini");
+            softName = httpDown.ReadIniData("FilesUpdate", "name", Application.StartupPath + "\\Set.Ini");
 
             if (string.IsNullOrEmpty(updateUrl))
             {

@@ -3,7 +3,11 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -14,7 +18,7 @@ namespace Tests.Pos
 {
     /// <summary>
     /// NorlaDor, the data console, against the head office stand-in: the base-data download, the
-    /// sales upload, the upload a message from the till starts, and the 校验次卡库存 menu.
+    /// sales upload, the upload a message from the till starts, the 校验次卡库存 and 下载升级包 menus.
     /// </summary>
     [Collection("POS")]
     public class NorlaDorTests : IClassFixture<HeadOfficeServer>
@@ -183,6 +187,61 @@ namespace Tests.Pos
             Assert.Equal(new[] { "检验完成。" }, texts);
             Assert.Equal(Convert.ToInt64(Remote("SELECT FDetailID FROM t_MemberTimeTotal WHERE FEntryID = 1")),
                 Convert.ToInt64(Scalar("SELECT FDetailID FROM t_MemberTimeTotal WHERE FEntryID = 7")));
+        }
+
+        /// <summary>
+        /// The upgrade server as the README serves it: a folder with VelleRa20/version.json and the
+        /// package, under python3 -m http.server on a free port that Set.Ini names (with no package
+        /// name: the console writes it at its start).
+        /// </summary>
+        [Fact]
+        public void TheUpgradeMenuFetchesThePackageFromTheServerOfSetIni()
+        {
+            Till();
+            string sRoot = Path.Combine(Path.GetTempPath(), "upgrade-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(sRoot, "VelleRa20"));
+            File.WriteAllText(Path.Combine(sRoot, "VelleRa20", "version.json"), "{\"version\":\"20990101001\",\"file\":\"VelleRa20.zip\"}");
+            byte[] package = { 80, 75, 5, 6, 1, 2, 3 };
+            File.WriteAllBytes(Path.Combine(sRoot, "VelleRa20", "VelleRa20.zip"), package);
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int iPort = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            Process http = Process.Start(new ProcessStartInfo("python3", "-m http.server " + iPort + " --bind 127.0.0.1")
+            {
+                WorkingDirectory = sRoot, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true
+            });
+            http.BeginOutputReadLine();
+            http.BeginErrorReadLine();
+            string sIni = Path.Combine(Application.StartupPath, "Set.Ini");
+            string sDir = Path.Combine(Application.StartupPath, "DownLoad");
+            bool bNewDir = !Directory.Exists(sDir);
+            File.WriteAllText(sIni, "[FilesUpdate]\r\nhttps=http://127.0.0.1:" + iPort + "/\r\n");
+            try
+            {
+                for (DateTime end = DateTime.Now.AddSeconds(10); ; Thread.Sleep(100))
+                    try { new WebClient().DownloadString("http://127.0.0.1:" + iPort + "/"); break; }
+                    catch (WebException) when (DateTime.Now < end) { }
+                IMessageFilter filter;
+                using (NorlaDor.frmMain main = StartConsole(out filter))
+                {
+                    Assert.NotEqual(IntPtr.Zero, main.Handle);   // the progress bar's Invoke needs it
+                    typeof(NorlaDor.frmMain).GetField("bAutoStar", All).SetValue(main, false);
+                    typeof(NorlaDor.frmMain).GetMethod("frmMain_Shown", All).Invoke(main, new object[] { main, EventArgs.Empty });
+                    typeof(NorlaDor.frmMain).GetMethod("tsm_downfile_Click", All).Invoke(main, new object[] { null, EventArgs.Empty });
+                    for (DateTime end = DateTime.Now.AddSeconds(30); SysVar.DownFileFlag && DateTime.Now < end; Thread.Sleep(50))
+                        Application.DoEvents();
+                }
+                Assert.Equal(package, File.ReadAllBytes(Path.Combine(sDir, "VelleRa20.zip")));
+            }
+            finally
+            {
+                http.Kill();
+                File.Delete(sIni);
+                File.Delete(Path.Combine(sDir, "VelleRa20.zip"));
+                if (bNewDir && Directory.Exists(sDir)) Directory.Delete(sDir, true);
+                Directory.Delete(sRoot, true);
+            }
         }
     }
 }
