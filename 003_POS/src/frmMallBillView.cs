@@ -36,6 +36,8 @@ namespace POS
                     WHERE (@FState = 2 OR (@FState = 0 AND IFNULL(m.FSendFlag, 0) = 0) OR (@FState = 1 AND IFNULL(m.FSendFlag, 0) <> 0))
                     AND (IFNULL(m.FBillNo, '') LIKE @FKey OR IFNULL(m.FTelephone, '') LIKE @FKey OR IFNULL(m.FConsignee, '') LIKE @FKey)
                     ORDER BY m.FDate DESC, m.KInterID DESC";
+                // The grid keeps the chosen row of the old list; a shorter new list has no such row.
+                binMaster.Position = 0;
                 binMaster.DataSource = GetTable(sSql,
                     new SQLiteParameter("@FState", cboState.SelectedIndex),
                     new SQLiteParameter("@FKey", "%" + txtKey.Text.Trim() + "%"));

@@ -118,26 +118,34 @@ namespace Tests.Pos
             LoggedIn();
             MallOrder(1, "M001", 0, 1);
             MallOrder(2, "M002", 1, 1);
+            MallOrder(3, "M003", 0, 1);
+            DataHelperLocal.ExecuteSQL("DELETE FROM y_Mall_Detail WHERE MEntryID = 31");
             using (frmMainWin main = new frmMainWin())
             {
                 new Dialogs().Run(main.Show);
-                string[] orders = null, lines = null, after = null;
+                string[] orders = null, lines = null, found = null, after = null;
                 Dialogs dialogs = new Dialogs { Answer = DialogResult.Yes }.On<frmMallBillView>(f =>
                 {
                     DataGridView master = Get<DataGridView>(f, "gridMaster");
                     DataGridView detail = Get<DataGridView>(f, "gridDetail");
                     orders = master.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["FBillNo"].Value + ":" + r.Cells["FAmount"].Value).ToArray();
+                    // The second order chosen, then a search that leaves one order.
+                    master.CurrentCell = master.Rows[1].Cells["FBillNo"];
                     lines = detail.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["mFName"].Value + ":" + r.Cells["mFQty"].Value).ToArray();
+                    Get<TextBox>(f, "txtKey").Text = "M003";
+                    Click(f, "btnFiler");
+                    found = detail.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["mFName"].Value + ":" + r.Cells["mFQty"].Value).ToArray();
                     Click(f, "btnSend");
                     after = master.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["FBillNo"].Value).ToArray();
                     f.Close();
                 });
                 dialogs.Run(() => Call(main, "btn_NewBill_Click", null, EventArgs.Empty));
-                Assert.Equal(new[] { "M001:8.5" }, orders);
+                Assert.Equal(new[] { "M003:4.5", "M001:8.5" }, orders);
                 Assert.Equal(new[] { "矿泉水:2", "方便面:1" }, lines);
-                Assert.Equal(new[] { "确定订单[M001]已发货吗?" }, dialogs.Messages);
+                Assert.Equal(new[] { "方便面:1" }, found);
+                Assert.Equal(new[] { "确定订单[M003]已发货吗?" }, dialogs.Messages);
                 Assert.Empty(after);
-                Assert.Equal("", Get<Button>(main, "btn_NewBill").Text);
+                Assert.Equal("新订单数(1)", Get<Button>(main, "btn_NewBill").Text);
             }
         }
 
