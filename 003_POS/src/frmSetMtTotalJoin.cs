@@ -60,7 +60,7 @@ namespace POS
             {
                 bool bOK = SysVar.sMemberPoolType == 1
                     ? A_SaveLocal(iEntryID, iMemberID, dNewQty - dOldQty, dNewQty, dt_EndDate.Value.Date)
-                    : A_SaveHost(iEntryID, dNewQty, sEndDate);
+                    : A_SaveHost(iEntryID, iMemberID, dNewQty - dOldQty, dNewQty, sEndDate);
                 if (!bOK) return;
                 MessageBox.Show("次卡修改成功！");
                 this.DialogResult = DialogResult.OK;
@@ -75,7 +75,7 @@ namespace POS
         /// Head-office stock: the statements run on the member database in one request (plain SQL
         /// that SQL Server and the stand-in's SQLite both take) and return the changed row.
         /// </summary>
-        private bool A_SaveHost(long iEntryID, decimal dNewQty, string sEndDate)
+        private bool A_SaveHost(long iEntryID, long iMemberID, decimal dDiffQty, decimal dNewQty, string sEndDate)
         {
             string sql = @"update t_Member set FQty = coalesce(FQty,0) + {1} - (select coalesce(FQty,0) from t_MemberTimeTotal where FEntryID = {0})
                     where FItemID = (select FMemberID from t_MemberTimeTotal where FEntryID = {0});
@@ -93,6 +93,10 @@ namespace POS
                 MessageBox.Show("该次卡不存在！");
                 return false;
             }
+            // The main window shows the member's visits from the local VIP_UserInfo, moved as the
+            // local pool moves them.
+            DataHelperLocal.ExecuteSQL("Update VIP_UserInfo Set FQty = ifnull(FQty,0) + @FDiffQty where VIP_InterID = @FMemberID",
+                new SQLiteParameter[] { new SQLiteParameter("@FDiffQty", dDiffQty), new SQLiteParameter("@FMemberID", iMemberID) });
             return true;
         }
 

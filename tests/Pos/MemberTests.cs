@@ -362,7 +362,7 @@ namespace Tests.Pos
             LoggedIn();
             using (frmMainWin main = Main("8001"))
             {
-                decimal dModified = 0, dMemberVisits = 0;
+                decimal dModified = 0, dMemberVisits = 0, dLocalVisits = 0;
                 int iCardsLeft = -1;
                 new Dialogs()
                     .On<frmSetMtTotalJoin>(f =>
@@ -376,12 +376,14 @@ namespace Tests.Pos
                         Call(f, "btn_MtJoin_Click", null, EventArgs.Empty);
                         dModified = Dec(((DataRowView)cards.Current)["FQty"]);
                         dMemberVisits = Dec(Store("SELECT FQty FROM t_Member WHERE FItemID = 1"));
+                        dLocalVisits = Dec(Local("SELECT FQty FROM VIP_UserInfo WHERE VIP_InterID = 1").Rows[0][0]);
                         Call(f, "tsm_deltime_Click", null, EventArgs.Empty);
                         iCardsLeft = cards.Count;
                         Call(f, "btn_Close_Click", null, EventArgs.Empty);
                     }).Run(() => Call(main, "btn_MemberTime_Click", null, EventArgs.Empty));
                 Assert.Equal(8m, dModified);
                 Assert.Equal(8m, dMemberVisits);
+                Assert.Equal(8m, dLocalVisits);
                 Assert.Equal(0, iCardsLeft);
                 Assert.Equal(0m, Dec(Store("SELECT FQty FROM t_Member WHERE FItemID = 1")));
                 Assert.Equal(0m, Dec(Local("SELECT FQty FROM VIP_UserInfo WHERE VIP_InterID = 1").Rows[0][0]));
