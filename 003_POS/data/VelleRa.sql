@@ -843,14 +843,15 @@ VALUES (1, 1,
 INSERT INTO [Employee] ([EmID], [emzdm], [emmc], [FCorpID], [FDeleted], [emtelepho])
 VALUES (1, '2001', '王芳', 100, 1, '');
 
--- Payment types, mpayid = mpayindex as the payment screen expects (POS_PayID 0 is cash):
--- 0 cash, 1 stored value, 2 bank card, 3 coupon, 6 other, 8 Alipay, 9 WeChat Pay.
+-- Payment types. mpayindex picks the checkout button and the logic; mpayid is what the code
+-- names (frmSetBalance.lbl_cash_Click, the deposit screen's quick buttons): 0 cash, 2 stored
+-- value (index 1), 3 coupon, 5 bank card (index 2), 6 other, 8 Alipay, 9 WeChat Pay.
 -- Points (mpayid 7, 10), the wallets (11-17), QuickPass (18) and credit (19) are added by the upgrade.
 INSERT INTO [PayTypeInfo] ([mpayid], [mpayindex], [mpayzdm], [mpaylbmc], [mCaption], [mpayname], [FDeleted], [FCorpID], [mCardNo], [mKeyChr], [mPayList], [mspace], [mKeyWord]) VALUES
     (0, 0, '1000', '现金', '现金', '现金', 1, 100, '', '', '', '', 0),
-    (1, 1, '1001', '储值卡', '储值卡', '储值卡', 1, 100, '', '', '', '', 0),
-    (2, 2, '1002', '银行卡', '银行卡', '银行卡', 1, 100, '', '', '', '', 0),
-    (3, 3, '1003', '优惠券', '优惠券', '优惠券', 1, 100, '', '', '', '', 0),
+    (2, 1, '1002', '储值卡', '储值卡', '储值卡', 1, 100, '', '', '', '', 0),
+    (3, 3, '1003', '购物券', '购物券', '购物券', 1, 100, '', '', '', '', 0),
+    (5, 2, '1005', '银行卡', '银行卡', '银行卡', 1, 100, '', '', '', '', 0),
     (6, 6, '1006', '其它', '其它', '其它', 1, 100, '', '', '', '', 0),
     (8, 8, '1008', '支付宝', '支付宝', '支付宝', 1, 100, '', '', '', '', 0),
     (9, 9, '1009', '微信支付', '微信支付', '微信支付', 1, 100, '', '', '', '', 0);

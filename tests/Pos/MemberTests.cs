@@ -549,7 +549,7 @@ namespace Tests.Pos
                 }).Run(() => Call(main, "btnBalance_Click", null, EventArgs.Empty));
                 Assert.Equal(DialogResult.OK, result);
                 Assert.Equal(498.2m, Dec(Store("SELECT FAmount FROM t_Member WHERE FItemID = 1")));
-                Assert.Equal(1.8m, Dec(Local("SELECT POS_PayJe FROM Pr_PosPay WHERE POS_PayID = 1").Rows[0][0]));
+                Assert.Equal(1.8m, Dec(Local("SELECT POS_PayJe FROM Pr_PosPay WHERE POS_PayID = 2").Rows[0][0]));
                 Assert.Equal(498.2m, Dec(Local("SELECT mSpareJe FROM VIP_UserInfo WHERE VIP_InterID = 1").Rows[0][0]));
             }
         }
