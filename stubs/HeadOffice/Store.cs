@@ -171,10 +171,10 @@ CREATE TABLE y_Pos_Pay(FEntryID INTEGER PRIMARY KEY, MInterID INTEGER, FPayID IN
                 (1,'1001','李明',@p0,100,'1001',1,'AI01-0100-1001',@p1),(2,'1002','王强',@p0,100,'1002',2,'',@p1)", pwd, t);
             Exec(@"INSERT INTO t_UserPower VALUES(1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,0,0,1,1,1,1,@p0),
                 (2,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,0,0,1,1,1,1,@p0)", t);
-            // FItemID = FClassID: the till keeps the id as mpayid and the class as mpayindex, and
-            // its payment screen takes them as equal (0 is cash).
+            // The till keeps FItemID as mpayid and FClassID as mpayindex; the ids are the ones its
+            // payment screen names, as in its own seed (储值卡 2 of class 1, 银行卡 5 of class 2).
             Exec(@"INSERT INTO t_PayType(FItemID,FClassID,FNumber,FName,FCorpID,FModifyTime) VALUES
-                (0,0,'1000','现金',100,@p0),(1,1,'1001','储值卡',100,@p0),(2,2,'1002','银行卡',100,@p0),(3,3,'1003','优惠券',100,@p0),
+                (0,0,'1000','现金',100,@p0),(2,1,'1002','储值卡',100,@p0),(3,3,'1003','购物券',100,@p0),(5,2,'1005','银行卡',100,@p0),
                 (6,6,'1006','其它',100,@p0),(8,8,'1008','支付宝',100,@p0),(9,9,'1009','微信支付',100,@p0)", t);
             Exec(@"INSERT INTO t_GoodsClass(FItemID,FParentID,FNumber,FName,FCorpID,FModifyTime) VALUES
                 (1,0,'01','食品饮料',100,@p0),(2,0,'02','饮料',100,@p0),(3,1,'0101','休闲零食',100,@p0)", t);
