@@ -387,6 +387,23 @@ namespace Tests.Pos
         }
 
         [Fact]
+        public void ABankCardPaymentIsNamedBankCardInTheGridAndOnTheReceipt()
+        {
+            LoggedIn();
+            using (frmSetBalance form = NewCheckout())
+            {
+                Call(form, "lbl_cash_Click", Get<Label>(form, "lbl_bank"), EventArgs.Empty);
+                Get<TextBox>(form, "txtSendKey").Text = "8.50";
+                new Dialogs().Run(form.DoOK);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                DataRow pay = ((DataTable)Get<DataGridView>(form, "gridBalace").DataSource).Rows[0];
+                Assert.Equal("银行卡", pay["mpayname"]);
+                string sKInterID = Table("select KInterID from Pr_PosK where PBillNo = '" + form.sPosBillNo + "'").Rows[0][0].ToString();
+                Assert.Equal("银行卡:8.50", new SysPrint().GetPosPayList(sKInterID));
+            }
+        }
+
+        [Fact]
         public void CouponPayCapsTicksAtTheDueAndRefusesMore()
         {
             LoggedIn();
