@@ -208,8 +208,11 @@ namespace Tests.Pos
         public void OtherHandsBackTheIdOfThePressedButton()
         {
             int iID = 0;
-            new Dialogs().On<frmOther>(f => Click(f, "btn_119")).Run(() => iID = new SysFunction().SetOtherID(null));
+            frmOther menu = null;
+            new Dialogs().On<frmOther>(f => { menu = f; Click(f, "btn_119"); }).Run(() => iID = new SysFunction().SetOtherID(null));
             Assert.Equal(119, iID);
+            // Left to the finalizer, the menu reached into its owner's layout from that thread.
+            Assert.True(menu.IsDisposed);
         }
 
         // ---- 取单 -------------------------------------------------------------------------------
