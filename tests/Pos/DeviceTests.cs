@@ -303,7 +303,7 @@ namespace Tests.Pos
                 string sDir = AppDomain.CurrentDomain.BaseDirectory;
                 while (!File.Exists(Path.Combine(sDir, "stubs", "AIEngine", "aiengine.py")))
                     sDir = Path.GetDirectoryName(sDir);
-                int iHttp = FreePort(), iTcp = FreePort();
+                int iHttp = HeadOfficeServer.FreePort(), iTcp = HeadOfficeServer.FreePort();
                 File.Delete(sState);
                 process = Process.Start(new ProcessStartInfo("python3", string.Format("\"{0}\" --http {1} --tcp {2} --state \"{3}\"",
                     Path.Combine(sDir, "stubs", "AIEngine", "aiengine.py"), iHttp, iTcp, sState)) { UseShellExecute = false, RedirectStandardOutput = true });
@@ -313,15 +313,6 @@ namespace Tests.Pos
                     catch (SocketException) { System.Threading.Thread.Sleep(100); }
                 }
                 frmGoodsAIList.url = "http://127.0.0.1:" + iHttp;
-            }
-
-            private static int FreePort()
-            {
-                TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-                free.Start();
-                int iPort = ((IPEndPoint)free.LocalEndpoint).Port;
-                free.Stop();
-                return iPort;
             }
 
             public void Dispose()

@@ -28,10 +28,7 @@ namespace Tests.Pos
 
         public HeadOfficeServer()
         {
-            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            int iPort = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
+            int iPort = FreePort();
             Url = "http://127.0.0.1:" + iPort + "/";
             sStore = Path.Combine(Path.GetTempPath(), "ho-test-" + Guid.NewGuid().ToString("N") + ".db");
             string sExe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HeadOffice.exe");
@@ -52,6 +49,16 @@ namespace Tests.Pos
                     if (process.HasExited || DateTime.Now > end) throw new InvalidOperationException("the head office stand-in did not start");
                 }
             }
+        }
+
+        /// <summary>A loopback port that no one listens on now, for a server a test starts.</summary>
+        public static int FreePort()
+        {
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int iPort = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            return iPort;
         }
 
         public void Dispose()

@@ -7,7 +7,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -203,10 +202,7 @@ namespace Tests.Pos
             File.WriteAllText(Path.Combine(sRoot, "VelleRa20", "version.json"), "{\"version\":\"20990101001\",\"file\":\"VelleRa20.zip\"}");
             byte[] package = { 80, 75, 5, 6, 1, 2, 3 };
             File.WriteAllBytes(Path.Combine(sRoot, "VelleRa20", "VelleRa20.zip"), package);
-            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            int iPort = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
+            int iPort = HeadOfficeServer.FreePort();
             Process http = Process.Start(new ProcessStartInfo("python3", "-m http.server " + iPort + " --bind 127.0.0.1")
             {
                 WorkingDirectory = sRoot, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true
