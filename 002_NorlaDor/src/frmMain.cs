@@ -387,7 +387,7 @@ namespace NorlaDor
         {
             // Runs on a worker thread and executes the three jobs in turn on dataExc, whose events
             // are wired in frmMain_Load. The finally block restarts the timer even when a job
-            // throws.
+            // throws, unless the sync was stopped meanwhile.
             try
             {
 
@@ -404,8 +404,14 @@ namespace NorlaDor
             finally
             {
                 lbl_msg.Invoke(new Action(() => { lbl_msg.Text = "同步数据完成，等待操作中...."; }));
-                timer1.Enabled = true;
-                timer1.Start();
+                lbl_msg.Invoke(new Action(() =>
+                {
+                    if (tsm_stop.Enabled)
+                    {
+                        timer1.Enabled = true;
+                        timer1.Start();
+                    }
+                }));
 
                 //数据交换完毕后，进度条设置为初始值
                 progressBar1.Invoke(new Action(() => { progressBar1.Value = 0; }));
