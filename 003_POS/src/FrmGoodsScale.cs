@@ -1241,6 +1241,7 @@ namespace POS
                 string strCode = "";
                 DataTable dtPluData = (DataTable)this.binDetail.DataSource;
                 int iTemp = 0;
+                bool bSent = true;
                 DataRow[] drs = dtPluData.Select("IsStorage=1");
 
                 foreach (DataRow dr in drs)
@@ -1249,12 +1250,12 @@ namespace POS
                     GList.Initialize();
 
                     strCode = dr["FNumber"].ToString();
-                    // Codes shorter than seven characters are skipped. The last five digits must
-                    // be numeric, or Convert.ToInt32 throws and ends the whole send.
+                    // Codes shorter than seven characters, or whose last five characters are not
+                    // numeric, are skipped.
                     if (strCode.Length < 7) continue;
 
                     strCode = strCode.Substring(strCode.Length - 5);//料号部份
-                    iTemp = Convert.ToInt32(strCode);
+                    if (!int.TryParse(strCode, out iTemp)) continue;
                     GList.PLUNo = iTemp;
 
                     iTemp = 0;
@@ -1345,9 +1346,10 @@ namespace POS
                     iTemp = Marshal.SizeOf(GList);
                     int ret = DllCall.SendLabelPLU(mConnect, ref GList);
                     // The loop stops at the first reply other than 6, so the remaining goods are
-                    // not sent. The completion message is still shown.
+                    // not sent. A failure message is shown instead of the completion message.
                     if (ret != 6)
                     {
+                        bSent = false;
                         break;
                     }
                     // DoEvents keeps the window repainting during a long send.
@@ -1356,7 +1358,7 @@ namespace POS
 
                 System.Windows.Forms.Application.DoEvents();
                 DllCall.Disconnect(mConnect);
-                MessageBox.Show("下传完成!");
+                MessageBox.Show(bSent ? "下传完成!" : "下传失败!");
             }
         }
 
@@ -1371,9 +1373,9 @@ namespace POS
             string strfilter;
 
             dt = new DataView(dtGoods);
-            // Single quotes are doubled so the key is read as literal text in the RowFilter
-            // expression.
-            string sKey = txtKey.Text.Replace("'", "''");
+            // Wildcard and bracket characters are bracketed and single quotes are doubled so the
+            // key is read as literal text in the RowFilter expression.
+            string sKey = frmGetMemberTime.A_EscapeLike(txtKey.Text);
             // Code and barcode match by prefix. The name matches anywhere in the text.
             strfilter = "FNumber like '" + sKey + "%' or prtm like '" + sKey + "%' or prmc like '%" + sKey + "%'";
             dt.RowFilter = strfilter;
