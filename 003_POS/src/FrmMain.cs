@@ -485,9 +485,9 @@ namespace POS
             }
             else
             {
-                string sCode2 = sNumber.Substring(0, 7);
-                // Modes 8 and 9 compare the first seven characters with prtm; other modes compare
-                // them with FNumber.
+                string sCode2 = sNumber.Substring(0, SysVar.iBalanceMode == 2 ? 6 : 7);
+                // Modes 8 and 9 compare the first seven characters with prtm; mode 2 compares the
+                // first six with FNumber, and other modes compare the first seven with FNumber.
                 if (SysVar.iBalanceMode == 8 || SysVar.iBalanceMode == 9)
                 {
                     sqlstr = "SELECT prtm as FNumber FROM ProductK where (prtm = '" + sCode2.ToString().Replace("'", "''") + "') and (FPriceMode > 0)";
