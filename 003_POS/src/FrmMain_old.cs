@@ -208,11 +208,12 @@ namespace POS
             try
             {
                 // The whole script runs as one command, so any stage after a failing statement
-                // does not run.
-                DataHelperLocal.ExecuteSQL(sql);
+                // does not run. ExecuteSQL returns the error text instead of throwing.
+                string sErr = DataHelperLocal.ExecuteSQL(sql);
+                if (sErr != "") throw new Exception(sErr);
             } catch
             {
-
+                throw;
             }
         }
 
