@@ -63,6 +63,8 @@ namespace POS
                 if (second > 120)
                 {
                     caiboparam.orderStatus = "支付超时";
+                    timer.Stop();
+                    timer.Dispose();
                     CancelOrder();
                     break;
                 }
@@ -74,7 +76,7 @@ namespace POS
         {
             // The timer is disabled while a poll runs so a slow GetPayResult call cannot overlap
             // the next 500 ms tick; the finally block re-enables it only while payment is still
-            // unconfirmed.
+            // unconfirmed and the tick limit has not passed.
             timer.Enabled = false;
             try
             {
@@ -107,7 +109,7 @@ namespace POS
             }
             finally
             {
-                if (!paySuccess)
+                if (!paySuccess && second <= 120)
                     timer.Enabled = true;
             }
         }
