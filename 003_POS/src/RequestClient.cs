@@ -43,7 +43,7 @@ namespace POS
                 System.Net.ServicePointManager.ServerCertificateValidationCallback =
                new RemoteCertificateValidationCallback(CheckValidationResult);
 
-                ServicePointManager.SecurityProtocol = SecurityProtocolType.Ssl3 | SecurityProtocolType.Tls;
+                ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
 
 
                 req = WebRequest.Create(url) as HttpWebRequest;
@@ -121,7 +121,8 @@ namespace POS
                 requestStream.Write(requestBytes, 0, requestBytes.Length);
                 requestStream.Close();
 
-                HttpWebResponse re = (HttpWebResponse)request.GetResponse();
+                using (HttpWebResponse re = (HttpWebResponse)request.GetResponse())
+                {
 
 
 
@@ -130,11 +131,14 @@ namespace POS
                 string html = String.Empty;
                 Encoding encoding = Encoding.GetEncoding("UTF-8");
                 Stream responseStream = re.GetResponseStream();
-                StreamReader reader = new StreamReader(responseStream, encoding);
-                html = reader.ReadToEnd();
+                using (StreamReader reader = new StreamReader(responseStream, encoding))
+                {
+                    html = reader.ReadToEnd();
+                }
 
 
                 return html;
+                }
 
 
             }
