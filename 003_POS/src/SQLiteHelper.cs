@@ -249,12 +249,12 @@ namespace POS
             string retVAL = "";
             foreach (System.Data.SQLite.SQLiteParameter p in parameters)
             {
-                // Both branches end in ToString, so every value is written raw and unquoted.
+                // Every value is written unquoted, with single quotes in string values doubled.
                 // DBNull becomes an empty string, and a null Value throws.
-                retVAL = (p.Value is string ? p.Value.ToString() : p.Value).ToString();
-                // This is plain substring replacement, so a name that prefixes another interacts
-                // with it: with @id = 5 handled first, "@id2" becomes "52".
-                commandtext = commandtext.Replace(p.ParameterName, retVAL);
+                retVAL = (p.Value is string ? p.Value.ToString().Replace("'", "''") : p.Value).ToString();
+                // A name is replaced only where no word character follows it, so "@id" leaves
+                // "@id2" alone.
+                commandtext = Regex.Replace(commandtext, Regex.Escape(p.ParameterName) + "(?!\\w)", m => retVAL);
             }
             return commandtext;
         }
@@ -671,9 +671,9 @@ namespace POS
         public static DataTable SelectPaging(string connString, string tableName, string strColumns, string strWhere, string strOrder, int pageSize, int currentIndex, out int recordOut)
         {
             DataTable dt = new DataTable();
-            // Counts every row in the table, ignoring strWhere. It runs on its own connection and
+            // Counts the rows matching strWhere. It runs on its own connection and
             // transaction before the page query, so the total and the page are read separately.
-            recordOut = Convert.ToInt32(ExecuteScalar(connString, "select count(*) from " + tableName, CommandType.Text));
+            recordOut = Convert.ToInt32(ExecuteScalar(connString, "select count(*) from " + tableName + " where " + strWhere, CommandType.Text));
             // strWhere and strOrder are always placed after WHERE and ORDER BY, so both must be
             // non-empty SQL fragments.
             string strSQL = "select {0} from {1} where {2} order by {3} limit {4} offset {5} ";
