@@ -61,9 +61,8 @@ namespace POS
                     // left for the step's own closing Update to raise.
                     if (mTable1.Rows.Count == 0)
                     {
-                        // The new row already carries mVersion, before the step has run.
-                        msql = string.Format("Insert into AutoItemID(FName,FLastID)values('PosDBVersion',{0})",
-                            mVersion);
+                        // The new row starts at 0; the step's closing Update raises it once the step succeeds.
+                        msql = "Insert into AutoItemID(FName,FLastID)values('PosDBVersion',0)";
                         DataHelperLocal.ExecuteSQL(msql);
                     }
                 }
