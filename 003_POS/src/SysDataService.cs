@@ -148,9 +148,9 @@ namespace POS
                 cmd.Parameters.Add("@PBillNo", DbType.String).Value = CommFunc.ConvertDBNullToString(dataTable.Rows[0]["PBillNo"]);
                 cmd.Parameters.Add("@PAmount", DbType.Decimal).Value = 0;
                 cmd.Parameters.Add("@PRealAmount", DbType.Decimal).Value = 0;
-                // The date is passed as short-date text in the current culture's format, while the
+                // The date is passed as today's date with no time part, while the
                 // time is passed as a full DateTime.
-                cmd.Parameters.Add("@PPOSDate", DbType.DateTime).Value = DateTime.Now.ToShortDateString();
+                cmd.Parameters.Add("@PPOSDate", DbType.DateTime).Value = DateTime.Now.Date;
                 cmd.Parameters.Add("@PPOSTime", DbType.DateTime).Value = DateTime.Now;
                 cmd.Parameters.Add("@PStID", DbType.Int64).Value = SysVar.iStockID;
                 cmd.Parameters.Add("@mczyID", DbType.Int64).Value = SysVar.iUserID;
