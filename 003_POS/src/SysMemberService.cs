@@ -1008,6 +1008,11 @@ namespace POS
             string myStr = "Select * from t_MemberTimeTotal where FMemberTimeID = {0} and FStockID = {1} and FMemberID = {2} and FCorpID = {3} and FGoodsID = {4}";
             myStr = string.Format(myStr, sMemberTimeID, SysVar.iStockID, sMemberID, SysVar.iCorpID, 0);
             DataTable dtt = SysWcfSevice.GetPosDataTableBySql(myStr);
+            if (dtt == null)
+            {
+                MessageBox.Show("无法访问远程服务器。");
+                return false;
+            }
             // One batch or none means there is nothing to merge.
             if (dtt.Rows.Count <=1 ) return true; //不需要合拼
             // iFMtJoinFlag 2 asks first. Any other non-zero value merges without asking.
