@@ -342,7 +342,7 @@ namespace POS
                           VIP_UserInfo ON Pr_PosK.mVIP_ID = VIP_UserInfo.VIP_InterID LEFT OUTER JOIN
                           Employee ON Pr_PosK.mywyID = Employee.EmID
                     Where Pr_PosK.KInterID = {1}
-                    ORDER BY Pr_PosMx.mEntryNO", iMarkAmt, iMInterID, GetPosPayList(iMInterID.ToString()), iMemberPoint);
+                    ORDER BY Pr_PosMx.mEntryNO", iMarkAmt, iMInterID, GetPosPayList(iMInterID.ToString()).Replace("'", "''"), iMemberPoint);
 
 
             DataTable dt1 = DataHelperLocal.GetDataTable(report_sql);
@@ -399,7 +399,7 @@ namespace POS
         //生成生鲜码条码标签
         public DataTable GetScaleLableData(DataRow dr)
         {
-            string sql = "SELECT FNumber,prtm,prmc,ggxh,UnitName,prtm as FBarCode,FPriceMode,lsj as FPrice,datetime('now','localtime') + SaveCyc AS FSaveDate,SaveCyc,prcd,lsj as FAmount,UnitXs as FQty,jhj as FPurPrice,vipdj as FVipPrice from ProductK where FItemID = {0}";
+            string sql = "SELECT FNumber,prtm,prmc,ggxh,UnitName,prtm as FBarCode,FPriceMode,lsj as FPrice,datetime('now','localtime','+' || SaveCyc || ' days') AS FSaveDate,SaveCyc,prcd,lsj as FAmount,UnitXs as FQty,jhj as FPurPrice,vipdj as FVipPrice from ProductK where FItemID = {0}";
             sql = string.Format(sql, CommFunc.ConvertDBNullToBtInt(dr["mFItemID"]));
             DataTable dt1 = DataHelperLocal.GetDataTable(sql);
             foreach (DataRow dr0 in dt1.Rows)
@@ -451,7 +451,7 @@ namespace POS
             }
             else
             {
-                sBsaePortName = "COM" + (iPortID + 1).ToString().Trim();
+                sBsaePortName = "COM" + (iPortID - 2).ToString().Trim();
             }
             int SaveCount = 10;
             string SendContent = "";
