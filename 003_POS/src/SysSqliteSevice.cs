@@ -459,8 +459,8 @@ namespace POS
         {
             string sql = "";
             int iDatatype = CommFunc.ConvertDBNullToInt32(dr["mDatatype"]);
-            // A money top-up refund needs the current balance to cover mVIPSpareJe. Every other
-            // type checks that the linked card stock covers the order's quantity plus gift.
+            // A money top-up refund needs the current balance to cover mVIPSpareJe. Card types
+            // need the linked card stock, and a card top-up refund needs it to cover quantity plus gift.
             if (iDatatype == 1)
             {
                 sql = string.Format("SELECT * from t_MemberAccount where FMemberID = {0}", CommFunc.ConvertDBNullToInt64(dr["mVIPID"]));
@@ -480,7 +480,7 @@ namespace POS
                     return false;
                 }
             }
-            else
+            else if (iDatatype == 3 || iDatatype == -3)
             {
                 long FEntryID = CommFunc.ConvertDBNullToInt32(dr["FEntryID"]);
                 long FStEntryID = 0;
@@ -503,7 +503,7 @@ namespace POS
                 }
 
                 decimal Qty_order = CommFunc.ConvertDBNullToDecimal(dr_order["FQty"]) + CommFunc.ConvertDBNullToDecimal(dr_order["FGiveQty"]);
-                if (CommFunc.ConvertDBNullToDecimal(dt_total.Rows[0]["FQty"]) < Qty_order)
+                if (iDatatype == 3 && CommFunc.ConvertDBNullToDecimal(dt_total.Rows[0]["FQty"]) < Qty_order)
                 {
                     msg = "本地会员池的次卡结存不足，退款失败。";
                     return false;
