@@ -100,7 +100,7 @@ namespace POS
                 }
                 if (chkPosTemp.Checked)
                 {
-                    sSQL = " Delete from Temp_Pr_PosK ";
+                    sSQL = " Delete from Temp_Pr_PosMx ";
                     sqlMsg += DataHelperLocal.ExecuteSQL(sSQL);
                     sSQL = " Delete from Temp_Pr_PosK ";
                     sqlMsg += DataHelperLocal.ExecuteSQL(sSQL);
