@@ -293,7 +293,9 @@ namespace POS
                 string sImgPath = Application.StartupPath + "\\GoodsImg\\" + sImgName;
                 if (File.Exists(sImgPath))
                 {
+                    Image oldImg = pic_GoodImg.BackgroundImage;
                     pic_GoodImg.BackgroundImage = Image.FromFile(sImgPath);
+                    if (oldImg != null) oldImg.Dispose();
                     this.pic_GoodImg.Visible = true;
                 }
                 else
@@ -372,6 +374,7 @@ namespace POS
         #region 关闭窗体时
         private void frmCustomerDisplay_FormClosed(object sender, FormClosedEventArgs e)
         {
+            (Owner as frmMainWin).setMemberCustDisp -= new frmMainWin.SetMemberCustDisp(A_SetMemberInfo);
             if (rgbVideoSource.VideoSource != null)
             {
                 // The capture thread is stopped and waited for before the source is cleared.
