@@ -42,10 +42,11 @@ namespace POS
 
             if (timer1 == null)
             {
-                // System.Timers.Timer raises Elapsed on a thread-pool thread, not on the UI
-                // thread. The handlers it reaches touch form controls such as progressBar1 and
-                // lbFlag without marshalling back to the UI thread.
+                // System.Timers.Timer raises Elapsed on a thread-pool thread unless a
+                // SynchronizingObject is set. Setting it to this form marshals the handlers, which
+                // touch form controls such as progressBar1 and lbFlag, onto the UI thread.
                 timer1 = new System.Timers.Timer();
+                timer1.SynchronizingObject = this;
                 // The interval is one second, so iTime counts elapsed seconds. API.dDownloadTime
                 // and API.dUploadTime are therefore measured in seconds since the last reset.
                 timer1.Interval = 1000;
@@ -336,8 +337,8 @@ namespace POS
             }
             catch (Exception ex)
             {
-                // Writes a form label directly. When this runs from the timer thread, that is a
-                // cross-thread control access.
+                // Writes a form label directly. The timer ticks are marshalled to the UI thread,
+                // so this access stays on that thread.
                 lbFlag.Text = ex.Message;
                 lbFlag.Update();
                 return 0;
