@@ -112,9 +112,8 @@ namespace POS
                 MessageBox.Show("没有可选择的记录！");
                 return;
             }
-            // SelectedRows[0] is read here, but the check box is set through CurrentRow further
-            // down. Both refer to the same row only because the grid selects whole rows, one at a
-            // time.
+            // SelectedRows[0] gives both the scheme and the row whose check box is set further
+            // down; the grid selects whole rows, one at a time.
             Int64 msID = (Int64)gridList.SelectedRows[0].Cells["FSchemeID"].Value;
             DataRow[] dr = ((DataTable)this.binDetail.DataSource).Select("FSchemeID=" + msID.ToString());
             if (dr.Length == 0) return;
@@ -132,7 +131,7 @@ namespace POS
                 MessageBox.Show("兑换数量不能大于活动设置数量");
                 return;
             }
-            int i = gridList.CurrentRow.Index;
+            int i = gridList.SelectedRows[0].Index;
             DataGridViewCheckBoxCell c = (DataGridViewCheckBoxCell)gridList.Rows[i].Cells[0];
             c.Value = true;
 
@@ -172,10 +171,11 @@ namespace POS
                     if (gridList.Rows[i].Cells[1].Value.ToString() == txtKey.Text)
                     {
                         DataGridViewCheckBoxCell c = (DataGridViewCheckBoxCell)gridList.Rows[i].Cells[0];
+                        bool bChecked = c.Value is bool && (bool)c.Value;
                         c.Value = true;
                         gridList.Rows[i].Selected = true;
 
-                        setChangeQty(1); //数量加1
+                        if (bChecked) setChangeQty(1); //数量加1
 
                         break;
                     }
@@ -270,6 +270,12 @@ namespace POS
                             }
                         }
 
+                        if (NumX == 0)
+                        {
+                            tran.Rollback();
+                            return sRes;
+                        }
+
                         ss = @"Insert into Pr_PosK(KInterID, PBillNo, PAmount, PRealAmount, PDiscount, PDisAmount, 
                         PReduceAmount, PPayAmount, PChangeAmount, PPOSDate, PPOSTime, PStID, mczyID, mywyID, mposID, mVIP_ID, 
                         mClassID, mClassInfoID, mPayTypeID,POSreck_Year, POSreck_Month, POSreckon_bz, DayReckon_bz, VIP_Integral, 
@@ -328,9 +334,8 @@ namespace POS
                           Pr_PosPay ON Pr_PosMx.MInterID = Pr_PosPay.MInterID Where Pr_PosK.KInterID = {0}", mInterID);
 
                         // The inner joins return a row only when the header, at least one detail
-                        // line and the payment row all exist for mInterID. sRes stays empty if no
-                        // gift was flagged, so the caller reports a failed save even though the
-                        // header and payment rows are committed.
+                        // line and the payment row all exist for mInterID. With no gift flagged,
+                        // nothing is saved and sRes stays empty.
                         DataTable dd = DataHelperLocal.GetDataTable(ss);
                         if (dd.Rows.Count > 0) sRes = sBillNo;
                     }
@@ -407,7 +412,7 @@ namespace POS
                 e.Handled = true;
                 // Enter in the grid is consumed so it does not move to the next row; it only moves
                 // focus to the claim button.
-                if (dtGoods.Rows.Count < 1) return;
+                if (dtGoods == null || dtGoods.Rows.Count < 1) return;
                 btnOK.Focus();
 
             }
