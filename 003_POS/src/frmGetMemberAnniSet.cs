@@ -146,9 +146,8 @@ namespace POS
             {
                 MessageBox.Show("兑换数量不能大于活动设置数量"); return;
             }
-            // The checkbox is taken from CurrentRow while the quantity row came from SelectedRows.
-            // With MultiSelect off and full-row selection these normally match.
-            int iRowIndex = this.gridList.CurrentRow.Index;
+            // The checkbox is taken from the same selected row that the quantity came from.
+            int iRowIndex = this.gridList.SelectedRows[0].Index;
             DataGridViewCheckBoxCell cel =(DataGridViewCheckBoxCell)this.gridList.Rows[iRowIndex].Cells[0];
             cel.Value = true;
             DRow.BeginEdit();
@@ -198,7 +197,21 @@ namespace POS
             {
                 MessageBox.Show("没有可选择的记录！");
                 return;
-            }           
+            }
+            bool bChecked = false;
+            foreach (DataRow drCheck in dtGoods.Rows)
+            {
+                if (CommFunc.ConvertDBNullToBooten(drCheck[FSendFlag.Name]))
+                {
+                    bChecked = true;
+                    break;
+                }
+            }
+            if (!bChecked)
+            {
+                MessageBox.Show("没有可选择的记录！");
+                return;
+            }
             SysFunction dataFun = new SysFunction();//单据号
             // The bill number is created before the server call so that the server record and the
             // local Pr_PosK row share it.
@@ -358,10 +371,8 @@ namespace POS
                         iRe = myCmd4.ExecuteNonQuery();
                         #endregion
                         
-                        // The commit comes before the check below, so a bill that fails the check
-                        // stays in the local database even though the method returns an empty
-                        // string.
-                        myTrans.Commit();            //提交整笔单据               
+                        // The check below runs inside the transaction, and the bill is committed
+                        // only when it passes; otherwise it is rolled back.
                         #region 验证单据保存
                         // The inner joins return a row only when the header, at least one detail
                         // line and the payment row all carry this KInterID. If no row in dtGoods
@@ -369,9 +380,15 @@ namespace POS
                         sSql = string.Format(@"SELECT Pr_PosK.KInterID FROM Pr_PosK INNER JOIN
                           Pr_PosMx ON Pr_PosK.KInterID = Pr_PosMx.MInterID INNER JOIN
                           Pr_PosPay ON Pr_PosMx.MInterID = Pr_PosPay.MInterID Where Pr_PosK.KInterID = {0}", iInterID);
-                        DataTable dt2 = DataHelperLocal.GetDataTable(sSql);
-                        if (dt2.Rows.Count > 0)
+                        SQLiteCommand myCmd5 = new SQLiteCommand(sSql, Conn, myTrans);
+                        object oKInterID = myCmd5.ExecuteScalar();
+                        if (oKInterID != null && oKInterID != DBNull.Value)
+                        {
+                            myTrans.Commit();            //提交整笔单据
                             rBillNo = sBillNo;
+                        }
+                        else
+                            myTrans.Rollback();
                         #endregion       
                     }
                     catch (Exception ex)
