@@ -91,7 +91,7 @@ namespace POS
                     ReceiveThread.Start(client);
                     // The weight-watch timer only runs when this form shows the list itself (list
                     // type above 0).
-                    if(SysVar.mFAIGoodsListType > 0)  timer.Enabled = true;
+                    if(SysVar.mFAIGoodsListType > 0)  this.Invoke(new MethodInvoker(delegate { timer.Enabled = true; }));
                     IsconnectSuccess = true;
 
                     (base.Owner as frmMainWin).A_SetLog("连接AI正常。\r\n");
@@ -168,10 +168,19 @@ namespace POS
                         byte[] b = new byte[1024 * 1024];
                         //接收服务端返回的信息
                         int r = client.Receive(b);
+                        if (r == 0)
+                        {
+                            // The engine closed the connection: a new socket waits until it
+                            // answers again, and its connect starts a new receive thread.
+                            client.Close();
+                            client = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.IP);
+                            AI_Start_Yoyo();
+                            break;
+                        }
                         string sMsg = Encoding.UTF8.GetString(b, 0, r);
                         (base.Owner as frmMainWin).A_SetLog("AI返回数据：" + sMsg);
 
-                        AI_GetDataList(sMsg);
+                        this.Invoke(new MethodInvoker(delegate { AI_GetDataList(sMsg); }));
                     }
                 }
                 catch (System.Exception ex)
@@ -272,6 +281,11 @@ namespace POS
         {
             if (SysVar.mFAI_Type == 1)
             {
+                // The connect retries until the engine answers, so it runs on its own thread and
+                // the till stays usable meanwhile.
+                Thread StartThread = new Thread(new ThreadStart(AI_Start_Yoyo));
+                StartThread.IsBackground = true;
+                StartThread.Start();
             }
             else if (SysVar.mFAI_Type == 2)
             {
