@@ -179,9 +179,8 @@ namespace POS
 
                     decimal decPriceLS = SysGetGoodsPrice.GetAdjustPrice(CommFunc.ConvertDBNullToInt64(dr["FItemID"]), CommFunc.ConvertDBNullToDecimal(dr["lsj"]), (int)priceType.LSJ);
                     decimal decPriceHY = SysGetGoodsPrice.GetAdjustPrice(CommFunc.ConvertDBNullToInt64(dr["FItemID"]), CommFunc.ConvertDBNullToDecimal(dr["vipdj"]), (int)priceType.VIPPrice);
-                    // This branch halves for any FPriceMode above 0, while the first-row branch
-                    // halves only for exactly 1.
-                    if (this.cbUnit.Checked && CommFunc.ConvertDBNullToInt64(dr["FPriceMode"]) > 0)
+                    // Like the first-row branch, this branch halves only for FPriceMode 1.
+                    if (this.cbUnit.Checked && CommFunc.ConvertDBNullToInt64(dr["FPriceMode"]) == 1)
                     {
                         NewRow["lsj"] = decPriceLS / 2;
                         NewRow["vipdj"] = decPriceHY / 2;
@@ -652,7 +651,7 @@ namespace POS
                 default: sql = "select 1 as checkcolumn where 1 = 0"; break;
             }
             // With an empty list, the import replaces modelDt and applies price adjustment and the
-            // half-kilo split. When appending, the rows are copied as stored on the server.
+            // half-kilo split. When appending, the rows are copied in and adjusted the same way.
             if (modelDt.Rows.Count == 0)
             {
                 modelDt = SysWcfSevice.GetPosDataTableBySql(sql);
@@ -705,11 +704,25 @@ namespace POS
                             NewRow[ColumnName.ColumnName] = dr1[ColumnName.ColumnName];
                         }
                         // When appending in label mode, every row's print quantity is forced to 1,
-                        // including markdown rows.
-                        if (rdb_Lable.Checked)
+                        // except markdown rows, which keep their own quantity.
+                        if (rdb_Lable.Checked && mDataType != (int)DataType.GoodReducePrice)
                         {
                             NewRow["FQtys"] = 1;
                         }
+                    }
+                    decimal decPriceLS = SysGetGoodsPrice.GetAdjustPrice(CommFunc.ConvertDBNullToInt64(dr1["FItemID"]), CommFunc.ConvertDBNullToDecimal(dr1["lsj"]), (int)priceType.LSJ);
+                    decimal decPriceHY = SysGetGoodsPrice.GetAdjustPrice(CommFunc.ConvertDBNullToInt64(dr1["FItemID"]), CommFunc.ConvertDBNullToDecimal(dr1["vipdj"]), (int)priceType.VIPPrice);
+                    if (this.cbUnit.Checked && CommFunc.ConvertDBNullToInt64(dr1["FPriceMode"]) == 1)
+                    {
+                        NewRow["lsj"] = decPriceLS / 2;
+                        NewRow["vipdj"] = decPriceHY / 2;
+                        NewRow["pfj"] = CommFunc.ConvertDBNullToDecimal(dr1["pfj"]) / 2;
+                        NewRow["mFUnitName"] = "斤";
+                    }
+                    else
+                    {
+                        NewRow["lsj"] = decPriceLS;
+                        NewRow["vipdj"] = decPriceHY;
                     }
                     modelDt.Rows.Add(NewRow);
                 }
