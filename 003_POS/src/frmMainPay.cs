@@ -502,7 +502,9 @@ namespace POS
                 {
                     switch (SysVar.mbPay_type)
                     {
+                        case 1:
                         case 2:         //支付P10
+                        case 3:
                             SysVar.pay.PayCreate(paydata, ref mPayResult);
                             break;
                         case 4:         //支付P20
@@ -1169,11 +1171,11 @@ namespace POS
 
         private void btnQueryAgin_Click(object sender, EventArgs e)
         {
-            // This only proceeds while isSendPay is true, which holds inside a charge method until
-            // its finally block runs. The automatic queries made from the failure branches
-            // therefore go through. A later F5 press, after the flag has been reset, only shows
-            // the "no payment completed" message.
-            if (!isSendPay)
+            // This proceeds while isSendPay is true, which holds inside a charge method until
+            // its finally block runs, so the automatic queries made from the failure branches
+            // go through. A later click or F5 press proceeds once a charge has set txtBillCode;
+            // before any charge it only shows the "no payment completed" message.
+            if (!isSendPay && this.txtBillCode.Text.Trim() == "")
             {
                 this.txt_Msg.Text = "错误：没有支付完成.";
                 return;
@@ -1492,8 +1494,9 @@ namespace POS
 
                 Result = (PayResult)queryresult;
 
-                // The Web API query checks only status, not order_status.
-                if (queryresult.biz_response.data.status == "SUCCESS")
+                // As with P20, the Web API query counts as paid only when status is SUCCESS and
+                // order_status is PAID.
+                if (queryresult.biz_response.data.status == "SUCCESS" && queryresult.biz_response.data.order_status == "PAID")
                 {
                     SysVar.mPOS_Refno = this.txtBillCode.Text.Trim();
                     SysVar.mPOS_Trace = CommFunc.ConvertDBNullToString(Result.Wosai_No).Replace("\0", "");
@@ -2015,7 +2018,7 @@ namespace POS
                     hmFAhmount = CommFunc.ConvertDBNullToDecimal(dr["mFAmount"]);
 
                     //计算每行鼠标减免
-                    hmFActAmount = sfun.GetRealAmountRow((hmFAhmount / hTotAmount) * hmFActAmount);
+                    hmFActAmount = sfun.GetRealAmountRow((hmFAhmount / hTotAmount) * hReduceAmt);
                     hTotalMFA += hmFActAmount;
                     hAlo = hmFActAmount + (CommFunc.ConvertDBNullToDecimal(dr["mFAmount"]) - CommFunc.ConvertDBNullToDecimal(dr["mFActualAmount"]));
 
@@ -2260,9 +2263,8 @@ namespace POS
                 }
             }
 
-            // This call rebuilds dtPosPay. After it, the table holds only this row, and the
-            // stored-value row added just above is no longer in it.
-            if (!A_SetPayFlag(SysVar.mPOS_PayIndex, SysVar.mPOS_PayIndex, 1, 0, 0))
+            // For other payments this call rebuilds dtPosPay, which then holds only this row.
+            else if (!A_SetPayFlag(SysVar.mPOS_PayIndex, SysVar.mPOS_PayIndex, 1, 0, 0))
             {
                 MessageBox.Show("生成移动支付失败。", "错误：");
                 return;
