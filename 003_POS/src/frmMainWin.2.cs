@@ -191,9 +191,9 @@ namespace POS
             catch (System.Exception Err)
             {
                 System.Windows.Forms.MessageBox.Show(Err.Message, "错误015");
+                return false;
             }
-            // Reached after an exception as well, so an error during the check lets the action go
-            // ahead.
+            // Reached only when the check completed without error and the function is allowed.
             return true;
         }
 
