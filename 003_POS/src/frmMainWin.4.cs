@@ -631,9 +631,29 @@ namespace POS
                                     MessageBox.Show(CommFunc.ConvertDBNullToString(dr["mFMessage"]) + "商品，不能直接修改");
                                     return;
                                 }
-                                // This path sets the quantity without the zero, scale and
-                                // promotion checks of A_SetEditRow.
-                                dr["mFQty"] = CommFunc.ConvertDBNullToDecimal(frm.txtSendKey.Text);
+                                // This path applies the same zero, scale and promotion checks
+                                // and price rules as A_SetEditRow.
+                                decimal dNewQty = CommFunc.ConvertDBNullToDecimal(frm.txtSendKey.Text);
+                                if (dNewQty == 0)
+                                {
+                                    MessageBox.Show("数量不能为0", "提示：");
+                                    return;
+                                }
+                                if (CommFunc.ConvertDBNullToInt32(dr["mFSchemeID"]) > 0 && CommFunc.ConvertDBNullToInt32(dr["mFPromType"]) == 3 && CommFunc.ConvertDBNullToInt32(dr["mFPromMaxQty"]) > dNewQty)
+                                {
+                                    MessageBox.Show(CommFunc.ConvertDBNullToString(dr["mFMessage"]) + "商品，不能直接修改");
+                                    return;
+                                }
+                                int iPriceMode = CommFunc.ConvertDBNullToInt32(dr["FPriceMode"]);
+                                if (iPriceMode == 0 && !SysFunction.VerifyQtyScale(CommFunc.ConvertDBNullToDouble(dNewQty), iPriceMode))
+                                {
+                                    MessageBox.Show("输入的数量小数位不能大于所设置的非生鲜商品数量小数位.");
+                                    return;
+                                }
+                                dr["mFQty"] = dNewQty;
+                                SysGetGoodsPrice.GetActualPrice(dr, iPosMemberID, 3);
+                                SysGetGoodsPrice.GetConvertBuy((DataTable)binDetail.DataSource, dr, this.iPosMemberID);
+                                SysGetGoodsPrice.SetGoodPack_Qty((DataTable)binDetail.DataSource, dr);
                                 A_SetCaltRow(1);
                                 break;
                             case 2:
