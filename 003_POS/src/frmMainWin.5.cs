@@ -356,9 +356,9 @@ namespace POS
             }
             catch (Exception err)
             {
-                // An exception here is shown to the user, but the method still returns true, so
-                // checkout continues.
+                // An exception here is shown to the user and the check fails, so checkout stops.
                 MessageBox.Show(err.Message);
+                return false;
             }
             return true;
         }
@@ -557,8 +557,8 @@ namespace POS
                 {
                     if (dataDetail.Rows.Count == 0)
                     {
+                        // Return by receipt saves its own bill, and the till stays in sale mode.
                         A_SetDataReback();  //改变为退货模式
-                        txtGetQty.Text = "-1";//当前为退模式标
                     }
                     else
                     {
@@ -601,12 +601,6 @@ namespace POS
                         dataRowDetail.EndEdit();
                     }
                 }
-                // This flips the flag a second time after the loop. Code that changes the first
-                // toggle must keep the two flips in step.
-                if (CommFunc.ConvertDBNullToInt32(txtGetQty.Text) == 1)
-                    txtGetQty.Text = "-1";
-                else
-                    txtGetQty.Text = "1";
             }
             catch (Exception err)
             {
