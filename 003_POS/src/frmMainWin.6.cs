@@ -93,7 +93,13 @@ namespace POS
                     double days = tsM.TotalMinutes;
 
                     // 先退会员充值的再退扫付
-                    DataRow[] drs = dtPay.Select("mpayindex=1");
+                    DataRow[] drs = dtPay.Select("(mpayindex = 8 OR mpayindex = 9 OR mpayindex = 12) and POS_PayJe>0");
+                    if (drs.Length > 0 && !(days < mFMPayRtTime && mFMPayRtTime > 0))
+                    {
+                        MessageBox.Show("有移动支付的单据，必须在规定时间内退单！");
+                        return;
+                    }
+                    drs = dtPay.Select("mpayindex=1");
                     if (drs.Length > 0)
                     {
                         DataTable dtQMmb = POS.Data.Member.PosRechargeRefund(CommFunc.ConvertDBNullToInt32(drs[0]["FBillOrderID"]), true);
