@@ -471,7 +471,7 @@ namespace POS
                 //增加英特广告一体机重量获取
                 if (strArray1.Length > 1)
                 {
-                    int Count = strArray1.Length;
+                    int Count = this.InputData.EndsWith("\n") ? strArray1.Length : strArray1.Length - 1;
                     for (int i = 1; i < Count; i++)
                     {
                         str = strArray1[i].Trim().Replace(" ", "");
@@ -579,14 +579,15 @@ namespace POS
                 // come after the last "S".
                 if (nPos > 0 && nPos1 > nPos)
                 {
-                    // Needs at least ten characters from the last "S". If fewer have arrived,
-                    // Substring throws and the catch shows 错误007. The weight is accepted only if
-                    // "kg" falls inside those ten characters.
-                    string sQtyStr = InputData.Substring(nPos, 10);
+                    // Takes the characters from the last "S" up to and including "kg". The weight
+                    // is accepted only if "kg" falls inside that span.
+                    string sQtyStr = InputData.Substring(nPos, nPos1 + 2 - nPos);
                     nPos1 = sQtyStr.IndexOf("kg");
                     if (nPos1 > 0)
                     {
-                        sQtyStr = sQtyStr.Replace("S", "").Replace("kg", "").Trim();
+                        // The weight follows the last comma, if any. For example, "ST ,+  1.250kg"
+                        // gives "1.250".
+                        sQtyStr = sQtyStr.Substring(sQtyStr.LastIndexOf(',') + 1).Replace("S", "").Replace("kg", "").Replace(" ", "").TrimStart('+');
                         this.lblScaleQty.Invoke(new Action(() =>
                         {
                             try
