@@ -181,7 +181,7 @@ namespace POS
                     CommFunc.ConvertDBNullToDecimal(MemberCredit_row["FAmount"]),
                     -1,
                     CommFunc.ConvertDBNullToInt64(MemberCredit_row["FCreditID"]),
-                    "",
+                    sWoSaiNo,
                     CommFunc.ConvertDBNullToString(MemberCredit_row["FPosBillNo"])
                     );
                     System.Data.DataTable dtTmp = SysWcfSeviceMember.SetMemberCreditPay(cm);
