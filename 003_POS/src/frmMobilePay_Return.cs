@@ -305,7 +305,7 @@ namespace POS
                 case 12:
                     // These pay types ignore the typed number and always list all mobile payments
                     // of the sale.
-                    sWhere = string.Format(@" Where (a.POS_PayJe > 0) and ((b.mpayindex = 8) OR (b.mpayindex = 9) OR (b.mpayid = 18)) and a.MInterID={0}", mKInterID);
+                    sWhere = string.Format(@" Where (a.POS_PayJe > 0) and ((b.mpayindex = 8) OR (b.mpayindex = 9) OR (b.mpayindex = 18)) and a.MInterID={0}", mKInterID);
                     break;
                 default:
                     if (mPOS_Trace != "")
