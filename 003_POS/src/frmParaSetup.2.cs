@@ -479,7 +479,7 @@ namespace POS
             DesignForm DesignForm = new DesignForm();
             DesignForm.AttachReport(Report, grfFileName);
             DesignForm.ShowDialog();
-            SetReportFileToHost(grfFileName, txtmFBillFileName.Text);
+            SetReportFileToHost(grfFileName, Path.GetFileName(grfFileName));
 
         }
 
@@ -490,7 +490,7 @@ namespace POS
             DesignForm DesignForm = new DesignForm();
             DesignForm.AttachReport(Report, grfFileName);
             DesignForm.ShowDialog();
-            SetReportFileToHost(grfFileName, txtmFBillFileName.Text);
+            SetReportFileToHost(grfFileName, Path.GetFileName(grfFileName));
         }
 
         public static DataSet ConvertXMLFileToDataSet(string xmlFile)
@@ -746,7 +746,7 @@ namespace POS
             DesignForm DesignForm = new DesignForm();
             DesignForm.AttachReport(Report, grfFileName);
             DesignForm.ShowDialog();
-            SetReportFileToHost(grfFileName, txtmFBillFileName.Text);
+            SetReportFileToHost(grfFileName, Path.GetFileName(grfFileName));
         }
 
 
