@@ -331,9 +331,9 @@ namespace POS
             DesignForm form1 = new DesignForm();
             form1.AttachReport(Report, sFile2);
             form1.ShowDialog();
-            // This uploads sFile, the deposit template, not the sFile2 that was just edited, under
-            // the bill file name box's text.
-            SetReportFileToHost(sFile, txtmFBillFileName.Text);
+            // This uploads sFile2, the deposit-count template that was just edited, under its
+            // own file name.
+            SetReportFileToHost(sFile2, Path.GetFileName(sFile2));
         }
 
         private void cboPayType_SelectedIndexChanged(object sender, EventArgs e)
