@@ -51,8 +51,8 @@ namespace POS
         //前台参数
         private void A_GetParaPos()
         {
-            // Any exception aborts loading at the failing field and is swallowed. Later controls
-            // keep their designer values, and the form still opens. A bad SelectedIndex (out of
+            // Any exception aborts loading at the failing field, is shown, and closes the form so
+            // that designer values in later controls cannot be saved. A bad SelectedIndex (out of
             // the combo's range) or a DBNull passed to Convert.ToBoolean stops it this way.
             try
             {
@@ -263,15 +263,17 @@ namespace POS
 
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("错误：" + ex.Message, "提示");
+                this.Close();
                 
             }
         }
         //系统配置
         private void A_GetParaSys()
         {
-            // The same swallow-and-stop behaviour as A_GetParaPos applies. A missing t_SystemPara
+            // The same show-and-close behaviour as A_GetParaPos applies. A missing t_SystemPara
             // row closes the form.
             try
             {
@@ -326,8 +328,10 @@ namespace POS
                 txtTiktokShopID.Text= CommFunc.ConvertDBNullToInt64(dr["FTiktokShopID"]).ToString();
                 nudCashMaxValue.Value = CommFunc.ConvertDBNullToInt32(dr["FCashMaxValue"]);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("错误：" + ex.Message, "提示");
+                this.Close();
                 
             }
         }
