@@ -68,9 +68,9 @@ namespace POS
         {
             try
             {
-                // Called at load and by the pager's RefreshData callback; it always asks for
-                // offset 0 with no search text, so paging does not keep the current filter.
-                dtGoods = SysWcfSevice.GetPosItemList(sTBName,"",ksDataPage1.PageSize,0);
+                // Called at load and by the pager's RefreshData callback; it asks for the rows of
+                // the pager's current page with the current search text.
+                dtGoods = SysWcfSevice.GetPosItemList(sTBName, txtSendKey.Text, ksDataPage1.PageSize, ksDataPage1.PageIndex - 1);
                 binDetail.DataSource = dtGoods;
                 gridList.Focus();
             }
@@ -105,10 +105,9 @@ namespace POS
                     // The server puts the total match count in column FRowCount of every row; only
                     // the first row is read, and the table holds at most one page of rows.
                     int RetCount = CommFunc.ConvertDBNullToInt32(dtGoods.Rows[0]["FRowCount"]);
-                    // Page count divides by a fixed 15, not by the pager's PageSize (sPageSize, 20
-                    // by default). Example: 47 rows gives ceil(47/15) = 4 pages, while 20 rows per
-                    // page would give 3.
-                    int cPageCount = CommFunc.ConvertDBNullToInt32(Math.Ceiling((float)RetCount / (float)15));
+                    // Page count divides by the pager's PageSize (sPageSize, 20 by default).
+                    // Example: 47 rows at 20 rows per page gives 3 pages.
+                    int cPageCount = CommFunc.ConvertDBNullToInt32(Math.Ceiling((float)RetCount / (float)ksDataPage1.PageSize));
                     ksDataPage1.PageIndex = 1;
                     ksDataPage1.PageCount = cPageCount;
                     ksDataPage1.Count = RetCount;
