@@ -461,9 +461,9 @@ namespace POS
                 ct = sqlCmd.ExecuteNonQuery();
 
                 // The commit happens before the read-back and the auto-print. If printing throws,
-                // the catch still calls Rollback on a transaction that has already been committed,
-                // and the row stays saved.
+                // the catch skips the rollback, and the row stays saved.
                 sqlTran.Commit();
+                sqlTran = null;
 
                 //即时验证是否修改成功
                 sSql = " Select KInterID From VIP_SpareJe Where KInterID =  " + mSpareID.ToString();
@@ -482,7 +482,8 @@ namespace POS
             }
             catch (Exception ex)
             {
-                sqlTran.Rollback();
+                if (sqlTran != null)
+                    sqlTran.Rollback();
                 MessageBox.Show(ex.Message);
             }
             finally
@@ -552,8 +553,8 @@ namespace POS
         }
         private void btnSpareJe_Click(object sender, EventArgs e)
         {
-            // dMemberID of 0 still passes this check, and only negative values are rejected.
-            if (binDetail.Count < 1 || dMemberID < 0)
+            // A dMemberID of 0 or below is rejected, because no member is loaded.
+            if (binDetail.Count < 1 || dMemberID <= 0)
             {
                 MessageBox.Show("没有选择次卡，无法消费！");
                 return;
@@ -662,6 +663,7 @@ namespace POS
                 }
                 if (dt_billold == null || dt_billold.Rows.Count == 0)
                 {
+                    SysMemberService.SetPosBlllCancel(mKInterID);
                     MessageBox.Show("订单提交失败!请确定网络畅通,重新充值");
                     return;
                 }
@@ -669,6 +671,7 @@ namespace POS
                 // shown, and SetMemberRecharge is never sent.
                 if (CommFunc.ConvertDBNullToInt32(dt_billold.Rows[0]["FCurrentStateID"]) < 0)
                 {
+                    SysMemberService.SetPosBlllCancel(mKInterID);
                     MessageBox.Show(CommFunc.ConvertDBNullToString(dt_billold.Rows[0]["FMessage"]));
                     return;
                 }
@@ -689,12 +692,14 @@ namespace POS
                 }
                 if (dt_billold == null)
                 {
+                    SysMemberService.SetPosBlllCancel(mKInterID);
                     MessageBox.Show("次卡消费无返回值，消费失败！", "提示：");
                     return;
                 }
 
                 if (dt_billold.Rows.Count == 0)
                 {
+                    SysMemberService.SetPosBlllCancel(mKInterID);
                     MessageBox.Show("次卡消费无返回值，消费失败！", "提示：");
                     return;
                 }
@@ -755,6 +760,7 @@ namespace POS
             {
                 cmd.HideOpaqueLayer();
                 btnSpareJe.Enabled = true;
+                bQRCodeFlag = false;
             }
         }
 
@@ -888,6 +894,7 @@ namespace POS
                 }
 
                 Int64 mInterID = CommFunc.ConvertDBNullToInt64(dt.Rows[0]["mInterID"]);//充值pos单号
+                mKInterID = 0;
                 // A linked POS bill is reversed first. mKInterID then holds the returned bill, and
                 // it is stored on the refund row.
                 if (mInterID > 0)
@@ -899,8 +906,9 @@ namespace POS
                 dMemberID = CommFunc.ConvertDBNullToInt64(dt.Rows[0]["mVIPID"]);
                 iDataType = 3;//消费退单
                 Int64 iMemberID = setSpareJeRefund(dt.Rows[0]);
-                // If the refund failed, 0 is passed here. GetVipInfo then looks the member up from
-                // txtSendKey instead.
+                // If the refund failed, 0 is returned: the reversed POS bill is cancelled, and
+                // GetVipInfo then looks the member up from txtSendKey instead.
+                if (iMemberID == 0) SysMemberService.SetPosBlllCancel(mKInterID);
                 GetVipInfo(iMemberID, 0, true);
             }
             catch (System.Exception ex)
