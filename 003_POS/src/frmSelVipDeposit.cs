@@ -53,9 +53,9 @@ namespace POS
             decimal dSpareQty = 0, dSpareFs = 0, dSpareJe = 0;
             string sMessage = "";
             bool bIsRead = false;
-            // The card reader is used only when nothing was typed and a reader is configured. A
-            // failed read stops the lookup.
-            if (txtSendKey.Text == "" && SysVar.iCardReaderID > 0)
+            // The card reader is used only when nothing was typed, no member ID was passed and a
+            // reader is configured. A failed read stops the lookup.
+            if (txtSendKey.Text == "" && sMemberID == 0 && SysVar.iCardReaderID > 0)
             {
                 bIsRead = mwrf32.ReadMemberCard(ref sCardFormat__, ref dSpareFs,ref dSpareQty , ref dSpareJe, ref sMessage);
                 if(!bIsRead)
@@ -1593,8 +1593,8 @@ namespace POS
         private void btn_KeyBoard_Click(object sender, EventArgs e)
         {
             string carNo = SysFunction.GetInpurCharKey(this, "请输入", "会员卡号/手机号:", false);
-            // The typed text is not used here; the lookup reads txtSendKey.
-            if (carNo != "") btnGetVipCard_Click(null, null);
+            // The typed text is put into txtSendKey, which the lookup reads.
+            if (carNo != "") { txtSendKey.Text = carNo; btnGetVipCard_Click(null, null); }
         }
 
         private void frmSelVipDeposit_FormClosing(object sender, FormClosingEventArgs e)
