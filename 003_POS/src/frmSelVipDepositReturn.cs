@@ -331,6 +331,7 @@ namespace POS
                 catch (Exception ex)
                 {
                     tmpTr.Rollback();
+                    mInterID = 0;
                     MessageBox.Show(ex.Message);
                 }
                 finally
