@@ -54,8 +54,8 @@ namespace POS
         }
         /// <summary>
         /// Clears the form, then loads one member by card or phone text (sCode) or by ID
-        /// (sMemberID), and switches the buttons to default mode. When sCode is empty and a card
-        /// reader is configured, the card is read first and its number replaces sCode.
+        /// (sMemberID), and switches the buttons to default mode. When sCode is empty, no ID is given
+        /// and a card reader is configured, the card is read first and its number replaces sCode.
         /// </summary>
         protected void A_GetVipInfo(string sCode, long sMemberID)
         {
@@ -69,7 +69,7 @@ namespace POS
             bool bResult = false;
             // The reader is only used when nothing was typed, so a typed number always wins over a
             // card on the reader.
-            if (sCode == "" && SysVar.iCardReaderID > 0)
+            if (sCode == "" && sMemberID == 0 && SysVar.iCardReaderID > 0)
             {
                 bResult = mwrf32.ReadMemberCard(ref mCard, ref dAmt, ref dPoint, ref Account, ref mMsg);
                 if (!bResult)
