@@ -503,6 +503,7 @@ namespace POS
                 object totalWX = gTable.Compute("sum(POS_PayJe)", "FPayIndex = 9 and FPayFlag = 0");
                 dWXAmount = CommFunc.ConvertDBNullToDecimal(totalWX);
                 string mTransactionID = "";
+                string mWXTransactionID = "";
                 if (dWXAmount > 0)
                 {
                     // The bill number is allocated only once, by the first method that needs it,
@@ -523,6 +524,7 @@ namespace POS
                             return;
                         }
                     }
+                    mWXTransactionID = mTransactionID;
                     A_SetPayFlag(9, "", 1, 0, 0);
                 }
 
@@ -560,7 +562,7 @@ namespace POS
                 #region 快钱支付
 
                 decimal dQuickPay = 0;
-                object totalQuickPay = gTable.Compute("sum(POS_PayJe)", "FPayIndex = 12 and FPayFlag = 0");
+                object totalQuickPay = gTable.Compute("sum(POS_PayJe)", "FPayIndex = 18 and FPayFlag = 0");
                 dQuickPay = CommFunc.ConvertDBNullToDecimal(totalQuickPay);
                 mTransactionID = "";
                 if (dQuickPay > 0)
@@ -579,7 +581,7 @@ namespace POS
                             return;
                         }
                     }
-                    A_SetPayFlag(12, "", 1, 0, 0);
+                    A_SetPayFlag(18, "", 1, 0, 0);
                 }
 
                 #endregion
@@ -699,7 +701,7 @@ namespace POS
                         drPayMx["MInterID"] = mKInterID;
                         if (Convert.ToInt32(drPayMx["POS_PayID"]) == 9)
                         {
-                            drPayMx["POS_CardNo"] = mTransactionID;
+                            drPayMx["POS_CardNo"] = mWXTransactionID;
                         }
                         drPayMx["POS_PayJe"] = Math.Round(CommFunc.ConvertDBNullToDecimal(drPayMx["POS_PayJe"]), 4);
                         drPayMx["FPayAmount"] = Math.Round(CommFunc.ConvertDBNullToDecimal(drPayMx["FPayAmount"]), 4);
@@ -959,7 +961,7 @@ Update Pr_PosMx Set mFActualAmount = (Select round(FRealAmount,4) from pr_PosTem
                     // proportion to its list amount (mFAmount / PAmount). The share is rounded by
                     // GetRealAmountRow. Rows with an actual amount of zero or less are skipped. If
                     // PAmount is zero, no row gets a share.
-                    hRealReduceAmount = mFunction.GetRealAmountRow(dRowAmt / dTotalAmt * hRealReduceAmount);
+                    hRealReduceAmount = mFunction.GetRealAmountRow(dRowAmt / dTotalAmt * hReduceAmt);
                     dTotalRealPay = dTotalRealPay + hRealReduceAmount;
                     dThisCashRate = (hRealReduceAmount + (CommFunc.ConvertDBNullToDecimal(dr["mFAmount"]) - CommFunc.ConvertDBNullToDecimal(dr["mFActualAmount"])));
                     dr["mFActualAmount"] = dRowAmt - dThisCashRate;
