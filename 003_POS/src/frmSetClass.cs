@@ -624,6 +624,7 @@ namespace POS
             System.Data.SQLite.SQLiteConnection Fsqlcon = new System.Data.SQLite.SQLiteConnection(SysVar.sLocalCon);
             Fsqlcon.Open();
             System.Data.SQLite.SQLiteTransaction FsqlTrans = Fsqlcon.BeginTransaction();
+            bool bCommitted = false;
             try
             {
                 //更新班次表
@@ -649,6 +650,7 @@ namespace POS
                 }
 
                 FsqlTrans.Commit();
+                bCommitted = true;
                 // The shift is marked closed in memory only after the commit succeeds.
                 SysVar.iClassID = 0;
 
@@ -676,9 +678,9 @@ namespace POS
             }
             catch (Exception ex)
             {
-                // Rollback also runs when the failure comes after Commit, in the server check or
-                // day-end step. The local shift close is already committed by then.
-                FsqlTrans.Rollback();
+                // Rollback runs only when the failure comes before Commit. After Commit, in the
+                // server check or day-end step, the local shift close is already committed.
+                if (!bCommitted) FsqlTrans.Rollback();
                 MessageBox.Show(ex.Message);
             }
             finally
