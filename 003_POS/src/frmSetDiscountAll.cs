@@ -157,9 +157,11 @@ namespace POS
                     this.Close();
                     break;
                 case 119:
+                    rbt_discount.Checked = true;
                     rbt_discount_Click(null,null);
                     break;
                 case 120:
+                    rbt_realamt.Checked = true;
                     rbt_realamt_Click(null, null);
                     break;
                 case 13:
