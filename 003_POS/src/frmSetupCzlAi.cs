@@ -733,6 +733,8 @@ namespace POS
             pictureBox1.Invalidate();
             pictureBox1.Refresh();
             polyPoints = null;
+            is_first_down = true;
+            need_draw_tmp = false;
         }
         #endregion
         #endregion
