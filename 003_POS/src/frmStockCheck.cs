@@ -138,7 +138,7 @@ namespace POS
             string sql = @"SELECT t_SC_CheckOrder.MEntryID as MEntryID,ProductK.FNumber AS FNumber, 
                       ProductK.prmc AS prmc, ProductK.ggxh AS ggxh,ProductK.UnitXS,ProductK.Przdm, 
                       ProductK.UnitName AS UnitName, t_SC_CheckOrder.FQty as FQty,t_SC_CheckOrder.FStQty as FStQty,
-                      t_SC_CheckOrder.FStQty - t_SC_CheckOrder.FQty as FDiffQty,t_SC_CheckOrder.FSendFlag as FSendFlag,  
+                      t_SC_CheckOrder.FQty - t_SC_CheckOrder.FStQty as FDiffQty,t_SC_CheckOrder.FSendFlag as FSendFlag,  
                       t_SC_CheckOrder.FItemID as FItemID, ProductK.prtm AS prtm,0 as ItemChanged
                 FROM t_SC_CheckOrder INNER JOIN
                       ProductK ON t_SC_CheckOrder.FItemID = ProductK.FItemID 
@@ -321,9 +321,9 @@ namespace POS
             }
             if (e.KeyChar == 13)
             {
-                // The entry matches by prefix on item code, barcode or name. The typed text is
-                // placed into the filter expression as it is.
-                DataRow[] rs = dtGoods.Select(string.Format("FNumber like '{0}%' or prtm like '{0}%' or prmc like '{0}%'", txtAuthCode.Text));
+                // The entry matches by prefix on item code, barcode or name. Apostrophes in the
+                // typed text are doubled, so the filter expression stays valid.
+                DataRow[] rs = dtGoods.Select(string.Format("FNumber like '{0}%' or prtm like '{0}%' or prmc like '{0}%'", txtAuthCode.Text.Replace("'", "''")));
                 if (rs.Length == 0)
                 {
                     // In wireless scan mode an unknown code does not stop with a message box. It
@@ -372,7 +372,7 @@ namespace POS
                 // Disabling the grid makes ListChanged skip the row writes below, so they are not
                 // processed twice.
                 gridList.Enabled = false;
-                DataRow[] rs = dtGoods.Select((string.Format("FNumber like '{0}%' or prtm like '{0}%' or prmc like '{0}%'", txtAuthCode.Text)));
+                DataRow[] rs = dtGoods.Select((string.Format("FNumber like '{0}%' or prtm like '{0}%' or prmc like '{0}%'", txtAuthCode.Text.Replace("'", "''"))));
                 if (rs.Length == 0)
                 {
                     if (chb_PADFlag.Checked)
@@ -438,8 +438,11 @@ namespace POS
 
                 BindChanged(rs[0]["prtm"].ToString()); // 加载已变化的明细
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                return false;
+            }
             finally
             {
                 // The grid is re-enabled on every path, including a return or an exception, so
@@ -478,7 +481,7 @@ namespace POS
         {
             if (chk_filer.Checked)
             {
-                _BindingSource.Filter = string.Format("FNumber like '{0}%' or prtm like '{0}%' or prmc like '{0}%'", txtAuthCode.Text);
+                _BindingSource.Filter = string.Format("FNumber like '{0}%' or prtm like '{0}%' or prmc like '{0}%'", txtAuthCode.Text.Replace("'", "''"));
             }
             else
             {
@@ -869,6 +872,10 @@ namespace POS
                     }
                     // Each non-blank line is read as "code,qty". Anything after a second comma is
                     // ignored.
+                    if (data.IndexOf(',') < 0)
+                    {
+                        continue;
+                    }
                     string code = data.Split(',')[0].Trim();
                     string qty = data.Split(',')[1].Trim();
                     txtAuthCode.Text = code;
