@@ -254,9 +254,9 @@ namespace POS
 
         private void gridStore_DoubleClick(object sender, EventArgs e)
         {
-            // dtGoods must already be loaded; the Load handler runs a search before the user can
-            // double-click.
-            if (dtGoods.Rows.Count < 1)
+            // dtGoods stays null when the search failed or returned nothing, so nothing is chosen
+            // then.
+            if (dtGoods == null || dtGoods.Rows.Count < 1)
                 return;
             btnOK_Click(null, null);
         }
@@ -330,7 +330,7 @@ namespace POS
                 // second Enter confirms.
                 e.Handled = true;
 
-                if (dtGoods.Rows.Count < 1)
+                if (dtGoods == null || dtGoods.Rows.Count < 1)
                     return;
 
                 btnOK.Focus();
