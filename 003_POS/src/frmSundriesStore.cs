@@ -442,6 +442,9 @@ namespace POS
                 if (objDataTable.Rows.Count == 0)
                 {
                     MessageBox.Show("该不存在。");
+                    txtFName.Text = "";
+                    txtFName.Tag = null;
+                    txtFUnitName.Text = "";
                     txtFNumber.SelectAll();
                     txtFNumber.Focus();
                     return;
@@ -516,6 +519,8 @@ namespace POS
             if (!(vipInfo.Rows.Count > 0))
             {
                 MessageBox.Show("该会员不存在！");
+                txtFOwner.Text = "";
+                txtFOwner.Tag = null;
                 return;
             }
             DataRow vipRow = vipInfo.Rows[0];
