@@ -56,9 +56,9 @@ namespace POS.frmWin
 
         private void dgv_OrderList_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            // The row index maps straight into orderData because the grid is bound to it and users
-            // cannot add rows.
-            DataRow dr = orderData.Rows[e.RowIndex];
+            // The clicked grid row is mapped back to its bound orderData row, so sorting the grid
+            // does not change which order is used.
+            DataRow dr = ((DataRowView)dgv_OrderList.Rows[e.RowIndex].DataBoundItem).Row;
 
             //判断当前点击的是那一列
             if (dgv_OrderList.Columns[e.ColumnIndex].Name == "btnRecharge")
