@@ -689,7 +689,8 @@ namespace POS
         }
 
         /// <summary>
-        /// Maps a barcode-scale code to an item number by checking only its first seven characters.
+        /// Maps a barcode-scale code to an item number by checking only its first seven characters
+        /// (six in mode 2).
         /// Input shorter than seven characters makes Substring throw; the catch then shows a
         /// message and returns "". An empty result also means no priced item matched.
         /// </summary>
@@ -726,9 +727,10 @@ namespace POS
                 }
                 else
                 {
-                    sFNumber = sNumber.Substring(0, 7);
-                    // Modes 8 and 9 match the seven-character prefix against prtm. Other modes
-                    // match it against FNumber. Both return prtm.
+                    sFNumber = sNumber.Substring(0, SysVar.iBalanceMode == 2 ? 6 : 7);
+                    // Modes 8 and 9 match the seven-character prefix against prtm. Mode 2 matches
+                    // the six-character prefix and other modes the seven-character one against
+                    // FNumber. Both return prtm.
                     if ((SysVar.iBalanceMode == 8) || (SysVar.iBalanceMode == 9))
                     {
                         sSqlWhere = "SELECT prtm as FNumber FROM ProductK where (prtm = '" + sFNumber.ToString().Replace("'", "''") + "') and (FPriceMode > 0)";
