@@ -321,9 +321,9 @@ namespace POS
             }
             if (e.KeyChar == 13)
             {
-                // The entry matches by prefix on item code, barcode or name. Apostrophes in the
-                // typed text are doubled, so the filter expression stays valid.
-                DataRow[] rs = dtGoods.Select(string.Format("FNumber like '{0}%' or prtm like '{0}%' or prmc like '{0}%'", txtAuthCode.Text.Replace("'", "''")));
+                // The entry matches by prefix on item code, barcode or name. Wildcards, brackets
+                // and apostrophes in the typed text are escaped, so the filter expression stays valid.
+                DataRow[] rs = dtGoods.Select(string.Format("FNumber like '{0}%' or prtm like '{0}%' or prmc like '{0}%'", frmGetMemberTime.A_EscapeLike(txtAuthCode.Text)));
                 if (rs.Length == 0)
                 {
                     // In wireless scan mode an unknown code does not stop with a message box. It
@@ -372,7 +372,7 @@ namespace POS
                 // Disabling the grid makes ListChanged skip the row writes below, so they are not
                 // processed twice.
                 gridList.Enabled = false;
-                DataRow[] rs = dtGoods.Select((string.Format("FNumber like '{0}%' or prtm like '{0}%' or prmc like '{0}%'", txtAuthCode.Text.Replace("'", "''"))));
+                DataRow[] rs = dtGoods.Select((string.Format("FNumber like '{0}%' or prtm like '{0}%' or prmc like '{0}%'", frmGetMemberTime.A_EscapeLike(txtAuthCode.Text))));
                 if (rs.Length == 0)
                 {
                     if (chb_PADFlag.Checked)
@@ -481,7 +481,7 @@ namespace POS
         {
             if (chk_filer.Checked)
             {
-                _BindingSource.Filter = string.Format("FNumber like '{0}%' or prtm like '{0}%' or prmc like '{0}%'", txtAuthCode.Text.Replace("'", "''"));
+                _BindingSource.Filter = string.Format("FNumber like '{0}%' or prtm like '{0}%' or prmc like '{0}%'", frmGetMemberTime.A_EscapeLike(txtAuthCode.Text));
             }
             else
             {
