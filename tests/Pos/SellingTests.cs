@@ -130,6 +130,20 @@ namespace Tests.Pos
         }
 
         [Fact]
+        public void AScaleLabelOfTheSixPlusSixModeAddsTheWeighedItemAtItsAmount()
+        {
+            DataHelperLocal.ExecuteSQL("Update Parameter set BalanceMode = 2");
+            new SysClass().GetSysPara();
+            DataHelperLocal.ExecuteSQL(@"INSERT INTO ProductK (FItemID, FNumber, prmc, FPriceMode, lsj, prtm, isuse, FCorpID)
+                VALUES (104, '220001', '猪肉', 1, 10.00, '220001', 1, 100)");
+            Modal scan = new Modal { Answer = DialogResult.Cancel }.Run(() => Scan("2200010012507"));
+            Assert.Empty(scan.Messages);
+            Assert.Equal(new[] { "猪肉" }, Shown("mFName"));
+            Assert.Equal(1.25m, Convert.ToDecimal(Lines.Rows[0]["mFQty"]));
+            Assert.Equal("12.50", Get<Label>("lbMoney").Text);
+        }
+
+        [Fact]
         public void ItemPromotionSetsThePrice()
         {
             DataHelperLocal.ExecuteSQL(@"INSERT INTO t_SalesPromotion (FItemID, FValue, FNumber, FTypeID, FStartDate, FEndDate,
