@@ -911,7 +911,7 @@ namespace POS
                     cmd1.Parameters.Add("@PRealAmount", DbType.Decimal).Value = 0;
                     // The date and time parameters are taken separately from DateTime.Now, so a
                     // save across midnight can record different days.
-                    cmd1.Parameters.Add("@PPOSDate", DbType.DateTime).Value = DateTime.Now.ToShortDateString();
+                    cmd1.Parameters.Add("@PPOSDate", DbType.DateTime).Value = DateTime.Now.Date;
                     cmd1.Parameters.Add("@PPOSTime", DbType.DateTime).Value = DateTime.Now;
                     cmd1.Parameters.Add("@PStID", DbType.Int64).Value = SysVar.iStockID;
                     cmd1.Parameters.Add("@mczyID", DbType.Int64).Value = SysVar.iUserID;

@@ -291,9 +291,9 @@ namespace POS
                         cnn3.Parameters.Add("@PBillNo", DbType.String).Value = sBillNo;
                         cnn3.Parameters.Add("@PAmount", DbType.Decimal).Value = 0;
                         cnn3.Parameters.Add("@PRealAmount", DbType.Decimal).Value = 0;
-                        // PPOSDate gets the date part as a short-date string while PPOSTime gets
-                        // the full time; both are declared as DateTime.
-                        cnn3.Parameters.Add("@PPOSDate", DbType.DateTime).Value = DateTime.Now.ToShortDateString();
+                        // PPOSDate gets today's date with no time part while PPOSTime gets the
+                        // full time; both are declared as DateTime.
+                        cnn3.Parameters.Add("@PPOSDate", DbType.DateTime).Value = DateTime.Now.Date;
                         cnn3.Parameters.Add("@PPOSTime", DbType.DateTime).Value = DateTime.Now;
                         cnn3.Parameters.Add("@PStID", DbType.Int64).Value = SysVar.iStockID;
                         cnn3.Parameters.Add("@mczyID", DbType.Int64).Value = SysVar.iUserID;

@@ -339,10 +339,10 @@ namespace POS
                         myCmd1.Parameters.Add("@PBillNo", DbType.String).Value = sBillNo;
                         myCmd1.Parameters.Add("@PAmount", DbType.Decimal).Value = 0;
                         myCmd1.Parameters.Add("@PRealAmount", DbType.Decimal).Value = 0;
-                        // The date parameter gets the short date string while the time parameter
-                        // gets the full DateTime. Both are read from DateTime.Now separately, so a
-                        // save near midnight can record different days.
-                        myCmd1.Parameters.Add("@PPOSDate", DbType.DateTime).Value = System.DateTime.Now.ToShortDateString();
+                        // The date parameter gets today's date with no time part while the time
+                        // parameter gets the full DateTime. Both are read from DateTime.Now
+                        // separately, so a save near midnight can record different days.
+                        myCmd1.Parameters.Add("@PPOSDate", DbType.DateTime).Value = System.DateTime.Now.Date;
                         myCmd1.Parameters.Add("@PPOSTime", DbType.DateTime).Value = System.DateTime.Now;
                         myCmd1.Parameters.Add("@PStID", DbType.Int64).Value = SysVar.iStockID;
                         myCmd1.Parameters.Add("@mczyID", DbType.Int64).Value = SysVar.iUserID;

@@ -282,7 +282,7 @@ namespace POS
                     cmdK.Parameters.Add("@PBillNo", System.Data.DbType.String).Value = sBillNo;
                     cmdK.Parameters.Add("@PAmount", System.Data.DbType.Decimal).Value = 0;
                     cmdK.Parameters.Add("@PRealAmount", System.Data.DbType.Decimal).Value = 0;
-                    cmdK.Parameters.Add("@PPOSDate", System.Data.DbType.DateTime).Value = System.DateTime.Now.ToShortDateString();
+                    cmdK.Parameters.Add("@PPOSDate", System.Data.DbType.DateTime).Value = System.DateTime.Now.Date;
                     cmdK.Parameters.Add("@PPOSTime", System.Data.DbType.DateTime).Value = System.DateTime.Now;
                     cmdK.Parameters.Add("@PStID", System.Data.DbType.Int64).Value = SysVar.iStockID;
                     cmdK.Parameters.Add("@mczyID", System.Data.DbType.Int64).Value = SysVar.iUserID;
