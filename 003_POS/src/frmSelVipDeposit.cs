@@ -1162,7 +1162,7 @@ namespace POS
             string sSql = string.Format(@"select FItemID, FNumber, FName, FAmount, FTime, FEffectDays,FGoodCount,FGoodSend,FSendType 
                         From t_MemberTime where FItemID = {0}", FMemberTimeID);
             DataTable dt1 = SysWcfSevice.GetPosDataTableBySql(sSql);
-            if (dt1.Rows.Count == 0)
+            if (dt1 == null || dt1.Rows.Count == 0)
             {
                 MessageBox.Show("记次方案不存在。");
                   return;
