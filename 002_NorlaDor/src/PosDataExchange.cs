@@ -575,7 +575,8 @@ namespace NorlaDor
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans.Connection != null)
+                    trans.Rollback();
 
                 if (SetLog != null)
                     SetLog(System.DateTime.Now.ToString() + "下载会员余额剩余次数:" + ex.Message + "\r\n");
@@ -1076,7 +1077,8 @@ namespace NorlaDor
             {
                 if (SetLog != null)
                     SetLog(System.DateTime.Now.ToString() + "下载保存商品分类异常:" + ex.Message+ "\r\n");
-                trans.Rollback();
+                if (trans.Connection != null)
+                    trans.Rollback();
             }
             finally
             {
@@ -1142,7 +1144,8 @@ namespace NorlaDor
             {
                 if (SetLog != null)
                     SetLog(System.DateTime.Now.ToString() + "下载用户资料异常:" + ex.Message + "\r\n");
-                trans.Rollback();
+                if (trans.Connection != null)
+                    trans.Rollback();
             }
             finally
             {
@@ -1245,7 +1248,8 @@ namespace NorlaDor
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans.Connection != null)
+                    trans.Rollback();
                 if (SetLog != null)
                     SetLog(System.DateTime.Now.ToString() + "下载用户权限异常:" + ex.Message + "\r\n");
             }
@@ -1312,7 +1316,8 @@ namespace NorlaDor
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans.Connection != null)
+                    trans.Rollback();
                 if (SetLog != null)
                     SetLog(System.DateTime.Now.ToString() + "下载仓库异常:" + ex.Message+ "\r\n");
             }
@@ -1379,7 +1384,8 @@ namespace NorlaDor
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans.Connection != null)
+                    trans.Rollback();
                 if (SetLog != null)
                     SetLog(System.DateTime.Now.ToString() + "下载支付方式异常:" + ex.Message + "\r\n");
             }
@@ -1447,7 +1453,8 @@ namespace NorlaDor
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans.Connection != null)
+                    trans.Rollback();
                 if (SetLog != null)
                     SetLog(System.DateTime.Now.ToString() + "下载会员分类异常:" + ex.Message + "\r\n");
             }
@@ -1604,7 +1611,8 @@ namespace NorlaDor
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans.Connection != null)
+                    trans.Rollback();
                 if (SetLog != null)
                     SetLog(System.DateTime.Now.ToString() + "下载会员异常1:" + ex.Message +"\r\n");
             }
@@ -1702,7 +1710,8 @@ namespace NorlaDor
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans.Connection != null)
+                    trans.Rollback();
                 if (SetLog != null)
                     SetLog(System.DateTime.Now.ToString() + "下载商城数据异常:" + ex.Message+ "\r\n");
             }
@@ -1776,7 +1785,8 @@ namespace NorlaDor
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans.Connection != null)
+                    trans.Rollback();
                 if (SetLog != null)
                     SetLog(System.DateTime.Now.ToString() + "下载积分规则异常:" + ex.Message+ "\r\n");
             }
@@ -1841,7 +1851,8 @@ namespace NorlaDor
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans.Connection != null)
+                    trans.Rollback();
                 if (SetLog != null)
                     SetLog(System.DateTime.Now.ToString() + "下载导购员异常:" + ex.Message+ "\r\n");
             }
@@ -1960,7 +1971,8 @@ namespace NorlaDor
             {
                 if (SetLog != null)
                     SetLog(System.DateTime.Now.ToString() + "下载调价异常:" + ex.Message);
-                trans.Rollback();
+                if (trans.Connection != null)
+                    trans.Rollback();
             }
             finally
             {
@@ -2032,7 +2044,8 @@ namespace NorlaDor
             {
                 if (SetLog != null)
                     SetLog(System.DateTime.Now.ToString() + "下载充值规则异常:" + ex.Message);
-                trans.Rollback();
+                if (trans.Connection != null)
+                    trans.Rollback();
             }
             finally
             {
@@ -2162,7 +2175,8 @@ namespace NorlaDor
             {
                 if (SetLog != null)
                     SetLog(System.DateTime.Now.ToString() + "下载促销异常:" + ex.Message);
-                trans.Rollback();
+                if (trans.Connection != null)
+                    trans.Rollback();
             }
             finally
             {
@@ -2227,7 +2241,8 @@ namespace NorlaDor
             {
                 if (SetLog != null)
                     SetLog(System.DateTime.Now.ToString() + "下载品牌异常:" + ex.Message);
-                trans.Rollback();
+                if (trans.Connection != null)
+                    trans.Rollback();
             }
             finally
             {
@@ -2344,7 +2359,8 @@ namespace NorlaDor
             {
                 if (SetLog != null)
                     SetLog(System.DateTime.Now.ToString() + "下载积分调整异常:" + ex.Message);
-                trans.Rollback();
+                if (trans.Connection != null)
+                    trans.Rollback();
             }
             finally
             {
@@ -2508,7 +2524,8 @@ namespace NorlaDor
             {
                 if (SetLog != null)
                     SetLog(System.DateTime.Now.ToString() + "下载共享资料异常:" + ex.Message);
-                trans.Rollback();
+                if (trans.Connection != null)
+                    trans.Rollback();
             }
             finally
             {
@@ -2582,7 +2599,8 @@ namespace NorlaDor
             {
                 if (SetLog != null)
                     SetLog(System.DateTime.Now.ToString() + "下载次卡充值赠送异常:" + ex.Message);
-                trans.Rollback();
+                if (trans.Connection != null)
+                    trans.Rollback();
             }
             finally
             {
@@ -2700,7 +2718,8 @@ namespace NorlaDor
             {
                 if (SetLog != null)
                     SetLog(System.DateTime.Now.ToString() + "下载次卡方案异常:" + ex.Message);
-                trans.Rollback();
+                if (trans.Connection != null)
+                    trans.Rollback();
             }
             finally
             {
@@ -2880,7 +2899,8 @@ namespace NorlaDor
             {
                 if (SetLog != null)
                     SetLog(System.DateTime.Now.ToString() + "下载次卡商品异常:" + ex.Message);
-                trans.Rollback();
+                if (trans.Connection != null)
+                    trans.Rollback();
             }
             finally
             {
