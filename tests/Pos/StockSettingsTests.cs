@@ -249,6 +249,8 @@ namespace Tests.Pos
             Sale(3, 2, new DateTime(2024, 6, 1, 9, 30, 0));
             SysVar.iClassID = 2;
             MallOrder(1, "M001", 0, 1);
+            // A held bill (挂单): its header and its line.
+            DataHelperLocal.ExecuteSQL("INSERT INTO Temp_Pr_PosK (KInterID) VALUES (1); INSERT INTO Temp_Pr_PosMx (MInterID, mFItemID, mFQty) VALUES (1, 101, 1)");
             CultureInfo culture = CultureInfo.CurrentCulture;
             try
             {
@@ -258,6 +260,7 @@ namespace Tests.Pos
                 {
                     dialogs.Run(form.Show);
                     Get<CheckBox>(form, "chkPos").Checked = true;
+                    Get<CheckBox>(form, "chkPosTemp").Checked = true;
                     Get<DateTimePicker>(form, "dt2").Value = new DateTime(2024, 5, 15);
                     dialogs.Run(() => Click(form, "btnConn"));
                 }
@@ -274,6 +277,7 @@ namespace Tests.Pos
             Assert.Equal("2", DataHelperLocal.GetValue("SELECT group_concat(KInterID) FROM Pr_PosClass"));
             Assert.Equal(2, SysVar.iClassID);
             Assert.Equal("1", DataHelperLocal.GetValue("SELECT count(*) FROM y_Mall_Master").ToString());
+            Assert.Equal("0", DataHelperLocal.GetValue("SELECT count(*) FROM Temp_Pr_PosMx").ToString());
         }
 
         // ---- 27 日志, 网络状态, 后台 ------------------------------------------------------------
