@@ -442,10 +442,11 @@ namespace POS.MobilePay
                 TPaySDK.PayResult psresult = new TPaySDK.PayResult();
                 try
                 {
-                    // Types 1 and 3 match no case here, so psresult stays as newly constructed.
                     switch (SysVar.mbPay_type)
                     {
+                        case 1:
                         case 2:
+                        case 3:
                             SysVar.pay.PayCreate(param, ref psresult);
                             break;
                         case 4:
@@ -1661,9 +1662,8 @@ namespace POS.MobilePay
                     txt_Msg.Text = txt_Msg.Text + ";" + lbl_msg1.Text;
                 }
                 this.Result = (TPaySDK.PayResult)qrResult;
-                // Unlike type 4, success here needs only status SUCCESS; order_status is not
-                // checked.
-                if (qrResult.biz_response.data.status == "SUCCESS")//行云管家查询空的时候返回状态是Null
+                // As with type 4, success needs status SUCCESS and order_status PAID.
+                if (qrResult.biz_response.data.status == "SUCCESS" && qrResult.biz_response.data.order_status == "PAID")//行云管家查询空的时候返回状态是Null
                 {
                     SysVar.mPOS_Refno = txtBillCode.Text.Trim();
                     SysVar.mPOS_Trace = CommFunc.ConvertDBNullToString(Result.Wosai_No).Replace("\0", "");
