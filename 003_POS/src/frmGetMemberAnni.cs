@@ -364,7 +364,7 @@ namespace POS
             {
                 return;
             }
-            if (gridList.Rows.Count == 0)
+            if (gridList.Rows.Count == 0 || dtGoods.Select("FSendFlag = 1").Length == 0)
             {
                 MessageBox.Show("没有可选择的记录！");
                 return;
