@@ -286,6 +286,29 @@ namespace Tests.Pos
             }
         }
 
+        [Fact]
+        public void TheHalfKiloPriceLeavesGoodsSoldByThePiece()
+        {
+            LoggedIn();
+            // 纯牛奶 as scale goods sold by the piece (price mode 2); only mode 1 is priced per 斤.
+            DataHelperLocal.ExecuteSQL("Update ProductK set FPriceMode = 2 where FItemID = 103");
+            using (frmGoodsLabelPrint form = new frmGoodsLabelPrint())
+            {
+                form.Show();
+                Get<CheckBox>(form, "cbUnit").Checked = true;
+                new Dialogs().On<frmGoodsMore>(f =>
+                {
+                    DataTable goods = (DataTable)Get<DataGridView>(f, "gridList").DataSource;
+                    goods.Rows[0]["FSelect"] = true;
+                    goods.Rows[2]["FSelect"] = true;
+                    Click(f, "btnOK");
+                }).Run(() => Click(form, "button2"));
+                DataRow milk = Get<DataTable>(form, "modelDt").Rows[1];
+                Assert.Equal(3.5m, Convert.ToDecimal(milk["lsj"]));
+                Assert.Equal("盒", milk["mFUnitName"]);
+            }
+        }
+
         // ---- AI 识别 -----------------------------------------------------------------------------
 
         /// <summary>
