@@ -431,6 +431,15 @@ namespace Tests.Pos
             LoggedIn();
             using (frmMainWin main = Main("8001"))
             {
+                // Confirmed with no gift flagged: refused before the head office records the claim.
+                Dialogs none = new Dialogs().On<frmGetMemberAnni>(f =>
+                {
+                    Call(f, "btnOK_Click", null, EventArgs.Empty);
+                    Call(f, "btnCancel_Click", null, EventArgs.Empty);
+                });
+                none.Run(() => Call(main, "A_GetAnniversary"));
+                Assert.Equal(new[] { "是否兑换商品", "没有可选择的记录！" }, none.Messages);
+
                 Dialogs first = new Dialogs().On<frmGetMemberAnni>(f =>
                 {
                     DataGridView grid = Get<DataGridView>(f, "gridList");
