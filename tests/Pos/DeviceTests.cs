@@ -200,6 +200,7 @@ namespace Tests.Pos
         [Theory]
         [InlineData(1, "{0}\r\n")]
         [InlineData(2, "S{0,7}kg\r\n")]
+        [InlineData(2, "ST ,+{0,7}kg\r\n")]
         public void WeighedGoodsTakeTheirQuantityFromTheScale(int iScaleType, string sFrame)
         {
             LoggedIn();
