@@ -93,7 +93,7 @@ namespace POS
                     double days = tsM.TotalMinutes;
 
                     // 先退会员充值的再退扫付
-                    DataRow[] drs = dtPay.Select("(mpayindex = 8 OR mpayindex = 9 OR mpayindex = 12) and POS_PayJe>0");
+                    DataRow[] drs = dtPay.Select("(mpayindex = 8 OR mpayindex = 9 OR mpayindex = 18) and POS_PayJe>0");
                     if (drs.Length > 0 && !(days < mFMPayRtTime && mFMPayRtTime > 0))
                     {
                         MessageBox.Show("有移动支付的单据，必须在规定时间内退单！");
@@ -113,7 +113,7 @@ namespace POS
                     // Only mobile payment lines with a positive amount count here. When mobile
                     // payments are present they are reversed through A_SetDataReback_MPay, but
                     // only inside the time window.
-                    drs = dtPay.Select("(mpayindex = 8 OR mpayindex = 9 OR mpayindex = 12) and POS_PayJe>0");
+                    drs = dtPay.Select("(mpayindex = 8 OR mpayindex = 9 OR mpayindex = 18) and POS_PayJe>0");
                     if (drs.Length > 0)
                     {
                         // A window of zero or less blocks every return that has a mobile payment,
