@@ -287,6 +287,7 @@ namespace Tests.Pos
             Assert.Equal(new[] { "确定要转到退货模式吗?" }, mode.Messages);
             Assert.Equal(new[] { "-1" }, Shown("mFQty"));
             Assert.Equal("-3.50", Get<Label>("lbMoney").Text);
+            Assert.Equal("退货->", Get<Label>("lbTip").Text);
         }
 
         // ---- 8, 9, 10. checkout, receipt, reprint, cash drawer ----------------------------------
