@@ -313,8 +313,8 @@ namespace POS
             form1.AttachReport(Report, sFile);
             form1.ShowDialog();
             // The file is uploaded whether or not the designer saved, and it is stored on the host
-            // under the name typed in the bill file name box.
-            SetReportFileToHost(sFile, txtmFBillFileName.Text);
+            // under its own file name.
+            SetReportFileToHost(sFile, Path.GetFileName(sFile));
         }
 
         private void btnDepTimeSet_Click(object sender, EventArgs e)
