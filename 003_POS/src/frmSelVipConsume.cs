@@ -54,9 +54,10 @@ namespace POS
             string sError = "";
 
             Boolean bReadBl = false;
-            // The card reader is used only when the field is empty and a reader is configured. The
-            // card number it reads fills txtSendKey, so the lookup below uses it.
-            if (txtSendKey.Text == "" && SysVar.iCardReaderID > 0)
+            // The card reader is used only when the field is empty, no member ID was passed and a
+            // reader is configured. The card number it reads fills txtSendKey, so the lookup below
+            // uses it.
+            if (txtSendKey.Text == "" && sMemberID == 0 && SysVar.iCardReaderID > 0)
             {
                 bReadBl = mwrf32.ReadMemberCard(ref sCardNo, ref dBalance, ref dConsumeBalance, ref dIntegral, ref sError);
                 if (!bReadBl)
