@@ -357,6 +357,26 @@ namespace Tests.Pos
         }
 
         [Fact]
+        public void AfterAScannedUseTheNextUseAsksFirst()
+        {
+            LoggedIn();
+            using (frmMainWin main = Main("8001"))
+            {
+                Dialogs dialogs = Password().On<frmSelVipConsume>(f =>
+                {
+                    // The card's QR code (entry-member-code) uses a visit at once, without asking.
+                    f.txtSendKey.Text = "1-1-1";
+                    Call(f, "txtSendKey_KeyDown", null, new KeyEventArgs(Keys.Enter));
+                    Thread.Sleep(1100);
+                    Call(f, "btnSpareJe_Click", null, EventArgs.Empty);
+                    Call(f, "btn_Close_Click", null, EventArgs.Empty);
+                });
+                dialogs.Run(() => Call(main, "btn_MemberTime_Click", null, EventArgs.Empty));
+                Assert.Equal(new[] { "次卡消费成功", "确认消费[10次咖啡卡]1次吗？", "次卡消费成功" }, dialogs.Messages);
+            }
+        }
+
+        [Fact]
         public void ATimedCardIsModifiedAndCancelledAtTheHeadOffice()
         {
             LoggedIn();
