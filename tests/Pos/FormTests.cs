@@ -159,6 +159,20 @@ namespace Tests.Pos
         }
 
         [Fact]
+        public void ParaSetupShowsAStoredValueItCannotLoadAndClosesUnsaved()
+        {
+            LoggedIn();
+            DataHelperLocal.ExecuteSQL("UPDATE Parameter SET mFMalShortcut1 = 99");
+            using (frmParaSetup form = new frmParaSetup())
+            {
+                Dialogs dialogs = new Dialogs();
+                dialogs.Run(form.Show);
+                Assert.StartsWith("错误：", Assert.Single(dialogs.Messages));
+                Assert.False(form.Visible);
+            }
+        }
+
+        [Fact]
         public void StockSelHandsBackThePickedShop()
         {
             LoggedIn();
