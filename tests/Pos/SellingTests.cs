@@ -334,6 +334,22 @@ namespace Tests.Pos
         }
 
         [Fact]
+        public void RoundedBillSharesItsReductionOverTheLinesByTheirAmounts()
+        {
+            DataHelperLocal.ExecuteSQL("Update Parameter set CustShowSpec = 2");   // round down to whole yuan
+            new SysClass().GetSysPara();
+            Scan("6900000001028");
+            Scan("6900000001011");
+            Scan("6900000001011");
+            PayCash(8);
+
+            DataRow bill = Table("select * from Pr_PosK where PBillNo = '" + Get<TextBox>("txtBillNo").Text + "'").Rows[0];
+            Assert.Equal(0.5m, Convert.ToDecimal(bill["PReduceAmount"]));
+            DataTable lines = Table("select mFReduceAmount from Pr_PosMx where MInterID = " + bill["KInterID"] + " order by mEntryNO");
+            Assert.Equal(new[] { 0.265m, 0.118m, 0.117m }, lines.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0])));
+        }
+
+        [Fact]
         public void CashDrawerOpensByF8AndFromTheOtherMenu()
         {
             Key(119);
