@@ -911,7 +911,7 @@ namespace POS
                     cmd1.Parameters.Add("@PRealAmount", DbType.Decimal).Value = 0;
                     // The date and time parameters are taken separately from DateTime.Now, so a
                     // save across midnight can record different days.
-                    cmd1.Parameters.Add("@PPOSDate", DbType.DateTime).Value = DateTime.Now.ToShortDateString();
+                    cmd1.Parameters.Add("@PPOSDate", DbType.DateTime).Value = DateTime.Now.Date;
                     cmd1.Parameters.Add("@PPOSTime", DbType.DateTime).Value = DateTime.Now;
                     cmd1.Parameters.Add("@PStID", DbType.Int64).Value = SysVar.iStockID;
                     cmd1.Parameters.Add("@mczyID", DbType.Int64).Value = SysVar.iUserID;
@@ -1008,6 +1008,11 @@ namespace POS
             string myStr = "Select * from t_MemberTimeTotal where FMemberTimeID = {0} and FStockID = {1} and FMemberID = {2} and FCorpID = {3} and FGoodsID = {4}";
             myStr = string.Format(myStr, sMemberTimeID, SysVar.iStockID, sMemberID, SysVar.iCorpID, 0);
             DataTable dtt = SysWcfSevice.GetPosDataTableBySql(myStr);
+            if (dtt == null)
+            {
+                MessageBox.Show("无法访问远程服务器。");
+                return false;
+            }
             // One batch or none means there is nothing to merge.
             if (dtt.Rows.Count <=1 ) return true; //不需要合拼
             // iFMtJoinFlag 2 asks first. Any other non-zero value merges without asking.

@@ -200,6 +200,7 @@ namespace Tests.Pos
         [Theory]
         [InlineData(1, "{0}\r\n")]
         [InlineData(2, "S{0,7}kg\r\n")]
+        [InlineData(2, "ST ,+{0,7}kg\r\n")]
         public void WeighedGoodsTakeTheirQuantityFromTheScale(int iScaleType, string sFrame)
         {
             LoggedIn();
@@ -283,6 +284,29 @@ namespace Tests.Pos
                 File.Delete(sLayout);
                 File.Delete(sLayout + ".txt");
                 if (bNewDir) Directory.Delete(sDir);
+            }
+        }
+
+        [Fact]
+        public void TheHalfKiloPriceLeavesGoodsSoldByThePiece()
+        {
+            LoggedIn();
+            // 纯牛奶 as scale goods sold by the piece (price mode 2); only mode 1 is priced per 斤.
+            DataHelperLocal.ExecuteSQL("Update ProductK set FPriceMode = 2 where FItemID = 103");
+            using (frmGoodsLabelPrint form = new frmGoodsLabelPrint())
+            {
+                form.Show();
+                Get<CheckBox>(form, "cbUnit").Checked = true;
+                new Dialogs().On<frmGoodsMore>(f =>
+                {
+                    DataTable goods = (DataTable)Get<DataGridView>(f, "gridList").DataSource;
+                    goods.Rows[0]["FSelect"] = true;
+                    goods.Rows[2]["FSelect"] = true;
+                    Click(f, "btnOK");
+                }).Run(() => Click(form, "button2"));
+                DataRow milk = Get<DataTable>(form, "modelDt").Rows[1];
+                Assert.Equal(3.5m, Convert.ToDecimal(milk["lsj"]));
+                Assert.Equal("盒", milk["mFUnitName"]);
             }
         }
 

@@ -130,6 +130,20 @@ namespace Tests.Pos
         }
 
         [Fact]
+        public void AScaleLabelOfTheSixPlusSixModeAddsTheWeighedItemAtItsAmount()
+        {
+            DataHelperLocal.ExecuteSQL("Update Parameter set BalanceMode = 2");
+            new SysClass().GetSysPara();
+            DataHelperLocal.ExecuteSQL(@"INSERT INTO ProductK (FItemID, FNumber, prmc, FPriceMode, lsj, prtm, isuse, FCorpID)
+                VALUES (104, '220001', '猪肉', 1, 10.00, '220001', 1, 100)");
+            Modal scan = new Modal { Answer = DialogResult.Cancel }.Run(() => Scan("2200010012507"));
+            Assert.Empty(scan.Messages);
+            Assert.Equal(new[] { "猪肉" }, Shown("mFName"));
+            Assert.Equal(1.25m, Convert.ToDecimal(Lines.Rows[0]["mFQty"]));
+            Assert.Equal("12.50", Get<Label>("lbMoney").Text);
+        }
+
+        [Fact]
         public void ItemPromotionSetsThePrice()
         {
             DataHelperLocal.ExecuteSQL(@"INSERT INTO t_SalesPromotion (FItemID, FValue, FNumber, FTypeID, FStartDate, FEndDate,
@@ -273,6 +287,7 @@ namespace Tests.Pos
             Assert.Equal(new[] { "确定要转到退货模式吗?" }, mode.Messages);
             Assert.Equal(new[] { "-1" }, Shown("mFQty"));
             Assert.Equal("-3.50", Get<Label>("lbMoney").Text);
+            Assert.Equal("退货->", Get<Label>("lbTip").Text);
         }
 
         // ---- 8, 9, 10. checkout, receipt, reprint, cash drawer ----------------------------------
@@ -316,6 +331,22 @@ namespace Tests.Pos
                 f.Close();
             }).Run(() => Call("btn_PosBill_Click", null, null));   // 销售单据
             Assert.Equal(new[] { sBillNo, "现金" }, listed);
+        }
+
+        [Fact]
+        public void RoundedBillSharesItsReductionOverTheLinesByTheirAmounts()
+        {
+            DataHelperLocal.ExecuteSQL("Update Parameter set CustShowSpec = 2");   // round down to whole yuan
+            new SysClass().GetSysPara();
+            Scan("6900000001028");
+            Scan("6900000001011");
+            Scan("6900000001011");
+            PayCash(8);
+
+            DataRow bill = Table("select * from Pr_PosK where PBillNo = '" + Get<TextBox>("txtBillNo").Text + "'").Rows[0];
+            Assert.Equal(0.5m, Convert.ToDecimal(bill["PReduceAmount"]));
+            DataTable lines = Table("select mFReduceAmount from Pr_PosMx where MInterID = " + bill["KInterID"] + " order by mEntryNO");
+            Assert.Equal(new[] { 0.265m, 0.118m, 0.117m }, lines.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0])));
         }
 
         [Fact]
