@@ -5,8 +5,8 @@
 # stand-in is started too when nothing answers on 127.0.0.1:8765.
 cd "$(dirname "$0")"
 ROOT=$(pwd)
-OUT="$ROOT/003_POS/bin/Debug"
-dotnet build 002_NorlaDor/NorlaDor.csproj -nologo -v q || exit 1
+OUT="$ROOT/POS/bin/Debug"
+dotnet build NorlaDor/NorlaDor.csproj -nologo -v q || exit 1
 if ! curl -s -o /dev/null http://127.0.0.1:8765/Interfaces/POSWebServiceEx.asmx; then
     dotnet build stubs/HeadOffice/HeadOffice.csproj -nologo -v q || exit 1
     (cd stubs/HeadOffice/bin/Debug && exec mono HeadOffice.exe 8765) &

@@ -6,8 +6,8 @@
 # does not start a second one). Without a display it runs under xvfb-run.
 cd "$(dirname "$0")"
 ROOT=$(pwd)
-OUT="$ROOT/003_POS/bin/Debug"
-dotnet build 002_NorlaDor/NorlaDor.csproj -nologo -v q || exit 1
+OUT="$ROOT/POS/bin/Debug"
+dotnet build NorlaDor/NorlaDor.csproj -nologo -v q || exit 1
 dotnet build stubs/HeadOffice/HeadOffice.csproj -nologo -v q || exit 1
 (cd stubs/HeadOffice/bin/Debug && exec mono HeadOffice.exe 8765) &
 HO_PID=$!

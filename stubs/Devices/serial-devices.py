@@ -85,7 +85,7 @@ def led_show(buf):
 
 def main():
     ap = argparse.ArgumentParser(description="Stand-in serial devices for the POS.")
-    ap.add_argument("--dir", default=os.path.join(HERE, "..", "..", "003_POS", "bin", "Debug"),
+    ap.add_argument("--dir", default=os.path.join(HERE, "..", "..", "POS", "bin", "Debug"),
                     help="the POS's working folder (where it opens COMn)")
     ap.add_argument("--led", default="COM1")
     ap.add_argument("--scale", default="COM2")

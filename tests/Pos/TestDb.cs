@@ -7,7 +7,7 @@ using Xunit;
 namespace Tests.Pos
 {
     /// <summary>
-    /// A fresh copy of the shipped local database (003_POS/data/VelleRa.sql) in a temp file, with
+    /// A fresh copy of the shipped local database (POS/data/VelleRa.sql) in a temp file, with
     /// the POS pointed at it and at a temp Set.Ini. The cashier 1001 has the password 123456.
     /// </summary>
     public static class TestDb
@@ -15,9 +15,9 @@ namespace Tests.Pos
         public static string Create()
         {
             string sDir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(sDir, "003_POS", "data", "VelleRa.sql")))
+            while (!File.Exists(Path.Combine(sDir, "POS", "data", "VelleRa.sql")))
                 sDir = Path.GetDirectoryName(sDir);
-            string sScript = File.ReadAllText(Path.Combine(sDir, "003_POS", "data", "VelleRa.sql"));
+            string sScript = File.ReadAllText(Path.Combine(sDir, "POS", "data", "VelleRa.sql"));
             string sFile = Path.Combine(Path.GetTempPath(), "pos-test-" + Guid.NewGuid().ToString("N") + ".db");
             SysVar.sLocalCon = "Data Source=" + sFile + ";Version=3;UseUTF16Encoding=True;";
             using (SQLiteConnection con = new SQLiteConnection(SysVar.sLocalCon))

@@ -2,7 +2,7 @@
 // behind "new grproLib.GridppReport()". No report renderer is rebuilt: it keeps the template file
 // name, collects the records the caller fills in, fires FetchRecord/ExportBegin where Grid++ would,
 // and writes the records to a text file beside the template (its name + ".txt") on Print, PrintPreview
-// and Export. The other interop interfaces are in 003_POS/src/grproLib/.
+// and Export. The other interop interfaces are in POS/src/grproLib/.
 using System;
 using System.IO;
 using System.Runtime.InteropServices;

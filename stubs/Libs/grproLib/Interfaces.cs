@@ -1,5 +1,5 @@
 // Stand-in for the Grid++Report COM library (grproLib): the interop interfaces and enum that the
-// six interop files in 003_POS/src/grproLib/ and their callers name but that are not in the tree.
+// six interop files in POS/src/grproLib/ and their callers name but that are not in the tree.
 namespace grproLib;
 
 public interface IGRObject
