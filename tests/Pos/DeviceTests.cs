@@ -19,7 +19,7 @@ using static Tests.Pos.FormTests;
 namespace Tests.Pos
 {
     /// <summary>
-    /// The devices of issue 12 (jobs 28-32) on their stand-ins: mobile-payment gateways, the LED
+    /// The devices on their stand-ins: mobile-payment gateways, the LED
     /// pole display and the scale on a pseudo-terminal, the label printer through Grid++.
     /// </summary>
     [Collection("POS")]

@@ -11,7 +11,7 @@ using Xunit;
 namespace Tests.Pos
 {
     /// <summary>
-    /// The dialogs of issues 4-7 driven as a user drives them: the caller opens the form, the test
+    /// The dialogs driven as a user drives them: the caller opens the form, the test
     /// fills it and presses its button, and then reads what the caller reads.
     /// </summary>
     [Collection("POS")]

@@ -13,7 +13,7 @@ using Xunit;
 namespace Tests.Pos
 {
     /// <summary>
-    /// The member jobs (issue 10) against the head-office stand-in (stubs/HeadOffice), started as a
+    /// The member jobs against the head-office stand-in (stubs/HeadOffice), started as a
     /// child process on a free loopback port with a fresh store: member 8001 张三 (balance 500,
     /// 120 points, a timed card with 5 visits) and 8002 李四.
     /// </summary>

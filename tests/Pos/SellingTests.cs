@@ -11,7 +11,7 @@ using Xunit;
 namespace Tests.Pos
 {
     /// <summary>
-    /// Jobs 1-13, the selling path, through frmMainWin as the login leaves it: cashier 1001 with a
+    /// The selling path through frmMainWin as the login leaves it: cashier 1001 with a
     /// shift opened by frmClassBegin, the window shown, its keys and handlers called. The login
     /// itself (frmLogin, and the shift it opens) runs in the handover test.
     /// </summary>

@@ -14,7 +14,7 @@ using static Tests.Pos.FormTests;
 namespace Tests.Pos
 {
     /// <summary>
-    /// Issue 11, jobs 21-27 as the main window runs them: stock query, promotions, mall orders,
+    /// The jobs as the main window runs them: stock query, promotions, mall orders,
     /// settings, clear data, the background exchange, logs and the small screens.
     /// </summary>
     [Collection("POS")]
