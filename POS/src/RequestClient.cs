@@ -128,16 +128,16 @@ namespace POS
 
 
 
-                string html = String.Empty;
-                Encoding encoding = Encoding.GetEncoding("UTF-8");
-                Stream responseStream = re.GetResponseStream();
-                using (StreamReader reader = new StreamReader(responseStream, encoding))
-                {
-                    html = reader.ReadToEnd();
-                }
+                    string html = String.Empty;
+                    Encoding encoding = Encoding.GetEncoding("UTF-8");
+                    Stream responseStream = re.GetResponseStream();
+                    using (StreamReader reader = new StreamReader(responseStream, encoding))
+                    {
+                        html = reader.ReadToEnd();
+                    }
 
 
-                return html;
+                    return html;
                 }
 
 
