@@ -108,7 +108,7 @@ namespace Tests.Pos
             return Convert.ToDecimal(o);
         }
 
-        // ---- 14 识别会员 ----------------------------------------------------------------------
+        // ---- 识别会员 ----------------------------------------------------------------------
 
         [Fact]
         public void AMemberFoundByCardNumberRepricesTheBill()
@@ -124,7 +124,7 @@ namespace Tests.Pos
             }
         }
 
-        // ---- 15 会员资料 ----------------------------------------------------------------------
+        // ---- 会员资料 ----------------------------------------------------------------------
 
         [Fact]
         public void AnUnknownNumberIsOfferedAsANewMemberSavedAtTheHeadOfficeAndLocally()
@@ -205,7 +205,7 @@ namespace Tests.Pos
             }
         }
 
-        // ---- 16 充值, 积分, 充次卡 ---------------------------------------------------------------
+        // ---- 充值, 积分, 充次卡 ---------------------------------------------------------------
 
         [Fact]
         public void ARechargeWithItsGiftRaisesTheBalanceAndWritesVipSpareJe()
@@ -318,7 +318,7 @@ namespace Tests.Pos
             }
         }
 
-        // ---- 17 次卡消费 ------------------------------------------------------------------------
+        // ---- 次卡消费 ------------------------------------------------------------------------
 
         [Fact]
         public void UsingATimedCardLowersItsVisitsAndItsReverseGivesThemBack()
@@ -410,7 +410,7 @@ namespace Tests.Pos
             }
         }
 
-        // ---- 18 积分兑换 ------------------------------------------------------------------------
+        // ---- 积分兑换 ------------------------------------------------------------------------
 
         [Fact]
         public void APointsExchangeDeductsThePointsAndSavesAZeroBill()
@@ -443,7 +443,7 @@ namespace Tests.Pos
             }
         }
 
-        // ---- 19 店庆活动 ------------------------------------------------------------------------
+        // ---- 店庆活动 ------------------------------------------------------------------------
 
         [Fact]
         public void AnAnniversaryGiftIsClaimedOnceAsAZeroBill()
@@ -481,7 +481,7 @@ namespace Tests.Pos
             }
         }
 
-        // ---- 20 生日提醒 ------------------------------------------------------------------------
+        // ---- 生日提醒 ------------------------------------------------------------------------
 
         [Fact]
         public void TheBirthdayReminderAtStartListsTheMembersOfTheComingWeek()

@@ -105,7 +105,7 @@ namespace Tests.Pos
             }).Run(() => Call("btnBalance_Click", null, null));
         }
 
-        // ---- 2. adding goods --------------------------------------------------------------------
+        // ---- adding goods --------------------------------------------------------------------
 
         [Fact]
         public void GoodsAddedByCodeSearchAndTouchButtonAreShownAndTotalled()
@@ -167,7 +167,7 @@ namespace Tests.Pos
             Assert.Equal(0, Lines.Rows.Count);
         }
 
-        // ---- 3. editing a line ------------------------------------------------------------------
+        // ---- editing a line ------------------------------------------------------------------
 
         [Fact]
         public void KeysEditQuantityDiscountPriceThenDeleteAndGiftTheRightLine()
@@ -223,7 +223,7 @@ namespace Tests.Pos
             Assert.Equal(new[] { "1" }, Shown("mFQty"));
         }
 
-        // ---- 4, 5. whole-bill discount, cancel --------------------------------------------------
+        // ---- whole-bill discount, cancel --------------------------------------------------
 
         [Fact]
         public void WholeBillDiscountThenCancelClearsTheBill()
@@ -239,7 +239,7 @@ namespace Tests.Pos
             Assert.Equal("0.00", Get<Label>("lbMoney").Text);
         }
 
-        // ---- 6. hold and recall -----------------------------------------------------------------
+        // ---- hold and recall -----------------------------------------------------------------
 
         [Fact]
         public void HeldBillIsRecalled()
@@ -262,7 +262,7 @@ namespace Tests.Pos
             Assert.Equal(0, Table("select * from Temp_Pr_PosK").Rows.Count);
         }
 
-        // ---- 7. returns -------------------------------------------------------------------------
+        // ---- returns -------------------------------------------------------------------------
 
         [Fact]
         public void ReturnByReceiptSavesTheNegativeBillAndReturnModeNegatesTheLines()
@@ -290,7 +290,7 @@ namespace Tests.Pos
             Assert.Equal("退货->", Get<Label>("lbTip").Text);
         }
 
-        // ---- 8, 9, 10. checkout, receipt, reprint, cash drawer ----------------------------------
+        // ---- checkout, receipt, reprint, cash drawer ----------------------------------
 
         [Fact]
         public void CashSaleIsSavedWithItsPaymentAndPrinted()
@@ -357,7 +357,7 @@ namespace Tests.Pos
             Assert.Equal("\u001bp\0<\u00ff\r\n\u001bp\0<\u00ff\r\n", File.ReadAllText("LPT1", System.Text.Encoding.Default));
         }
 
-        // ---- 11, 12. shift handover, exit -------------------------------------------------------
+        // ---- shift handover, exit -------------------------------------------------------
 
         [Fact]
         public void ShiftSummaryCountsTheSalesAndHandoverClosesTheShift()

@@ -38,7 +38,7 @@ namespace Tests.Pos
             Assert.True(SysWcfSevice.GetWSStatus());
         }
 
-        // ---- 21 库存查询 ------------------------------------------------------------------------
+        // ---- 库存查询 ------------------------------------------------------------------------
 
         [Fact]
         public void StockQueryListsTheShopsTotalsAndAddsThePickedItem()
@@ -61,7 +61,7 @@ namespace Tests.Pos
             }
         }
 
-        // ---- 22 促销活动 ------------------------------------------------------------------------
+        // ---- 促销活动 ------------------------------------------------------------------------
 
         [Fact]
         public void PromotionsListShowsTheRunningSchemesAndTheirGoods()
@@ -100,7 +100,7 @@ namespace Tests.Pos
             }
         }
 
-        // ---- 23 商城订单, 26 后台数据交换 ---------------------------------------------------------
+        // ---- 商城订单, 后台数据交换 ---------------------------------------------------------
 
         /// <summary>An order of two 矿泉水 and a 方便面 as NorlaDor downloads it.</summary>
         private static void MallOrder(long lID, string sBillNo, int iSendFlag, int iTipFlag)
@@ -174,7 +174,7 @@ namespace Tests.Pos
             }
         }
 
-        // ---- 24 参数设置 ------------------------------------------------------------------------
+        // ---- 参数设置 ------------------------------------------------------------------------
 
         [Fact]
         public void SettingsMadeAtLoginReachTheMainWindowAndComeBackFromTheHeadOffice()
@@ -220,7 +220,7 @@ namespace Tests.Pos
             Assert.Equal(0, SysVar.mFMallBillTipFlag);
         }
 
-        // ---- 25 数据清理 ------------------------------------------------------------------------
+        // ---- 数据清理 ------------------------------------------------------------------------
 
         /// <summary>A one-line cash sale of that day in shift iClass, dated as a sale saves it.</summary>
         private static void Sale(long lID, long lClass, DateTime dDay)
@@ -280,7 +280,7 @@ namespace Tests.Pos
             Assert.Equal("0", DataHelperLocal.GetValue("SELECT count(*) FROM Temp_Pr_PosMx").ToString());
         }
 
-        // ---- 27 日志, 网络状态, 后台 ------------------------------------------------------------
+        // ---- 日志, 网络状态, 后台 ------------------------------------------------------------
 
         [Fact]
         public void LogsNetworkStatusAndBackOfficeFromTheMainWindow()
