@@ -1,4 +1,4 @@
-// Head-office stand-in: the server the POS (003) and NorlaDor (002) talk to, serving
+// Head-office stand-in: the server the POS and NorlaDor talk to, serving
 // Interfaces/POSWebServiceEx.asmx (PosService) and Interfaces/PosWebServiceVip.asmx (VipService) as
 // SOAP 1.1 document/literal services in the http://tempuri.org/ namespace on a loopback port.
 //   mono HeadOffice.exe [port] [store file]     (port 8765, store HeadOffice.db beside the exe)

@@ -7,7 +7,7 @@ namespace KSSecurity
 {
     /// <summary>
     /// Reversible encryption of short strings (passwords, the system app id, the SQL sent to the
-    /// head office, Set.Ini values): DES (001's DESCrypt) with a fixed key and IV, written as
+    /// head office, Set.Ini values): DES (DESCrypt) with a fixed key and IV, written as
     /// upper-case hex so that the text is safe in SQL literals, JSON, URLs and INI files. The same
     /// input always gives the same output. "" and null come back unchanged.
     /// </summary>
