@@ -151,7 +151,7 @@ namespace POS
             string sBillNo = CommFunc.ConvertDBNullToString(dr["FBillNo"]);
             decimal dAmount = CommFunc.ConvertDBNullToDecimal(dr["mActualAmount"]);
             // Providers take the amount in fen: 12.34 becomes 1234.
-            long iAmount = (long)Convert.ToInt32(dAmount * 100);
+            long iAmount = Convert.ToInt32(dAmount * 100);
             string sRetOrderNo = SysFunction.GetMobilePayClientSn(sBillNo);
             int iPayIndex = CommFunc.ConvertDBNullToInt32(dr["mpayindex"]);
             if (dr["mpayindex"] == DBNull.Value) iPayIndex = CommFunc.ConvertDBNullToInt32(dr["FPayTypeID"]);

@@ -107,7 +107,7 @@ namespace POS
                     int RetCount = CommFunc.ConvertDBNullToInt32(dtGoods.Rows[0]["FRowCount"]);
                     // Page count divides by the pager's PageSize (sPageSize, 20 by default).
                     // Example: 47 rows at 20 rows per page gives 3 pages.
-                    int cPageCount = CommFunc.ConvertDBNullToInt32(Math.Ceiling((float)RetCount / (float)ksDataPage1.PageSize));
+                    int cPageCount = CommFunc.ConvertDBNullToInt32(Math.Ceiling((float)RetCount / ksDataPage1.PageSize));
                     ksDataPage1.PageIndex = 1;
                     ksDataPage1.PageCount = cPageCount;
                     ksDataPage1.Count = RetCount;
