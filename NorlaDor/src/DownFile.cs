@@ -52,8 +52,7 @@ namespace NorlaDor
                     return;
 
                 if (!Directory.Exists(sDir)) Directory.CreateDirectory(sDir);
-                WebRequest request = WebRequest.Create(sUrl + sName);
-                using (WebResponse response = request.GetResponse())
+                using (WebResponse response = WebRequest.Create(sUrl + sName).GetResponse())
                 using (Stream input = response.GetResponseStream())
                 using (FileStream output = File.Create(sFile + ".part"))
                 {

@@ -18,8 +18,7 @@ namespace POS
         {
             try
             {
-                DriveInfo di = new DriveInfo(Path.GetPathRoot(Application.StartupPath));
-                return di.AvailableFreeSpace > MinFreeBytes;
+                return new DriveInfo(Path.GetPathRoot(Application.StartupPath)).AvailableFreeSpace > MinFreeBytes;
             }
             catch (Exception)
             {

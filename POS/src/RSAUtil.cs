@@ -21,8 +21,7 @@ namespace POS
             using (RSA rsa = RSA.Create())
             {
                 rsa.ImportParameters(ReadPrivateKey(der));
-                byte[] sign = rsa.SignData(Encoding.UTF8.GetBytes(content), HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
-                return Convert.ToBase64String(sign);
+                return Convert.ToBase64String(rsa.SignData(Encoding.UTF8.GetBytes(content), HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1));
             }
         }
 

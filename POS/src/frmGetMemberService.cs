@@ -28,8 +28,7 @@ namespace POS
         {
             try
             {
-                SysMemberService mService = new SysMemberService();
-                dtService = mService.GetMemberServiceInfo(txtKey.Text.Trim(), iServiceDataType, sMemberID);
+                dtService = new SysMemberService().GetMemberServiceInfo(txtKey.Text.Trim(), iServiceDataType, sMemberID);
                 if (dtService == null)
                 {
                     MessageBox.Show("无法访问远程服务器。");

@@ -27,8 +27,7 @@ namespace POS
         {
             try
             {
-                SysMemberService mService = new SysMemberService();
-                dtTime = mService.GetPosDataTableFrom(txtKey.Text.Trim(), 1, sMemberID);
+                dtTime = new SysMemberService().GetPosDataTableFrom(txtKey.Text.Trim(), 1, sMemberID);
                 if (dtTime == null)
                 {
                     MessageBox.Show("无法访问远程服务器。");

@@ -59,8 +59,7 @@ namespace POS
         {
             if (dr_edit == null) return;
             decimal dqty = Math.Round(CommFunc.ConvertDBNullToDecimal(this.txtFQty.Text), SysVar.iDcPointQty);
-            SysFunction sfun = new SysFunction();
-            this.txtFActualAmount.Text = sfun.GetRealAmountRow(dqty * CommFunc.ConvertDBNullToDecimal(dr_edit["mFActualPrice"])).ToString("#0.00");
+            this.txtFActualAmount.Text = new SysFunction().GetRealAmountRow(dqty * CommFunc.ConvertDBNullToDecimal(dr_edit["mFActualPrice"])).ToString("#0.00");
         }
 
         /// <summary>

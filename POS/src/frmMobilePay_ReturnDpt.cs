@@ -256,8 +256,7 @@ namespace POS
                     case 11:
                         {
                             string sSxfMsg = "";
-                            SxfPay sp = new SxfPay();
-                            isOk = sp.SetRefund(sRetOrderNo, sTrace, Math.Round(dAmount, 2), ref sSxfMsg);
+                            isOk = new SxfPay().SetRefund(sRetOrderNo, sTrace, Math.Round(dAmount, 2), ref sSxfMsg);
                             sRetStr = sSxfMsg;
                         }
                         break;

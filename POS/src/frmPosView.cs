@@ -101,8 +101,7 @@ namespace POS
             }
             string sBillNo = CommFunc.ConvertDBNullToString(((DataRowView)binMaster.Current).Row["PBillNo"]);
             if (sBillNo == "") return;
-            SysPrint print = new SysPrint();
-            print.setPrinDataPos(sBillNo, true, false);
+            new SysPrint().setPrinDataPos(sBillNo, true, false);
         }
 
         private void btnCancel_Click(object sender, EventArgs e)

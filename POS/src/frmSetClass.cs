@@ -802,8 +802,7 @@ namespace POS
             DataRow dr = dt.Rows[0];
             if (CommFunc.ConvertDBNullToInt32(dr["PrinterSpec"]) == 1)
             {
-                SysPrint sysPrint = new SysPrint();
-                sysPrint.SetPrinClass(dtList, CommFunc.ConvertDBNullToInt32(dr["FPrinterPortID"]), dr["Printer_COM"].ToString());
+                new SysPrint().SetPrinClass(dtList, CommFunc.ConvertDBNullToInt32(dr["FPrinterPortID"]), dr["Printer_COM"].ToString());
                 return;
             }
             // Paper spec 1 uses the 80 template; every other spec uses the 58 template.

@@ -51,8 +51,7 @@ namespace POS.Data
                 {
                     int iQty = CommFunc.ConvertDBNullToInt32(dr["FSendCouponQty"]);
                     if (iQty <= 0) iQty = 1;
-                    DataTable dtRet = SysWcfSevice.SetMemberCoupon(sBillNo, iMemberID, CommFunc.ConvertDBNullToInt64(dr["FCouponID"]), iQty);
-                    if (dtRet == null)
+                    if (SysWcfSevice.SetMemberCoupon(sBillNo, iMemberID, CommFunc.ConvertDBNullToInt64(dr["FCouponID"]), iQty) == null)
                         SysClass.HandlerErr("SendCoupon " + sBillNo + " [" + CommFunc.ConvertDBNullToString(dr["FNumber"]) + "] (" + iBillType.ToString() + "): 赠送购物券失败");
                 }
             }

@@ -55,8 +55,7 @@ namespace POS.Data
                     }
                     else
                     {
-                        byte[] bs = SysWcfSeviceMember.GetMemberDpOrderState(iBillType, sBillOrderID, sQueueID ?? "", sBillNo ?? "");
-                        DataSet ds = UnZipClass.ConvertZipBufferToDataSet(bs);
+                        DataSet ds = UnZipClass.ConvertZipBufferToDataSet(SysWcfSeviceMember.GetMemberDpOrderState(iBillType, sBillOrderID, sQueueID ?? "", sBillNo ?? ""));
                         ResultTable = (ds == null || ds.Tables.Count == 0) ? null : ds.Tables[0];
                     }
                 }
@@ -119,8 +118,7 @@ namespace POS.Data
                     sRemark = dAmount < 0 ? "前台充值退款" : "前台充值";
                 }
 
-                SysFunction sysFun = new SysFunction();
-                iLocalID = sysFun.GetMaxID("VIP_SpareJe", "KInterID");
+                iLocalID = new SysFunction().GetMaxID("VIP_SpareJe", "KInterID");
                 iClassID = SysFunction.GetHeaQClassID(SysVar.iClassID);
 
                 string sSql = @"INSERT INTO VIP_SpareJe(KInterID,mVIPID,mClassID,mHandlersID,mVIPSpareJe,mActualAmount,mTotalAmount,mDate,mDatatype,mspace,

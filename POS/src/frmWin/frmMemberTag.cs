@@ -58,8 +58,7 @@ namespace POS.frmWin
                     CommFunc.ConvertDBNullToInt64(dtTag.Rows[i]["FItemID"]));
             }
             sb.AppendFormat("select FTagID from t_MemberTagDetail where FMemberID = {0}", mMemberID);
-            DataTable dt = SysWcfSevice.GetPosDataTableBySql(sb.ToString());
-            if (dt == null)
+            if (SysWcfSevice.GetPosDataTableBySql(sb.ToString()) == null)
             {
                 MessageBox.Show("保存失败!请确定网络畅通,重新提交");
                 return;
