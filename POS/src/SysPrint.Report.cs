@@ -102,7 +102,7 @@ namespace POS
                     WHERE a.KInterID = @KInterID", sKInterID);
             if (dt_Deposit.Rows.Count == 0) return;
             DataRow dr = dt_Deposit.Rows[0];
-            bool bTimes = CommFunc.ConvertDBNullToInt32(dr["mDatatype"]) == 3;
+            bool bTimes = CommFunc.ConvertDBNullToInt32(dr["mDatatype"]) == (int)SysVar.EM_VIPDeposit.AddTimes;
             int iSpec = GetPrinterSpec();
             if (iSpec == 2) return;
 

@@ -66,7 +66,7 @@ namespace POS.Data
                 }
                 if (ResultTable == null || ResultTable.Rows.Count == 0) continue;
                 DataRow dr = ResultTable.Rows[0];
-                if (iBillType == 0 || Value(dr, "FCurrentStateID") < 0 || Value(dr, "FStatus") >= 82) return;
+                if (iBillType == 0 || Value(dr, "FCurrentStateID") < 0 || Value(dr, "FStatus") >= (int)SysVar.EM_VIPOrderStatus.Success) return;
             }
         }
 
@@ -197,9 +197,9 @@ namespace POS.Data
                 msg = "远程服务器无法访问，不能退款。";
                 return false;
             }
-            if (iDataType == 1)
+            if (iDataType == (int)SysVar.EM_VIPDeposit.Amount)
                 return CommFunc.ConvertDBNullToDecimal(dt.Rows[0]["FAmount"]) >= CommFunc.ConvertDBNullToDecimal(dr["mVIPSpareJe"]);
-            if (iDataType == 3)
+            if (iDataType == (int)SysVar.EM_VIPDeposit.AddTimes)
                 return CommFunc.ConvertDBNullToDecimal(dt.Rows[0]["FQty"]) >= CommFunc.ConvertDBNullToDecimal(dr["FQty"]);
             return true;
         }
