@@ -771,8 +771,8 @@ namespace POS
             //1.更新会员卡余额 WebService
             if (SysVar.sMemberPoolType == 1)//云库
             {
-                Int64 kInterID = CommFunc.ConvertDBNullToInt64(dr_SpareJe["FBillOrderID"]);
-                DataTable dt = POS.Data.Member.PosRechargeRefund(kInterID, true);
+                Int64 sBillOrderID = CommFunc.ConvertDBNullToInt64(dr_SpareJe["FBillOrderID"]);
+                DataTable dt = POS.Data.Member.PosRechargeRefund(sBillOrderID, true);
                 if (dt == null || dt.Rows.Count == 0)
                 {
                     MessageBox.Show("退款失败.");
