@@ -142,7 +142,6 @@ namespace POS
             SQLiteConnection sqlcon = new SQLiteConnection(SysVar.sLocalCon);
             sqlcon.Open();
             SQLiteTransaction trans = sqlcon.BeginTransaction();
-            bool bCommitted = false;
             try
             {
                 // The pfj1 to pfj4, vipdj1 to vipdj4 and maxjhj columns are always written as 0.
@@ -206,7 +205,6 @@ namespace POS
                 }
 
                 trans.Commit();
-                bCommitted = true;
 
                 DataTable dt1 = ds.Tables[1];
                 if (bFinished && dt1.Rows.Count > 0 && isSaveLog)
@@ -224,7 +222,7 @@ namespace POS
                 // The message box blocks this thread until it is closed. The rollback only runs
                 // after that, so the transaction stays open while the box is on screen.
                 MessageBox.Show(e1.Message);
-                if (!bCommitted)
+                if (trans.Connection != null)
                     trans.Rollback();
 
             }

@@ -464,7 +464,6 @@ namespace POS
                 // The commit happens before the read-back and the auto-print. If printing throws,
                 // the catch skips the rollback, and the row stays saved.
                 sqlTran.Commit();
-                sqlTran = null;
 
                 //即时验证是否修改成功
                 sSql = " Select KInterID From VIP_SpareJe Where KInterID =  " + mSpareID.ToString();
@@ -483,7 +482,7 @@ namespace POS
             }
             catch (Exception ex)
             {
-                if (sqlTran != null)
+                if (sqlTran.Connection != null)
                     sqlTran.Rollback();
                 MessageBox.Show(ex.Message);
             }

@@ -624,7 +624,6 @@ namespace POS
             System.Data.SQLite.SQLiteConnection Fsqlcon = new System.Data.SQLite.SQLiteConnection(SysVar.sLocalCon);
             Fsqlcon.Open();
             System.Data.SQLite.SQLiteTransaction FsqlTrans = Fsqlcon.BeginTransaction();
-            bool bCommitted = false;
             try
             {
                 //更新班次表
@@ -650,7 +649,6 @@ namespace POS
                 }
 
                 FsqlTrans.Commit();
-                bCommitted = true;
                 // The shift is marked closed in memory only after the commit succeeds.
                 SysVar.iClassID = 0;
 
@@ -680,7 +678,7 @@ namespace POS
             {
                 // Rollback runs only when the failure comes before Commit. After Commit, in the
                 // server check or day-end step, the local shift close is already committed.
-                if (!bCommitted) FsqlTrans.Rollback();
+                if (FsqlTrans.Connection != null) FsqlTrans.Rollback();
                 MessageBox.Show(ex.Message);
             }
             finally
