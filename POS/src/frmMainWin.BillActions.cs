@@ -93,13 +93,16 @@ namespace POS
                     double days = tsM.TotalMinutes;
 
                     // 先退会员充值的再退扫付
-                    DataRow[] drs = dtPay.Select("(mpayindex = 8 OR mpayindex = 9 OR mpayindex = 18) and POS_PayJe>0");
-                    if (drs.Length > 0 && !(days < mFMPayRtTime && mFMPayRtTime > 0))
+                    // Only mobile payment lines with a positive amount count here. Their time
+                    // window is checked before the member balance is refunded; a window of zero or
+                    // less blocks every return that has a mobile payment.
+                    DataRow[] drsMPay = dtPay.Select("(mpayindex = 8 OR mpayindex = 9 OR mpayindex = 18) and POS_PayJe>0");
+                    if (drsMPay.Length > 0 && !(days < mFMPayRtTime && mFMPayRtTime > 0))
                     {
                         MessageBox.Show("有移动支付的单据，必须在规定时间内退单！");
                         return;
                     }
-                    drs = dtPay.Select("mpayindex=1");
+                    DataRow[] drs = dtPay.Select("mpayindex=1");
                     if (drs.Length > 0)
                     {
                         DataTable dtQMmb = POS.Data.Member.PosRechargeRefund(CommFunc.ConvertDBNullToInt32(drs[0]["FBillOrderID"]), true);
@@ -110,23 +113,11 @@ namespace POS
                         }
                     }
 
-                    // Only mobile payment lines with a positive amount count here. When mobile
-                    // payments are present they are reversed through A_SetDataReback_MPay, but
-                    // only inside the time window.
-                    drs = dtPay.Select("(mpayindex = 8 OR mpayindex = 9 OR mpayindex = 18) and POS_PayJe>0");
-                    if (drs.Length > 0)
+                    // Mobile payments, already inside their time window, are reversed through
+                    // A_SetDataReback_MPay.
+                    if (drsMPay.Length > 0)
                     {
-                        // A window of zero or less blocks every return that has a mobile payment,
-                        // because both conditions must hold.
-                        if (days < mFMPayRtTime && mFMPayRtTime > 0)
-                        {
-                            A_SetDataReback_MPay(KInterID);
-                        }
-                        else
-                        {
-                            MessageBox.Show("有移动支付的单据，必须在规定时间内退单！");
-                            return;
-                        }
+                        A_SetDataReback_MPay(KInterID);
                     }
                     else
                     {
