@@ -27,6 +27,9 @@ namespace Tests.Pos
                     cmd.ExecuteNonQuery();
             }
             API.sIniFile = Path.ChangeExtension(sFile, ".ini");
+            // The exchange window's timer is static and outlives the main window that made it; at
+            // its download time it would report to that closed window. Tests tick it themselves.
+            API.dDownloadTime = int.MaxValue;
             return sFile;
         }
     }
