@@ -49,7 +49,7 @@ namespace ControlLib
             // Builds the text as it would read after c is typed over the character at index,
             // replacing it rather than inserting. For text "12345", index 2 and c 'x' this is
             // "12x45". An index at or past the end returns false.
-            if (index == 0)
+            if (index == 0 && text.Length > 0)
             {
                 dateString = c + text.Substring(index + 1, text.Length - index - 1);
             }
@@ -102,6 +102,9 @@ namespace ControlLib
                 if (year.Length != 4)                                                   //判断输入的年份是否是 1999 或 0001 
                     return false;
                 strDate = strDate.Substring(strDate.IndexOf(firstSplitString) + 1);
+                // Year and month alone, such as "2024-05", have no second separator.
+                if (strDate.IndexOf(firstSplitString) < 0)
+                    return false;
                 string month = strDate.Substring(0, strDate.IndexOf(firstSplitString));
                 // Non-numeric text parses to 0 and gets past this check, but checkDatePart then
                 // rejects it as below 1.
@@ -156,7 +159,7 @@ namespace ControlLib
             dateString = string.Empty;
 
             // Same overwrite-at-index rule as GetDateString.
-            if (index == 0)
+            if (index == 0 && text.Length > 0)
             {
                 dateString = c + text.Substring(index + 1, text.Length - index - 1);
             }
@@ -671,18 +674,20 @@ namespace ControlLib
 
             int parentNum = 1;
 
-            // The loop ends only when the value prints as a whole number. ConvertDBNullToInt32
-            // parses the float's text, and text with a fractional part fails to parse and gives 0.
-            // So 0.8 becomes 8 with parentNum 10, and 2.5 becomes 25 with parentNum 10.
-            while (ControlLib.CommFunc.ConvertDBNullToInt32(fNum) != fNum)
+            // The loop ends when the value prints as a whole number, or at seven decimal places
+            // (a float's digits), which a non-terminating decimal such as 1/3 never gets past.
+            // ConvertDBNullToInt32 parses the float's text, and text with a fractional part fails
+            // to parse and gives 0. So 0.8 becomes 8 with parentNum 10, and 2.5 becomes 25 with
+            // parentNum 10.
+            while (ControlLib.CommFunc.ConvertDBNullToInt32(fNum) != fNum && parentNum < 10000000)
             {
                 fNum *= 10;
                 parentNum *= 10;
             }
 
-            // After the loop fNum is whole, so this parse returns it exactly. An input of 0 skips
-            // the loop and ends as 0 over 1.
-            int num = ControlLib.CommFunc.ConvertDBNullToInt32(fNum);
+            // Rounded, so a value stopped at seven places still parses. An input of 0 skips the
+            // loop and ends as 0 over 1.
+            int num = ControlLib.CommFunc.ConvertDBNullToInt32(Math.Round(fNum));
 
             //最大公约数
             int maxDivisor = MaxCommonDivisor(num, parentNum);
@@ -705,14 +710,14 @@ namespace ControlLib
             int parentNum = 1;
 
             // Same scaling as ConvertToFractionParent: multiply by 10 until the text has no
-            // fractional part.
-            while (ControlLib.CommFunc.ConvertDBNullToInt32(fNum) != fNum)
+            // fractional part, at most seven times.
+            while (ControlLib.CommFunc.ConvertDBNullToInt32(fNum) != fNum && parentNum < 10000000)
             {
                 fNum *= 10;
                 parentNum *= 10;
             }
 
-            int num = ControlLib.CommFunc.ConvertDBNullToInt32(fNum);
+            int num = ControlLib.CommFunc.ConvertDBNullToInt32(Math.Round(fNum));
 
             //最大公约数
             int maxDivisor = MaxCommonDivisor(num, parentNum);
@@ -736,13 +741,13 @@ namespace ControlLib
 
             // Same scaling as ConvertToFractionParent. 0.8 gives 8 over 10, gcd 2, result "4/5".
             // 2.5 gives 25 over 10, gcd 5, result "5/2".
-            while (ControlLib.CommFunc.ConvertDBNullToInt32(fNum) != fNum)
+            while (ControlLib.CommFunc.ConvertDBNullToInt32(fNum) != fNum && parentNum < 10000000)
             {
                 fNum *= 10;
                 parentNum *= 10;
             }
 
-            int num = ControlLib.CommFunc.ConvertDBNullToInt32(fNum);
+            int num = ControlLib.CommFunc.ConvertDBNullToInt32(Math.Round(fNum));
 
             //最大公约数
             int maxDivisor = MaxCommonDivisor(num, parentNum);
@@ -947,7 +952,7 @@ namespace ControlLib
 
             // Order_str comes right after the where conditions, so it must carry its own leading
             // space and keyword.
-            joinstr = "Select " + wherestr + joinstr + " \r\nWhere " + str + Order_str;
+            joinstr = "Select " + wherestr + joinstr + (str == "" ? "" : " \r\nWhere " + str) + Order_str;
 
             return joinstr;
         }
@@ -1493,7 +1498,7 @@ namespace ControlLib
                 System.Diagnostics.ProcessStartInfo psi = new System.Diagnostics.ProcessStartInfo(filename, arg);
                 adds.StartInfo = psi;
                 //是否使用操作系统shell启动 
-                adds.StartInfo.UseShellExecute = false;
+                adds.StartInfo.UseShellExecute = true;
                 adds.Start();//启动程序     
                 return true;
             }
