@@ -159,7 +159,7 @@ namespace POS
             decimal mZdAmount = CommFunc.ConvertDBNullToDecimal(value_all); 
            
             //获取普通反馈
-            string sql_master0 = @"SELECT FSchemeID,FItemID,FValue/FMin as FValue,FNumber,FMax,FMin FROM t_SalesPromotion where Date(FStartDate,'localtime') <= Date('now','localtime') and Date(FEndDate,'localtime') >= Date('now','localtime') and strftime('%H:%M:%S',FStartTime) <= strftime('%H:%M:%S',Time('now','localtime')) and strftime('%H:%M:%S',FEndTime) >= strftime('%H:%M:%S',Time('now','localtime')) and ({0} = 1 or FDateDays like '%{5}%') and (FStockID = {1}) and (FState = 1) and (FRangeID = 3) and (FBuyerID = {2} or FBuyerID = 0) and (FTypeID = 5) and (FRangeExt = {3}) and (FMin > {4}) and (FMax <= {5}) Order by FValue LIMIT 0,1";
+            string sql_master0 = @"SELECT FSchemeID,FItemID,FValue/FMin as FValue,FNumber,FMax,FMin FROM t_SalesPromotion where Date(FStartDate,'localtime') <= Date('now','localtime') and Date(FEndDate,'localtime') >= Date('now','localtime') and strftime('%H:%M:%S',FStartTime) <= strftime('%H:%M:%S',Time('now','localtime')) and strftime('%H:%M:%S',FEndTime) >= strftime('%H:%M:%S',Time('now','localtime')) and ({0} = 1 or FDateDays like '%{6}%') and (FStockID = {1}) and (FState = 1) and (FRangeID = 3) and (FBuyerID = {2} or FBuyerID = 0) and (FTypeID = 5) and (FRangeExt = {3}) and (FMin > {4}) and (FMax <= {5}) Order by FValue LIMIT 0,1";
             string sql_master = sql_master0;
             // The first query uses thresholds 0 and 999999999 only to ask whether any add-on offer
             // exists for this item. If one does, the row is marked -5 even when the current basket
@@ -210,12 +210,14 @@ namespace POS
             decimal mFminpfj = CommFunc.ConvertDBNullToDecimal(dr_pos["minpfj"]);
             if (mFPrice != 0)
             {
-                // Same floor as in GetActualPrice. Here only the discount and the actual price are
-                // raised; the amounts set above stay as computed.
+                // Same floor as in GetActualPrice: the discount, the actual price and the amounts
+                // are raised to it.
                 if (mFActualPrice1 / mFPrice < mFminpfj)
                 {
                     dr_pos["mFDiscount"] = mFminpfj;
                     dr_pos["mFActualPrice"] = CommFunc.ConvertDBNullToDecimal(dr_pos["mFPrice"]) * mFminpfj;
+                    dr_pos["mFActualAmount"] = sysF.GetRealAmountRow(hQty * CommFunc.ConvertDBNullToDecimal(dr_pos["mFActualPrice"]));
+                    dr_pos["mFDisAmount"] = hQty * hPrice - CommFunc.ConvertDBNullToDecimal(dr_pos["mFActualAmount"]);
                 }
             }
         }
@@ -498,6 +500,7 @@ namespace POS
                     if (dt1.Rows.Count > 0)
                     {
                         hParentID1 = CommFunc.ConvertDBNullToInt64(dt1.Rows[0]["ParentID"]);
+                        hFClassID1 = hParentID1;
                         //上层分类折扣
                         if (hParentID1 > 0)
                         {

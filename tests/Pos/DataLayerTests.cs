@@ -152,6 +152,35 @@ namespace Tests.Pos
             Assert.Equal(3.15m, Price(103, 0));    // brand before class, members-only item rule skipped
             Assert.Equal(1.00m, Price(101, 0));    // the parent class's rate
             Assert.Equal(1.75m, Price(103, Member(20, 1, 1m))); // member: 3.20, the member rule 1.75
+            // Class 3 under class 2: the rate of the grandparent class 1.
+            Sql("INSERT INTO ProductLb (LB_ID, FCorpID, lb_jb, ParentID, lb_zdm, lb_mc, FDeleted) VALUES (3, 100, 3, 2, '010101', '矿泉水', 1)");
+            Sql("UPDATE ProductK SET prlbID = 3 WHERE FItemID = 101");
+            Assert.Equal(1.00m, Price(101, 0));
+        }
+
+        [Fact]
+        public void AnAddOnOfferOfTodaysDateIsTakenNoLowerThanTheFloor()
+        {
+            OpenShop();
+            Sql("UPDATE ProductK SET minpfj = 0.5 WHERE FItemID = 103");
+            // Milk for 1.00 with a spend of 5.00, on today's date only (the weekday switches off).
+            Sql(@"INSERT INTO t_SalesPromotion (FItemID, FNumber, FTypeID, FRangeID, FRangeExt, FValue, FBuyerID, FMax, FMin,
+                FSchemeID, FStockID, FState, FStartDate, FEndDate, FStartTime, FEndTime,
+                FMonday, FTuesday, FWednesday, FThursday, FFriday, FSaturday, FSunday, FDateDays)
+                VALUES (9, 'P9', 5, 3, 103, 1.00, 0, 5, 1, 9, 1, 1, '2000-01-01 00:00:00', '2099-12-31 00:00:00',
+                '2000-01-01 00:00:00', '2000-01-01 23:59:59', 0, 0, 0, 0, 0, 0, 0, @p0)", SysFunction.GetDateDayName());
+            SysClass.SetSalesPromFlag();
+            DataTable dt = Detail();
+            SysGetGoodsPrice.GetActualPrice(Line(dt, 102, 2), 0, 0);
+            DataRow dr = Line(dt, 103, 1);
+            SysGetGoodsPrice.GetActualPrice(dr, 0, 0);
+
+            SysGetGoodsPrice.GetConvertBuy(dt, dr, 0);
+
+            Assert.Equal(5L, Convert.ToInt64(dr["mFPromType"]));
+            Assert.Equal(1.75m, (decimal)dr["mFActualPrice"]);
+            Assert.Equal(1.75m, (decimal)dr["mFActualAmount"]);
+            Assert.Equal(1.75m, (decimal)dr["mFDisAmount"]);
         }
 
         [Fact]
