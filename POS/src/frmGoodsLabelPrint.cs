@@ -138,6 +138,8 @@ namespace POS
                     // split, so the split is always applied to the adjusted price.
                     decimal decPriceLS = SysGetGoodsPrice.GetAdjustPrice(CommFunc.ConvertDBNullToInt64(dr["FItemID"]), CommFunc.ConvertDBNullToDecimal(dr["lsj"]), (int)priceType.LSJ);
                     decimal decPriceHY = SysGetGoodsPrice.GetAdjustPrice(CommFunc.ConvertDBNullToInt64(dr["FItemID"]), CommFunc.ConvertDBNullToDecimal(dr["vipdj"]), (int)priceType.VIPPrice);
+                    dr["lsj_source"] = decPriceLS;
+                    dr["vipdj_source"] = decPriceHY;
 
                     dr.BeginEdit();
                     // Weighed goods shown per half-kilo: prices are halved and the unit becomes 斤.
@@ -179,6 +181,8 @@ namespace POS
 
                     decimal decPriceLS = SysGetGoodsPrice.GetAdjustPrice(CommFunc.ConvertDBNullToInt64(dr["FItemID"]), CommFunc.ConvertDBNullToDecimal(dr["lsj"]), (int)priceType.LSJ);
                     decimal decPriceHY = SysGetGoodsPrice.GetAdjustPrice(CommFunc.ConvertDBNullToInt64(dr["FItemID"]), CommFunc.ConvertDBNullToDecimal(dr["vipdj"]), (int)priceType.VIPPrice);
+                    NewRow["lsj_source"] = decPriceLS;
+                    NewRow["vipdj_source"] = decPriceHY;
                     // Like the first-row branch, this branch halves only for FPriceMode 1.
                     if (this.cbUnit.Checked && CommFunc.ConvertDBNullToInt64(dr["FPriceMode"]) == 1)
                     {
@@ -665,6 +669,8 @@ namespace POS
                     dr0.BeginEdit();
                     decimal decPriceLS = SysGetGoodsPrice.GetAdjustPrice(CommFunc.ConvertDBNullToInt64(dr0["FItemID"]), CommFunc.ConvertDBNullToDecimal(dr0["lsj"]), (int)priceType.LSJ);
                     decimal decPriceHY = SysGetGoodsPrice.GetAdjustPrice(CommFunc.ConvertDBNullToInt64(dr0["FItemID"]), CommFunc.ConvertDBNullToDecimal(dr0["vipdj"]), (int)priceType.VIPPrice);
+                    dr0["lsj_source"] = decPriceLS;
+                    dr0["vipdj_source"] = decPriceHY;
                     if (this.cbUnit.Checked && CommFunc.ConvertDBNullToInt64(dr0["FPriceMode"]) == 1)
                     {
                         dr0["lsj"] = decPriceLS / 2;
@@ -712,6 +718,8 @@ namespace POS
                     }
                     decimal decPriceLS = SysGetGoodsPrice.GetAdjustPrice(CommFunc.ConvertDBNullToInt64(dr1["FItemID"]), CommFunc.ConvertDBNullToDecimal(dr1["lsj"]), (int)priceType.LSJ);
                     decimal decPriceHY = SysGetGoodsPrice.GetAdjustPrice(CommFunc.ConvertDBNullToInt64(dr1["FItemID"]), CommFunc.ConvertDBNullToDecimal(dr1["vipdj"]), (int)priceType.VIPPrice);
+                    NewRow["lsj_source"] = decPriceLS;
+                    NewRow["vipdj_source"] = decPriceHY;
                     if (this.cbUnit.Checked && CommFunc.ConvertDBNullToInt64(dr1["FPriceMode"]) == 1)
                     {
                         NewRow["lsj"] = decPriceLS / 2;
@@ -811,7 +819,8 @@ namespace POS
             foreach (DataRow dr in dt.Rows)
             {
                 // Only weighed goods are changed. Prices are recomputed from the saved source
-                // values, so toggling back and forth never halves twice. For example, a source of
+                // values (the adjusted or the bill's price, as loaded), so toggling back and forth
+                // never halves twice. For example, a source of
                 // 12.80 gives 6.40 when checked and 12.80 when unchecked.
                 if (CommFunc.ConvertDBNullToInt32(dr["FPriceMode"]) == 1)
                 {

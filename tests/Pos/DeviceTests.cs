@@ -293,6 +293,11 @@ namespace Tests.Pos
             LoggedIn();
             // 纯牛奶 as scale goods sold by the piece (price mode 2); only mode 1 is priced per 斤.
             DataHelperLocal.ExecuteSQL("Update ProductK set FPriceMode = 2 where FItemID = 103");
+            // 矿泉水 priced by weight, its retail price adjusted to 1.60.
+            DataHelperLocal.ExecuteSQL("Update ProductK set FPriceMode = 1 where FItemID = 101");
+            DataHelperLocal.ExecuteSQL(string.Format(@"INSERT INTO y_AdjPriceDetail (MEntryID, FDatatype, FStockID, FState, FStarTime, FEndTime, FGoodID, FPrice, FCorpID)
+                VALUES (1, 13, {0}, 1, '2000-01-01 00:00:00', '2099-12-31 00:00:00', 101, 1.60, {1})", SysVar.iStockID, SysVar.iCorpID));
+            SysVar.bAdjustPriceFlag = true;
             using (frmGoodsLabelPrint form = new frmGoodsLabelPrint())
             {
                 form.Show();
@@ -307,7 +312,13 @@ namespace Tests.Pos
                 DataRow milk = Get<DataTable>(form, "modelDt").Rows[1];
                 Assert.Equal(3.5m, Convert.ToDecimal(milk["lsj"]));
                 Assert.Equal("盒", milk["mFUnitName"]);
+                DataRow water = Get<DataTable>(form, "modelDt").Rows[0];
+                Assert.Equal(0.8m, Convert.ToDecimal(water["lsj"]));
+                // Turned off, the adjusted price comes back.
+                Get<CheckBox>(form, "cbUnit").Checked = false;
+                Assert.Equal(1.6m, Convert.ToDecimal(water["lsj"]));
             }
+            SysVar.bAdjustPriceFlag = false;
         }
 
         // ---- AI 识别 -----------------------------------------------------------------------------
