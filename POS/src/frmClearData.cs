@@ -176,6 +176,14 @@ namespace POS
                     DataHelperLocal.ExecuteSQL(sSQL);
                 }
 
+                if (chb_paytype.Checked)
+                {
+                    sSQL = " DELETE FROM PayTypeInfo ";
+                    sqlMsg += DataHelperLocal.ExecuteSQL(sSQL);
+                    sSQL = "UPDATE t_DataExchange SET FLastID = 0, FLastTime = 0 where FItemID = 6";
+                    DataHelperLocal.ExecuteSQL(sSQL);
+                }
+
                 if (chkVip.Checked)
                 {
                     sSQL = " DELETE FROM VIP_UserInfo";

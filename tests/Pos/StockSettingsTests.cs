@@ -251,6 +251,7 @@ namespace Tests.Pos
             MallOrder(1, "M001", 0, 1);
             // A held bill (挂单): its header and its line.
             DataHelperLocal.ExecuteSQL("INSERT INTO Temp_Pr_PosK (KInterID) VALUES (1); INSERT INTO Temp_Pr_PosMx (MInterID, mFItemID, mFQty) VALUES (1, 101, 1)");
+            DataHelperLocal.ExecuteSQL("UPDATE t_DataExchange SET FLastID = 6 WHERE FItemID = 6");
             CultureInfo culture = CultureInfo.CurrentCulture;
             try
             {
@@ -261,6 +262,7 @@ namespace Tests.Pos
                     dialogs.Run(form.Show);
                     Get<CheckBox>(form, "chkPos").Checked = true;
                     Get<CheckBox>(form, "chkPosTemp").Checked = true;
+                    Get<CheckBox>(form, "chb_paytype").Checked = true;
                     Get<DateTimePicker>(form, "dt2").Value = new DateTime(2024, 5, 15);
                     dialogs.Run(() => Click(form, "btnConn"));
                 }
@@ -278,6 +280,9 @@ namespace Tests.Pos
             Assert.Equal(2, SysVar.iClassID);
             Assert.Equal("1", DataHelperLocal.GetValue("SELECT count(*) FROM y_Mall_Master").ToString());
             Assert.Equal("0", DataHelperLocal.GetValue("SELECT count(*) FROM Temp_Pr_PosMx").ToString());
+            // The payment types go, to download again.
+            Assert.Equal("0", DataHelperLocal.GetValue("SELECT count(*) FROM PayTypeInfo").ToString());
+            Assert.Equal("0", DataHelperLocal.GetValue("SELECT FLastID FROM t_DataExchange WHERE FItemID = 6").ToString());
         }
 
         // ---- 日志, 网络状态, 后台 ------------------------------------------------------------
