@@ -509,11 +509,12 @@ namespace POS
         /// 选择USB打印机
         /// </summary>
         /// <param name="sBillNo"></param>
-        public void setPrinPort99(string sBillNo)
+        public void setPrinPort99(string sBillNo, string sPrinter)
         {
 
             sBillNumber = sBillNo;
             PrintDocument prntdoc = new PrintDocument();
+            if (sPrinter != "" && sPrinter != "默认打印机") prntdoc.PrinterSettings.PrinterName = sPrinter;
             StandardPrintController prntController = new StandardPrintController();
             prntdoc.PrintController = prntController;
             prntdoc.DefaultPageSettings.PaperSize = new PaperSize("Custum", 500, 3000);  //设置纸张大小
@@ -813,7 +814,7 @@ namespace POS
                 else
                 {
                     sBsaePortName = sPrinter;
-                    setPrinPort99(sBillNo);
+                    setPrinPort99(sBillNo, sBsaePortName);
                 }
             }
 
