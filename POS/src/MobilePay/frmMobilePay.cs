@@ -1511,8 +1511,8 @@ namespace POS.MobilePay
             }
         }
         /// <summary>
-        /// Runs on payQueryThread. Only the two reads of form controls are marshalled; the gateway
-        /// call runs on the worker thread.
+        /// Runs on payQueryThread. The gateway call runs on the worker thread; a paid result is
+        /// taken and the dialog closed on the UI thread.
         /// </summary>
         private void A_SxfPayTradeQuery(string sBillCode)
         {
@@ -1526,11 +1526,11 @@ namespace POS.MobilePay
                 if (this.IsHandleCreated) this.Invoke(new Action(() => {
                     SysVar.mPOS_Refno = txtBillCode.Text.Trim();
                     SysVar.mPOS_CardType = this.lbType.Text;
-                }));
 
-                PayResult jgResult = new PayResult() { Wosai_No = sBillCode };
-                Result = jgResult;
-                DialogResult = DialogResult.OK;
+                    PayResult jgResult = new PayResult() { Wosai_No = sBillCode };
+                    Result = jgResult;
+                    DialogResult = DialogResult.OK;
+                }));
             }
         }
         /// <summary>
